@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Concurrent;
+using CommonIncl;
+using Impeller.Animation;
+using Impeller.ECS;
+using Dev;
+using Impeller.Editor;
+using Impeller.Extensions;
+using ProtoBuf;
+using System.IO;
+using Velralix.Afterlives;
+using Path = System.IO.Path;
+using Impeller.Signals;
+
+#region serialization
+/// <summary>
+/// Batch work contract: readiness and priority decide when a processor runs.
+/// </summary>
+internal interface IBatchProcessor
+{
+    bool IsReady();
+    int GetPriority();
+    /// <summary>
+    /// Adds builders to the caller's queue rather than returning a new collection.
+    /// </summary>
+    void CollectBuilders(ItemQueue<ISceneBuilder> result);
+    bool TryRegister(ItemQueue<Subscriber> subscribers);
+}
+
+internal interface IValueSerializer
+{
+    Type GetTargetType();
+    void WriteValue(object value, ProtoWriter dest);
+    object ReadValue(object value, ProtoReader source);
+    bool IsNullable();
+    bool HasPackedFormat();
+    /// <summary>
+    /// PreSerialize and PostSerialize bracket a write, sharing one state object for the same
+    /// source.
+    /// </summary>
+    void PreSerialize(SourceObject source, SerializationState state);
+    void PostSerialize(SourceObject source, SerializationState state);
+}
+
+internal interface ITypedSerializer : IValueSerializer
+{
+    /// <summary>
+    /// A typed serializer is consulted only for the flags it accepts here.
+    /// </summary>
+    bool CanHandle(ProtoBuf.Meta.TypeModel.SerializerFlags flags);
+    void WriteWithContext(object value, ProtoBuf.Meta.TypeModel.SerializerFlags flags, SerializationContext context);
+    void ReadWithContext(SourceObject source, SerializationState state, ProtoBuf.Meta.TypeModel.SerializerFlags flags);
+}
+#endregion serialization

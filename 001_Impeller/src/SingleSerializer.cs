@@ -1,0 +1,44 @@
+using System;
+using ProtoBuf;
+
+/// <summary>
+/// protobuf-net serializer for non-nullable float values that allows packed encoding.
+/// </summary>
+internal sealed class SingleSerializer : IValueSerializer
+{
+    public SingleSerializer()
+    {}
+    [System.Runtime.CompilerServices.SpecialName]
+    public System.Type GetTargetType()
+    {
+        return typeof(float);
+    }
+    public void WriteValue(object a, ProtoWriter b)
+    {
+        // a must be a boxed float, or the unboxing cast throws InvalidCastException.
+        ProtoWriter.WriteSingle((float)a, b);
+    }
+    bool IValueSerializer.IsNullable()
+    {
+        return false;
+    }
+    bool IValueSerializer.HasPackedFormat()
+    {
+        return true;
+    }
+    /// <summary>
+    /// The incoming value a is ignored; the freshly read float replaces it.
+    /// </summary>
+    public object ReadValue(object a, ProtoReader b)
+    {
+        return b.ReadSingle();
+    }
+    void IValueSerializer.PreSerialize(SourceObject a, SerializationState b)
+    {
+        a.EmitWrite(StringTable.Get(-160726943), b);
+    }
+    void IValueSerializer.PreDeserialize(SourceObject a, SerializationState b)
+    {
+        a.EmitRead(StringTable.Get(-160726961), this.GetTargetType());
+    }
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Plain holder; until set, Title and Image are null and IsActive false.
+/// </summary>
+internal sealed class StoryCard
+{
+	public string Title;
+	public Impeller.Sprite Image;
+	public bool IsActive;
+}

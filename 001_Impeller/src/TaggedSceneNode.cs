@@ -1,0 +1,17 @@
+internal sealed class TaggedSceneNode : SceneNode
+{
+    private readonly object tag;
+    
+    internal TaggedSceneNode (Impeller.Scene scene, object tag) : base(scene)
+    {
+        this.tag = tag;
+    }
+    
+    internal override void Render (ModelContext context)
+    {
+        // Enter and Leave wrap only the child's render, so the tag covers just this subtree.
+        context.Enter(this.tag);
+        aivg.Render(context);
+        context.Leave();
+    }
+}
