@@ -182,7 +182,12 @@ namespace InfoGatherer
 				File.Delete(report_file);
 
 				// Opens the page with the system's default handler for .html files.
-				Process.Start(support_file);
+				// Mono 6.8 on Unix looks up the opener for a shell-executed file but never runs it, so
+				// the opener is started by name there.
+				if (Platform.RunningOnWindows)
+					Process.Start(support_file);
+				else
+					Process.Start(Platform.RunningOnOSX ? "open" : "xdg-open", "\"" + support_file + "\"");
 			}
 		}
 
