@@ -76,6 +76,7 @@ public class InfoGathererTests {
         Assert.Contains("Hardware:", html);
         Assert.Contains(zipFile, html);
         Assert.Contains("data:application/zip;base64," + Convert.ToBase64String(File.ReadAllBytes(zipFile)) + "\"", html);
+        Directory.Delete(Path.GetDirectoryName(home), true);
     }
 
     [Fact]
@@ -84,5 +85,6 @@ public class InfoGathererTests {
         Assert.Contains("save directory could not be found!", output);
         Assert.False(Directory.Exists(Path.Combine(tmp, ToolName)));
         Assert.False(File.Exists(Path.Combine(tmp, "opened.txt")));
+        Directory.Delete(Path.GetDirectoryName(tmp), true);
     }
 }
