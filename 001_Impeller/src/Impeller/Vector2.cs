@@ -34,6 +34,10 @@ namespace Impeller
             return length <= amount ? Zero : this * ((length - amount) / length);
         }
 
+        // The direction from this point to target, in radians; y grows downward, so a positive
+        // angle points down.
+        public jl AngleTo(Vector2 target) => new jl((float)Math.Atan2(target.Y - Y, target.X - X));
+
         public static Vector2 Multiply(Vector2 a, Vector2 b) => new Vector2(a.X * b.X, a.Y * b.Y);
         public static Vector2 Multiply(Vector2 a, float scale) => new Vector2(a.X * scale, a.Y * scale);
         public static Vector2 Divide(Vector2 a, Vector2 b) => new Vector2(a.X / b.X, a.Y / b.Y);

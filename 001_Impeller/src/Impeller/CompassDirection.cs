@@ -1,0 +1,5 @@
+public enum CompassDirection
+{
+    None,
+    South,
+}
