@@ -1,0 +1,9 @@
+/// <summary>
+/// Cross-axis alignment of the items in a row.
+/// </summary>
+public enum RowAlignment
+{
+    Center,
+    Top,
+    Bottom
+}
