@@ -54,6 +54,7 @@ public struct ItemQueue<T>
 
     public bool Is(T other) => hasValue && EqualityComparer<T>.Default.Equals(value, other);
     public bool iyo(T other) => Is(other);
+    public bool Contains(T other) => Is(other);
 
     public void Do(Action<T> action) {
         if (hasValue) {
