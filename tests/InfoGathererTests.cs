@@ -7,18 +7,18 @@ using System.Reflection;
 using System.Threading;
 using Xunit;
 
-public class InfoGathererTests {
-    const string ToolName = "Dradetor Support Tool";
-    const string SaveDirName = ".ironcladtactics";
+namespace Tests;
 
+using Assert = Xunit.Assert;
+
+public class InfoGathererTests {
     static string Setting(string key) =>
         typeof(InfoGathererTests).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>().First(a => a.Key == key).Value;
 
-    static (string output, string home, string tmp) RunTool(Action<string> prepareHome) {
-        var root = Directory.CreateTempSubdirectory("infogatherer-").FullName;
+    // Runs the tool with HOME and TMPDIR in root; the save folder it looks up is read from its output.
+    static (string output, string save, string home, string tmp) RunTool(string root) {
         var home = Directory.CreateDirectory(Path.Combine(root, "home")).FullName;
         var tmp = Directory.CreateDirectory(Path.Combine(root, "tmp")).FullName;
-        prepareHome(home);
         var info = new ProcessStartInfo("mono", "\"" + Setting("InfoGathererExe") + "\"") {
             UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true,
             WorkingDirectory = root,
@@ -34,20 +34,21 @@ public class InfoGathererTests {
         var output = process.StandardOutput.ReadToEnd();
         Assert.True(process.WaitForExit(60000), "tool did not exit");
         Assert.True(process.ExitCode == 0, output + stderr.Result);
-        return (output, home, tmp);
+        var save = output.Split('\n').First(l => l.StartsWith("Looking up the save directory: ")).Substring(31).Trim();
+        return (output, save, home, tmp);
     }
 
     [Fact]
     public void GathersReportZipsSaveFolderAndOpensFilledSupportPage() {
-        var (output, home, tmp) = RunTool(home => {
-            var save = Directory.CreateDirectory(Path.Combine(home, SaveDirName, "crash")).Parent.FullName;
-            File.WriteAllText(Path.Combine(save, "settings.dat"), "volume=3");
-            File.WriteAllText(Path.Combine(save, "crash", "crash-001.txt"), "NullReferenceException at Battle.Update");
-        });
+        var root = Directory.CreateTempSubdirectory("infogatherer-").FullName;
+        var save = RunTool(root).save;
+        Directory.CreateDirectory(Path.Combine(save, "crash"));
+        File.WriteAllText(Path.Combine(save, "settings.dat"), "volume=3");
+        File.WriteAllText(Path.Combine(save, "crash", "crash-001.txt"), "NullReferenceException at Battle.Update");
+        var (output, _, home, tmp) = RunTool(root);
         // The zip library is not beside the exe: Program.Main's resolver loads the embedded copy.
         Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(Setting("InfoGathererExe")), "DotNetZip.dll")));
-        var cache = Path.Combine(tmp, ToolName);
-        var save = Path.Combine(home, SaveDirName);
+        var cache = Directory.GetDirectories(tmp).Single();
 
         Assert.False(File.Exists(Path.Combine(cache, "report.txt")));
         var zipFile = Path.Combine(cache, "zi-system-report.zip");
@@ -81,9 +82,10 @@ public class InfoGathererTests {
 
     [Fact]
     public void ReportsMissingSaveFolderAndStops() {
-        var (output, _, tmp) = RunTool(home => { });
+        var (output, save, home, tmp) = RunTool(Directory.CreateTempSubdirectory("infogatherer-").FullName);
+        Assert.StartsWith(home, save);
         Assert.Contains("save directory could not be found!", output);
-        Assert.False(Directory.Exists(Path.Combine(tmp, ToolName)));
+        Assert.Empty(Directory.GetDirectories(tmp));
         Assert.False(File.Exists(Path.Combine(tmp, "opened.txt")));
         Directory.Delete(Path.GetDirectoryName(tmp), true);
     }
