@@ -43,6 +43,9 @@ public struct FloatRect : IEquatable<FloatRect>
     public float adlx() => Top();
     public float adlz() => Bottom();
     public float adma() => Width();
+    public float admb() => Height();
+    public float GetWidth() => Width();
+    public Vector2 adll => Size;
 
     // The edges a drag is measured against: a press beyond them resizes the frame.
     public float InnerLeft() => Left();
@@ -58,13 +61,23 @@ public struct FloatRect : IEquatable<FloatRect>
     public Vector2 GetTopLeft() => TopLeft();
     public Vector2 GetBottomLeft() => BottomLeft();
     public Vector2 GetCenter() => Center();
+    public Vector2 Origin() => TopLeft();
     public Vector2 adln() => TopLeft();
+    public Vector2 adlr() => Center();
     public Vector2 adlt() => BottomRight();
 
     // Edges count as inside.
     public bool Contains(Vector2 point)
     {
         return point.X >= Left() && point.X <= Right() && point.Y >= Top() && point.Y <= Bottom();
+    }
+
+    public bool adml(Vector2 point) => Contains(point);
+
+    // Touching edges count as overlapping.
+    public bool Intersects(FloatRect other)
+    {
+        return Left() <= other.Right() && other.Left() <= Right() && Top() <= other.Bottom() && other.Top() <= Bottom();
     }
 
     public FloatRect Offset(Vector2 offset) => new FloatRect(Position + offset, Size);
@@ -76,6 +89,7 @@ public struct FloatRect : IEquatable<FloatRect>
     }
 
     public FloatRect admi(float dx, float dy) => Grow(dx, dy);
+    public FloatRect Expand(float dx, float dy) => Grow(dx, dy);
     public FloatRect Inflate(float amount) => Grow(amount, amount);
 
     // The smallest shift that keeps this rectangle inside view shrunk by margin; the left and top
