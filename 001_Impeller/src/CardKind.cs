@@ -1,0 +1,8 @@
+public enum CardKind
+{
+    None,
+    First,
+    Second,
+    Third,
+    Fourth,
+}

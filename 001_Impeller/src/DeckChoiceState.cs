@@ -1,0 +1,11 @@
+public enum DeckChoiceState
+{
+    NoneChosen,
+    Chosen,
+    SpecifiedByMission,
+    ChosenButHasInvalidFactions,
+    SecondDeckRequiredButNotChosen,
+    SecondDeckRequiredButMismatched,
+    NotChosen = NoneChosen,
+    Unknown = NoneChosen,
+}

@@ -1,0 +1,11 @@
+// What a lobby player is doing; NotBusy (the lobby's Unknown) is the default.
+public enum DeckStatus
+{
+    NotBusy,
+    OpponentChallenge,
+    PlayingAMission,
+    EditingDeck,
+    ViewingCards,
+    ViewingStory,
+    Unknown = NotBusy,
+}

@@ -1,0 +1,14 @@
+// Campaign is the mode every mission offers (Combatant.IsModeAvailable's Tutorial, the lobby's
+// default Unknown, the Mission the results screen counts).
+public enum GameMode
+{
+    Campaign,
+    Skirmish,
+    Nemesis,
+    Puzzle,
+    GrudgeMatch,
+    DevRip,
+    Mission = Campaign,
+    Tutorial = Campaign,
+    Unknown = Campaign,
+}

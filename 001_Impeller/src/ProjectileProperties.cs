@@ -1,0 +1,5 @@
+public enum ProjectileProperties
+{
+    Left,
+    Right,
+}

@@ -1,0 +1,5 @@
+public enum RuleResult
+{
+    Denied,
+    Allowed,
+}

@@ -1,0 +1,9 @@
+public enum SpawnMode
+{
+    None,
+    Normal,
+    Jump,
+    Wallclimb,
+    Reinforcement,
+    Ready,
+}

@@ -1,0 +1,40 @@
+internal static partial class TrapRules
+{
+    // In the order TrapRules registers them.
+    public enum TrapId
+    {
+        FlagCapture,
+        GoldMine,
+        Mortar,
+        Gate,
+        Armory,
+        Blank,
+        Banner,
+        Route,
+        Spacer,
+        Still,
+        Node,
+        Beacon,
+        Carrier,
+        Relic,
+        Crate,
+        Barrel,
+        Key,
+        Lamp,
+        Magnifier,
+        CoalStash,
+        Marker,
+        Decoy,
+        Pickup,
+        Truck,
+        AssetA,
+        AssetB,
+        AssetC,
+        AssetD,
+        FlagStand,
+        BannerStand,
+        Bunker,
+        FlagReturn,
+        ReturnPoint,
+    }
+}

@@ -1,0 +1,6 @@
+public enum UnitTier
+{
+    Auxiliary,
+    Light,
+    Heavy,
+}
