@@ -49,7 +49,7 @@ internal sealed class TextureSprite : Scene
 		}
 	}
 
-	internal override void Draw (RenderPass pass)
+	internal override void Render (RenderPass pass)
 	{
 		var state = pass.BindTexture (texture);
 		// Corners go top-left, top-right, bottom-right, bottom-left, each pairing a draw position
@@ -64,7 +64,7 @@ internal sealed class TextureSprite : Scene
 		pass.RestoreTexture (state);
 	}
 
-	internal override void CollectSheets (List<IUpdatable> sheets)
+	internal override void CollectEntries (List<IUpdatable> sheets)
 	{
 		sheets.Add (texture.Sheet);
 	}

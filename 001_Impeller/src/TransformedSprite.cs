@@ -47,7 +47,7 @@ internal sealed class TransformedSprite : Scene
 		}
 	}
 
-	internal override void Draw (RenderPass pass)
+	internal override void Render (RenderPass pass)
 	{
 		var state = pass.BindTexture (texture);
 		// Corner order and pairing match TextureSprite, with positions taken from the quad.
@@ -60,7 +60,7 @@ internal sealed class TransformedSprite : Scene
 		pass.RestoreTexture (state);
 	}
 
-	internal override void CollectSheets (List<IUpdatable> sheets)
+	internal override void CollectEntries (List<IUpdatable> sheets)
 	{
 		sheets.Add (texture.Sheet);
 	}

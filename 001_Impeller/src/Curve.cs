@@ -1,0 +1,4 @@
+/// <summary>
+/// An easing: maps progress 0..1 to eased progress.
+/// </summary>
+public delegate double Curve(double t);

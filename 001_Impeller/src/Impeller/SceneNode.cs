@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+
+namespace Impeller
+{
+    /// <summary>
+    /// A scene that wraps one child and passes everything on to it; subclasses change one part.
+    /// </summary>
+    public abstract class SceneNode : Scene
+    {
+        protected internal Scene Origin;
+
+        protected SceneNode(Scene scene)
+        {
+            Origin = scene;
+        }
+
+        protected internal Scene aivg => Origin;
+        protected internal Scene child => Origin;
+
+        public override BoundingBox Bounds3 => Origin.Bounds3;
+        internal override void Render(RenderPass pass) { Origin.Render(pass); }
+        internal override void Transform(ref Matrix4 transform, CullContext context) { Origin.Transform(ref transform, context); }
+        internal override void CollectEntries(List<IUpdatable> output) { Origin.CollectEntries(output); }
+        internal override bool ContainsHitmask() { return Origin.ContainsHitmask(); }
+        public override ItemQueue<Vector2> FindPushpin(PickQuery query) { return Origin.FindPushpin(query); }
+        public override bool TestHitmask(Vector2 point) { return Origin.TestHitmask(point); }
+    }
+}
