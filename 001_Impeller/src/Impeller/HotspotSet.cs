@@ -5,6 +5,8 @@ namespace Impeller
     /// </summary>
     public sealed class HotspotSet
     {
+        public static readonly HotspotSet Empty = new HotspotSet();
+
         private readonly Hotspot[] hotspots;
 
         public HotspotSet(params Hotspot[] hotspots)
