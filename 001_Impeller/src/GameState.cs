@@ -3,7 +3,7 @@ using System;
 /// <summary>
 /// Process-wide mutable state. Session, Input, both cameras and Level stay null until assigned.
 /// </summary>
-internal static class GameState
+internal static partial class GameState
 {
     internal static TimeSpan Elapsed = TimeSpan.Zero;
     public static bool IsPaused = false;

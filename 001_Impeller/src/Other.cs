@@ -74,7 +74,7 @@ internal static class RouteExtensions
     }
 }
 
-internal sealed class TimingController
+internal sealed partial class TimingController
 {
     public TimingController()
     {

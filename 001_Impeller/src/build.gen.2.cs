@@ -4,7 +4,7 @@ using System;
 /// Sends entries to a replaceable sink and appends to two files, a general log and a timing log, in
 /// the directory given by Paths.
 /// </summary>
-public static class Logger
+public static partial class Logger
 {
     public static DateTime Timestamp;
     public static AppContext AppContext;

@@ -53,7 +53,7 @@ public sealed class KeyTransform : CullContext {
     public CullContext TransformedToLocalSpace(ref Matrix4 g) => this;
 }
 
-public sealed class GameClock {
+public sealed partial class GameClock {
     float speedScale;
     DateTime startTime;
     float baseSpeed;

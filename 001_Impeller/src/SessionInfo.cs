@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+
+/// <summary>
+/// The player's settings. They live as key=value lines (Configuration's format) in one file,
+/// normally in the app-data folder; Save writes them all back to it.
+/// </summary>
+public sealed class SessionInfo
+{
+    private readonly string path;
+
+    public WindowMode WindowMode = WindowMode.Letterbox;
+    /// <summary>
+    /// The untranslated language by default, which LocalizedStrings.Load does not look up.
+    /// </summary>
+    public string Language = StringTable.Get(-160822951);
+    public float MusicVolume = 1f;
+    public bool FlashEffectsEnabled = true;
+    public bool AllowRenderTarget = true;
+    public bool IsReplay;
+    public bool IsOnline;
+    public bool Trace;
+
+    public float MaxMusicVolume => 1f;
+
+    private SessionInfo(string path)
+    {
+        this.path = path;
+    }
+
+    /// <summary>
+    /// A missing file, key or unreadable value leaves that setting at its default.
+    /// </summary>
+    public static SessionInfo Load(string path)
+    {
+        Configuration file = Configuration.LoadFromFile(path);
+        SessionInfo session = new SessionInfo(path);
+        session.WindowMode = file.GetParsed<WindowMode>(Enum.TryParse<WindowMode>, "WindowMode").ValueOr(session.WindowMode);
+        session.Language = file.GetValue("Language").ValueOr(session.Language);
+        session.MusicVolume = file.GetParsed<float>(TryParseFloat, "MusicVolume").ValueOr(session.MusicVolume);
+        session.FlashEffectsEnabled = file.GetParsed<bool>(bool.TryParse, "FlashEffectsEnabled").ValueOr(session.FlashEffectsEnabled);
+        session.AllowRenderTarget = file.GetParsed<bool>(bool.TryParse, "AllowRenderTarget").ValueOr(session.AllowRenderTarget);
+        session.IsReplay = file.GetParsed<bool>(bool.TryParse, "IsReplay").ValueOr(session.IsReplay);
+        session.IsOnline = file.GetParsed<bool>(bool.TryParse, "IsOnline").ValueOr(session.IsOnline);
+        session.Trace = file.GetParsed<bool>(bool.TryParse, "Trace").ValueOr(session.Trace);
+        return session;
+    }
+
+    public void Save()
+    {
+        Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
+        new Configuration(new Dictionary<string, string> {
+            { "WindowMode", WindowMode.ToString() },
+            { "Language", Language },
+            { "MusicVolume", MusicVolume.ToString(CultureInfo.InvariantCulture) },
+            { "FlashEffectsEnabled", FlashEffectsEnabled.ToString() },
+            { "AllowRenderTarget", AllowRenderTarget.ToString() },
+            { "IsReplay", IsReplay.ToString() },
+            { "IsOnline", IsOnline.ToString() },
+            { "Trace", Trace.ToString() },
+        }).SaveToFile(path);
+    }
+
+    /// <summary>
+    /// Hands the music volume to the audio device, scaled to its 0..1 range.
+    /// </summary>
+    public void ApplyAudioSettings()
+    {
+        Logger.Paths.__nc6f9dafb6edbf261ed9c6490(MusicVolume / MaxMusicVolume);
+    }
+
+    private static bool TryParseFloat(string text, out float value)
+    {
+        return float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// GameState keeps one; no caller reads it yet.
+/// </summary>
+public sealed class SettingsStore
+{
+}

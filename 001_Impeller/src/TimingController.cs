@@ -1,0 +1,6 @@
+internal sealed partial class TimingController
+{
+    public void SetStyle(Notification notification) => ApplyTiming(notification);
+
+    public void ResetStyle() => ResetTiming();
+}
