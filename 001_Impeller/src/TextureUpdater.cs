@@ -1,3 +1,4 @@
+using Impeller;
 using System.Collections.Generic;
 
 /// <summary>
