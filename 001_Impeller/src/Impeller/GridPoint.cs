@@ -34,6 +34,7 @@ public struct GridPoint : IEquatable<GridPoint>
     public static GridPoint operator +(GridPoint a, GridPoint b) => new GridPoint(a.X + b.X, a.Y + b.Y);
     public static GridPoint operator -(GridPoint a, GridPoint b) => new GridPoint(a.X - b.X, a.Y - b.Y);
     public static GridPoint operator *(GridPoint a, int scale) => new GridPoint(a.X * scale, a.Y * scale);
+    public static GridPoint operator /(GridPoint a, int divisor) => new GridPoint(a.X / divisor, a.Y / divisor);
     public static bool operator ==(GridPoint a, GridPoint b) => a.X == b.X && a.Y == b.Y;
     public static bool operator !=(GridPoint a, GridPoint b) => !(a == b);
 
