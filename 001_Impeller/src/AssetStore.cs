@@ -12,8 +12,12 @@ public sealed class AssetStore
         this.root = root;
     }
 
+    /// <summary>
+    /// Art that isn't there reads as blank pixels (see the BlankArt stand-in).
+    /// </summary>
     public Stream OpenRead(string path)
     {
-        return File.OpenRead(Path.Combine(root, path));
+        string full = Path.Combine(root, path);
+        return File.Exists(full) ? File.OpenRead(full) : new BlankArt();
     }
 }
