@@ -4,7 +4,7 @@
 /// initialisation rather than page by page. If any single load throws, the whole class fails to
 /// initialise and every later access throws TypeInitializationException.
 /// </summary>
-public static class AtlasImages
+public static partial class AtlasImages
 {
 	/// <summary>
 	/// Each page is 2048 by 2048, or 4,194,304 pixels, so forty-one pages come to 171,966,464
