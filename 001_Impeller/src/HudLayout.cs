@@ -1,6 +1,7 @@
 using System;
 using Impeller;
 using Hud = GameSprites.Hud;
+using AnimationSets = GameSprites.AnimationSets;
 
 /// <summary>
 /// All fields are built by the static initializer in declaration order, no later than the first
