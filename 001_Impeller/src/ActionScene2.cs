@@ -22,11 +22,11 @@ internal sealed class ActionScene2<T0> : Scene where T0 : CullContext
         }
     }
 
-    internal override void Accept(RenderPass pass)
+    internal override void Render(RenderPass pass)
     {
     }
 
-    internal override void ApplyTransform(ref Matrix4 transform, CullContext context)
+    internal override void Transform(ref Matrix4 transform, CullContext context)
     {
         if (context is T0)
         {

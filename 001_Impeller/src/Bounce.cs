@@ -75,7 +75,7 @@ sealed class PushpinScene : Scene
         }
     }
 
-    internal override void Accept(RenderPass pass)
+    internal override void Render(RenderPass pass)
     {
     }
 

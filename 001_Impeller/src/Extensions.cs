@@ -769,10 +769,10 @@ internal sealed class ClickableWrapper : SceneNode
     /// <summary>
     /// The push and pop must pair around the child so the handler covers only this subtree.
     /// </summary>
-    internal override void RenderWithHandler(RenderPass pass)
+    internal override void Render(RenderPass pass)
     {
         pass.PushHandler(this.handler);
-        this.child.RenderWithHandler(pass);
+        this.child.Render(pass);
         pass.PopHandler();
     }
 }

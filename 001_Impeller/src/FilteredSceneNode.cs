@@ -11,11 +11,11 @@ internal sealed class FilteredSceneNode : SceneNode
     /// <summary>
     /// The filter runs on every call. When it returns false, nothing is passed on to aivg.
     /// </summary>
-    internal override void TransformIfAccepted(ref Matrix4 matrix, CullContext context)
+    internal override void Transform(ref Matrix4 matrix, CullContext context)
     {
         if (filter(context))
         {
-            aivg.TransformIfAccepted(ref matrix, context);
+            aivg.Transform(ref matrix, context);
         }
     }
 }

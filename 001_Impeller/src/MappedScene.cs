@@ -10,11 +10,11 @@ internal sealed class MappedScene : SceneNode
         this.key = key;
         this.transform = transform;
     }
-    sealed internal override void Apply(RenderPass pass)
+    sealed internal override void Render(RenderPass pass)
     {
         // Builds the command from what the pass holds under key.
         ICommand command = transform.Invoke(pass.aegw(key));
-        ItemQueue<ICommand> previous = pass.aegx(key, command); aivg.Apply(pass);
+        ItemQueue<ICommand> previous = pass.aegx(key, command); aivg.Render(pass);
         // Called only after the child has rendered with command installed. It receives both the
         // new command and the value it replaced.
         pass.aegy(key, command, previous);

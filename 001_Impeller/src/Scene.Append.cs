@@ -38,11 +38,11 @@ sealed class CompositeScene : Scene
     /// <summary>
     /// Children draw in array order.
     /// </summary>
-    internal override void Draw(RenderPass pass)
+    internal override void Render(RenderPass pass)
     {
         foreach (var scene in m_scenes)
         {
-            scene.Draw(pass);
+            scene.Render(pass);
         }
     }
 
@@ -80,6 +80,7 @@ sealed class CompositeScene : Scene
         }
     }
 
+#if MODEL_PICKING
     internal override void Visit(ModelContext context)
     {
         foreach (var scene in m_scenes)
@@ -87,6 +88,7 @@ sealed class CompositeScene : Scene
             scene.Visit(context);
         }
     }
+#endif
 
     public override bool TestHitmask(Vector2 pt)
     {

@@ -7,11 +7,13 @@ internal sealed class TaggedSceneNode : SceneNode
         this.tag = tag;
     }
     
-    internal override void Render (ModelContext context)
+#if MODEL_PICKING
+    internal override void Visit (ModelContext context)
     {
         // Enter and Leave wrap only the child's render, so the tag covers just this subtree.
         context.Enter(this.tag);
-        aivg.Render(context);
+        aivg.Visit(context);
         context.Leave();
     }
+#endif
 }

@@ -44,20 +44,22 @@ sealed class TransformedScene : SceneNode
         return Origin.FindPushpin(input).Map(v => TrueM.Apply(v));
     }
 
-    internal override void Cull(ref Matrix4 m, CullContext r)
+    internal override void Transform(ref Matrix4 m, CullContext r)
     {
         // Culling and hit tests map into the child's space with TrueI, while picking maps results
         // back out with TrueM.
         var m2 = m * TrueI;
-        Origin.Cull(ref m2, r);
+        Origin.Transform(ref m2, r);
     }
 
-    internal override void Traverse(ModelContext state)
+#if MODEL_PICKING
+    internal override void Visit(ModelContext state)
     {
         state.Push(state.Current().Multiply(ref TrueI));
-        Origin.Traverse(state);
+        Origin.Visit(state);
         state.Pop();
     }
+#endif
 
     public override bool TestHitmask(Vector2 screen)
     {

@@ -29,7 +29,7 @@ internal class SheetScene : Scene {
         r.Pop(token);
     }
 
-    internal override void CollectSheets(List<IUpdatable> sheets) {
+    internal override void CollectEntries(List<IUpdatable> sheets) {
         // This cast throws if the sheet does not implement IUpdatable.
         sheets.Add((IUpdatable)brush.Sprite.Sheet);
     }

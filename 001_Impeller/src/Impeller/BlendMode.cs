@@ -6,6 +6,6 @@ namespace Impeller
     /// </summary>
     public enum BlendMode
     {
-        Normal, Alpha = Normal, Accent, Additive, AdditiveBackground, Backdrop, Background, Board, Body, C_BgObstacles, C_BkgndImage, C_BkgndStatic, C_FgUiText, Detail, Effect, Effects, GroundMarker, GroundOverlay, Overlay, OverlayAccent, Scene, ScreenFlash, Unit, UnitBody, UnitFade, UnitIndicator, UnitOverlay, UnitOverride, UnitStatus, UnitUnderlay
+        Normal, Alpha = Normal, Opaque, Accent, Additive, AdditiveBackground, Backdrop, Background, Board, Body, C_BgObstacles, C_BkgndImage, C_BkgndStatic, C_FgUiText, Detail, Effect, Effects, GroundMarker, GroundOverlay, Overlay, OverlayAccent, Scene, ScreenFlash, Unit, UnitBody, UnitFade, UnitIndicator, UnitOverlay, UnitOverride, UnitStatus, UnitUnderlay
     }
 }

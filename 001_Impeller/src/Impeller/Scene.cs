@@ -7,8 +7,147 @@ namespace Impeller
     /// An immutable node of the scene tree. Builders return new scenes that wrap this one.
     /// Coordinates grow right and down; matrices act on row vectors (translation in M41/M42).
     /// </summary>
-    public abstract partial class Scene
+    public abstract class Scene
     {
+        public static readonly Scene Empty = new CompositeScene(new Scene[0]);
+
+        public static Scene Group(params Scene[] scenes) { return new CompositeScene(scenes); }
+        public static Scene Group(IEnumerable<Scene> scenes) { return new CompositeScene(new List<Scene>(scenes).ToArray()); }
+
+        /// <summary>Reserves the area for layout; draws nothing and is never hit.</summary>
+        public static Scene Space(FloatRect area) { return new SpaceScene(area); }
+        public static Scene Space(Vector2 size) { return Space(new FloatRect(Vector2.Zero, size)); }
+        public static Scene Space(float width, float height) { return Space(new Vector2(width, height)); }
+
+        public static Scene FromTexture(Texture texture) { return new TextureSprite(new FloatRect(Vector2.Zero, texture.Size), texture); }
+
+        /// <summary>Draws the texel region texels of texture stretched over area.</summary>
+        public static Scene Quad(FloatRect area, FloatRect texels, Texture texture) { return new TextureSprite(texels, area, texture); }
+
+        public static Scene RectangleFilled(FloatRect area, Color4 color) { return new RectangleScene(area).WithColor(color); }
+        public static Scene RectangleFilled(Vector2 size, Color4 color) { return RectangleFilled(new FloatRect(Vector2.Zero, size), color); }
+        public static Scene RectangleFilled(float width, float height, Color4 color) { return RectangleFilled(new Vector2(width, height), color); }
+
+        /// <summary>Rebuilt by factory on every frame.</summary>
+        public static Scene Dynamic(Func<Scene> factory) { return new LazyScene(factory); }
+
+        /// <summary>Runs handler for each T (such as a mouse event) that reaches it, in local coordinates.</summary>
+        public static Scene EventHandler<T>(Action<T> handler) where T : CullContext { return new ActionScene2<T>(handler); }
+
+        /// <summary>
+        /// Stacks the scenes top to bottom, spacing apart (negative overlaps), each placed across
+        /// the column's width by alignment.
+        /// </summary>
+        public static Scene Column(Alignment alignment, float spacing, params Scene[] scenes)
+        {
+            float width = 0f;
+            foreach (var scene in scenes)
+                width = Math.Max(width, scene.Bounds.Width());
+            var placed = new Scene[scenes.Length];
+            float y = 0f;
+            for (int i = 0; i < scenes.Length; i++)
+            {
+                FloatRect b = scenes[i].Bounds;
+                float x = alignment == Alignment.Left ? 0f : alignment == Alignment.Right ? width - b.Width() : (width - b.Width()) / 2f;
+                placed[i] = scenes[i].MoveTopLeftTo(x, y);
+                y += b.Height() + spacing;
+            }
+            return Group(placed);
+        }
+
+        /// <summary>Lines the scenes up left to right, spacing apart, each placed across the row's height by alignment.</summary>
+        public static Scene Row(RowAlignment alignment, float spacing, params Scene[] scenes)
+        {
+            float height = 0f;
+            foreach (var scene in scenes)
+                height = Math.Max(height, scene.Bounds.Height());
+            var placed = new Scene[scenes.Length];
+            float x = 0f;
+            for (int i = 0; i < scenes.Length; i++)
+            {
+                FloatRect b = scenes[i].Bounds;
+                float y = alignment == RowAlignment.Top ? 0f : alignment == RowAlignment.Bottom ? height - b.Height() : (height - b.Height()) / 2f;
+                placed[i] = scenes[i].MoveTopLeftTo(x, y);
+                x += b.Width() + spacing;
+            }
+            return Group(placed);
+        }
+
+        /// <summary>Point of rect picked by anchor, moved inward by margin on each anchored side.</summary>
+        public static Vector2 AnchorPoint(FloatRect rect, Anchor anchor, float margin)
+        {
+            float x = (anchor & Anchor.Left) != 0 ? rect.Left() + margin : (anchor & Anchor.Right) != 0 ? rect.Right() - margin : rect.Center().X;
+            float y = (anchor & Anchor.Top) != 0 ? rect.Top() + margin : (anchor & Anchor.Bottom) != 0 ? rect.Bottom() - margin : rect.Center().Y;
+            return new Vector2(x, y);
+        }
+
+        /// <summary>m must map this scene's space to its parent's and inverse back.</summary>
+        public Scene Transform(ref Matrix4 m, ref Matrix4 inverse) { return new TransformedScene(ref m, ref inverse, this); }
+
+        public Scene Translate(Vector2 offset)
+        {
+            Matrix4 m = Matrix4.Identity, i = Matrix4.Identity;
+            m.M41 = offset.X; m.M42 = offset.Y;
+            i.M41 = -offset.X; i.M42 = -offset.Y;
+            return Transform(ref m, ref i);
+        }
+
+        public Scene Translate(float x, float y, float z) { return Translate(new Vector2(x, y)); }
+        public Scene MoveOrigin(Vector2 offset) { return Translate(offset); }
+        public Scene MoveOrigin(float x, float y) { return Translate(new Vector2(x, y)); }
+
+        public Scene Scale(float factor) { return Scale(factor, factor, false); }
+
+        /// <summary>Scales about the origin, or about the bounds' center when aroundCenter.</summary>
+        public Scene Scale(float x, float y, bool aroundCenter)
+        {
+            Vector2 pivot = aroundCenter ? Bounds.Center() : Vector2.Zero;
+            Matrix4 m = Matrix4.Identity, i = Matrix4.Identity;
+            m.M11 = x; m.M22 = y; m.M41 = pivot.X * (1f - x); m.M42 = pivot.Y * (1f - y);
+            i.M11 = 1f / x; i.M22 = 1f / y; i.M41 = pivot.X * (1f - 1f / x); i.M42 = pivot.Y * (1f - 1f / y);
+            return Transform(ref m, ref i);
+        }
+
+        public Scene MoveTopLeftTo(Vector2 position) { return Translate(position - Bounds.TopLeft()); }
+        public Scene MoveTopLeftTo(float x, float y) { return MoveTopLeftTo(new Vector2(x, y)); }
+
+        /// <summary>Moves the scene so the anchored point of its bounds is at the origin.</summary>
+        public Scene SetOrigin(Anchor anchor, float margin) { return Translate(-AnchorPoint(Bounds, anchor, margin)); }
+        public Scene Center() { return SetOrigin(Anchor.Center, 0f); }
+
+        /// <summary>Places the scene in region so their anchored points meet.</summary>
+        public Scene MoveToRegion(Anchor anchor, FloatRect region, float margin)
+        {
+            return Translate(AnchorPoint(region, anchor, margin) - AnchorPoint(Bounds, anchor, 0f));
+        }
+
+        /// <summary>The other scene drawn over this one.</summary>
+        public Scene Add(Scene other) { return Group(this, other); }
+
+        /// <summary>Adds other inside this scene's bounds at the anchored point.</summary>
+        public Scene AddAt(Anchor anchor, float margin, Scene other) { return Add(other.MoveToRegion(anchor, Bounds, margin)); }
+        public Scene AddAtCenter(Scene other) { return AddAt(Anchor.Center, 0f, other); }
+
+        /// <summary>Multiplies the colour of everything drawn below.</summary>
+        public Scene WithColor(Color4 color) { return new TintedScene(this, color); }
+        public Scene WithAlpha(float alpha) { return WithColor(Color4.White().WithAlpha(alpha)); }
+
+        public Scene WithBlending(BlendMode mode) { return new BlendedScene(this, mode); }
+
+        /// <summary>false draws the subtree opaque, replacing what is below.</summary>
+        public Scene WithBlending(bool enabled) { return new BlendedScene(this, enabled ? BlendMode.Alpha : BlendMode.Opaque); }
+
+        /// <summary>Only events the filter accepts reach the subtree.</summary>
+        public Scene WithEventFilter(Func<CullContext, bool> filter) { return new FilteredSceneNode(this, filter); }
+        public Scene WithAllEventsBlocked() { return WithEventFilter(context => false); }
+
+        /// <summary>Sends a context such as an input event through the tree, from screen space.</summary>
+        public void Dispatch(CullContext context)
+        {
+            Matrix4 m = Matrix4.Identity;
+            Transform(ref m, context);
+        }
+
         public abstract BoundingBox Bounds3 { get; }
 
         public FloatRect Bounds
@@ -29,6 +168,10 @@ namespace Impeller
         /// </summary>
         internal virtual void Transform(ref Matrix4 transform, CullContext context) { }
 
+
+#if MODEL_PICKING
+        internal virtual void Visit(ModelContext context) { }
+#endif
 
         /// <summary>Adds the textures and other updatables this subtree needs.</summary>
         internal virtual void CollectEntries(List<IUpdatable> output) { }
