@@ -31,14 +31,26 @@ namespace Impeller
             Hotspots = hotspots;
         }
 
-        /// <summary>The texture drawn at its place in the frame; the frame's area is the bounds.</summary>
+        /// <summary>
+        /// The texture drawn at its place in the frame. The bounds are the whole frame; only the
+        /// texture's own pixels are hit.
+        /// </summary>
         public Scene Scene
         {
             get
             {
+                if (Textures.Length == 0)
+                    return Scene.Space(Frame);
                 Texture texture = Textures[0];
-                return new TextureSprite(new FloatRect(Frame.Position + Offset, texture.Size), texture);
+                Scene image = new TextureSprite(new FloatRect(Frame.Position + Offset, texture.Size), texture);
+                return Offset == Vector2.Zero && Frame.Size == texture.Size ? image : Scene.Group(Scene.Space(Frame), image);
             }
+        }
+
+        /// <summary>The scene moved so the hotspot of the given kind sits at the origin.</summary>
+        public Scene WithOrigin(HotspotKind kind)
+        {
+            return Scene.Translate(-Hotspots.Get(kind).ValueOr(Vector2.Zero));
         }
 
         /// <summary>Frames don't blend: the first holds until the end is reached.</summary>
