@@ -1,0 +1,10 @@
+/// <summary>
+/// Which units a list shows.
+/// </summary>
+public enum FilterMode
+{
+    All,
+    InFormation,
+    Owned,
+    OwnedActive
+}
