@@ -29,7 +29,7 @@ internal class SheetScene : Scene {
         r.Pop(token);
     }
 
-    internal override void CollectSheets(List<IUpdatable> sheets) {
+    internal override void CollectEntries(List<IUpdatable> sheets) {
         // This cast throws if the sheet does not implement IUpdatable.
         sheets.Add((IUpdatable)brush.Sprite.Sheet);
     }
@@ -53,7 +53,7 @@ public sealed class KeyTransform : CullContext {
     public CullContext TransformedToLocalSpace(ref Matrix4 g) => this;
 }
 
-public sealed class GameClock {
+public sealed partial class GameClock {
     float speedScale;
     DateTime startTime;
     float baseSpeed;
