@@ -28,6 +28,9 @@ namespace Impeller
         public static Scene RectangleFilled(Vector2 size, Color4 color) { return RectangleFilled(new FloatRect(Vector2.Zero, size), color); }
         public static Scene RectangleFilled(float width, float height, Color4 color) { return RectangleFilled(new Vector2(width, height), color); }
 
+        /// <summary>text in font, wrapped to maxWidth and aligned within its widest line.</summary>
+        public static Scene Text(string text, Brush font, TextAlign align, int maxWidth) { return new TextScene(text, font, align, maxWidth); }
+
         /// <summary>Rebuilt by factory on every frame.</summary>
         public static Scene Dynamic(Func<Scene> factory) { return new LazyScene(factory); }
 

@@ -1,0 +1,19 @@
+using Impeller;
+
+/// <summary>
+/// A font: its glyph strip on a texture page and its name.
+/// </summary>
+public sealed class Brush
+{
+    public readonly Texture Sprite;
+    public readonly string Name;
+
+    public Brush(Texture sprite, string name)
+    {
+        Sprite = sprite;
+        Name = name;
+    }
+
+    /// <summary>Line height: the strip is one line of glyphs.</summary>
+    public float LineHeight => Sprite.Size.Y;
+}
