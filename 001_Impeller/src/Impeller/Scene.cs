@@ -77,7 +77,7 @@ namespace Impeller
         }
 
         /// <summary>Point of rect picked by anchor, moved inward by margin on each anchored side.</summary>
-        public static Vector2 AnchorPoint(FloatRect rect, Anchor anchor, float margin)
+        static Vector2 AnchorPoint(FloatRect rect, Anchor anchor, float margin)
         {
             float x = (anchor & Anchor.Left) != 0 ? rect.Left() + margin : (anchor & Anchor.Right) != 0 ? rect.Right() - margin : rect.Center().X;
             float y = (anchor & Anchor.Top) != 0 ? rect.Top() + margin : (anchor & Anchor.Bottom) != 0 ? rect.Bottom() - margin : rect.Center().Y;
@@ -144,12 +144,6 @@ namespace Impeller
         public Scene WithEventFilter(Func<CullContext, bool> filter) { return new FilteredSceneNode(this, filter); }
         public Scene WithAllEventsBlocked() { return WithEventFilter(context => false); }
 
-        /// <summary>Sends a context such as an input event through the tree, from screen space.</summary>
-        public void Dispatch(CullContext context)
-        {
-            Matrix4 m = Matrix4.Identity;
-            Transform(ref m, context);
-        }
 
         public abstract BoundingBox Bounds3 { get; }
 
