@@ -1,7 +1,7 @@
 using Impeller;
 
 /// <summary>
-/// A font: the strip of glyphs cut from the font page, and the name of its glyph description.
+/// A font: its glyph strip on a texture page and its name.
 /// </summary>
 public sealed class Brush
 {
@@ -13,4 +13,7 @@ public sealed class Brush
         Sprite = sprite;
         Name = name;
     }
+
+    /// <summary>Line height: the strip is one line of glyphs.</summary>
+    public float LineHeight => Sprite.Size.Y;
 }
