@@ -1,0 +1,7 @@
+namespace Impeller {
+    public enum MouseButton {
+        Left,
+        Middle,
+        Right
+    }
+}
