@@ -26,7 +26,7 @@ public sealed class ScrollableScene : ScreenBase {
         layers[1] = Impeller.Scene.EventHandler<Impeller.MouseDownEvent>(OnMouseDown);
         layers[2] = Impeller.Scene.EventHandler<Impeller.MouseUpEvent>(OnMouseUp);
         layers[3] = Impeller.Scene.EventHandler<Impeller.MouseMotionEvent>(OnMouseMotion);
-        layers[4] = Impeller.Scene.EventHandler<MouseWheelEvent>(OnMouseWheel);
+        layers[4] = Impeller.Scene.EventHandler<Impeller.ScrollWheelEvent>(OnMouseWheel);
         SetScene(Impeller.Scene.Group(layers));
     }
 
@@ -144,7 +144,7 @@ public sealed class ScrollableScene : ScreenBase {
         }
     }
 
-    private void OnMouseWheel(MouseWheelEvent e) {
+    private void OnMouseWheel(Impeller.ScrollWheelEvent e) {
         // Each wheel unit moves 60, and a positive delta scrolls toward the top.
         ScrollTo(scrollOffset - e.Delta * WheelStep);
     }
