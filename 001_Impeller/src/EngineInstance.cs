@@ -3,7 +3,7 @@ using System.Threading;
 /// <summary>
 /// Process-wide engine values: the game speed, the data folder and a counter for ids.
 /// </summary>
-public sealed class EngineInstance
+public sealed partial class EngineInstance
 {
     private long lastId;
 

@@ -52,7 +52,7 @@ internal sealed class Vibration : HapticBase
         }
     }
     
-    public void Start ()
+    public override void Start ()
     {
         // If this instance already owns the device and aelk reports nonzero, it calls aell and
         // returns, keeping its ownership, instead of starting again.
@@ -79,7 +79,7 @@ internal sealed class Vibration : HapticBase
         }
     }
     
-    public void Stop ()
+    public override void Stop ()
     {
         if (this.IsActive) {
             NativeHaptics.aeli();

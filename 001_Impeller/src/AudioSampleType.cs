@@ -1,0 +1,5 @@
+public enum AudioSampleType
+{
+    Pcm8,
+    Pcm16
+}
