@@ -8,7 +8,7 @@
 /// The class then stays unusable for the rest of the application domain, while sibling groups still
 /// work.
 /// </summary>
-public static class Sounds
+public static partial class Sounds
 {
     /// <summary>
     /// The second argument is the playback volume, and all eight top-level sounds use 1f. The
@@ -31,7 +31,7 @@ public static class Sounds
     /// <summary>
     /// Three sounds, all at 1f, with no nested groups below it.
     /// </summary>
-    public static class TokenSet01
+    public static partial class TokenSet01
     {
         public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160721538), 1f);
         public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160721574), 1f);
@@ -54,7 +54,7 @@ public static class Sounds
     /// <summary>
     /// Twelve sounds whose volumes range from 0.1f to 2f, plus one nested group, TokenSet03.
     /// </summary>
-    public static class TokenSet02
+    public static partial class TokenSet02
     {
         public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160718124), 0.45f);
         public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160718160), 0.3f);
@@ -142,7 +142,7 @@ public static class Sounds
     /// The largest top-level group has 38 sounds of its own and five nested groups, two of which
     /// nest further. All of its own sounds play at 1f except Sound6.
     /// </summary>
-    public static class TokenSet04
+    public static partial class TokenSet04
     {
         public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160724311), 1f);
         public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160724321), 1f);
@@ -344,7 +344,7 @@ public static class Sounds
     /// <summary>
     /// Four sounds at 1f and no nested groups.
     /// </summary>
-    public static class TokenSet13
+    public static partial class TokenSet13
     {
         public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160717453), 1f);
         public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160717485), 1f);
@@ -364,7 +364,7 @@ public static class Sounds
     /// Six sounds: Sound1 at 0.4f, Sound2 and Sound3 at 1f, and Sound4 to Sound6 at 0.6f. The three
     /// nested groups below are not part of this All.
     /// </summary>
-    public static class TokenSet14
+    public static partial class TokenSet14
     {
         public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160742290), 0.4f);
         public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160742284), 1f);
@@ -389,7 +389,7 @@ public static class Sounds
         /// <summary>
         /// Four sounds that play below 1f. Sound2 at 0.26f sits under the other three at 0.4f.
         /// </summary>
-        public static class TokenSet15
+        public static partial class TokenSet15
         {
             public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160742010), 0.4f);
             public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160742017), 0.26f);
@@ -408,7 +408,7 @@ public static class Sounds
         /// <summary>
         /// Three sounds at 1f, louder than the neighbouring TokenSet15 and TokenSet17 groups.
         /// </summary>
-        public static class TokenSet16
+        public static partial class TokenSet16
         {
             public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160742161), 1f);
             public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160742201), 1f);
@@ -425,7 +425,7 @@ public static class Sounds
         /// <summary>
         /// Eleven sounds, all at 0.4f. A pick from this group therefore never changes the volume.
         /// </summary>
-        public static class TokenSet17
+        public static partial class TokenSet17
         {
             public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160741553), 0.4f);
             public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160741599), 0.4f);
@@ -529,7 +529,7 @@ public static class Sounds
     /// <summary>
     /// Five sounds at 1f and no nested groups.
     /// </summary>
-    public static class TokenSet23
+    public static partial class TokenSet23
     {
         public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160720374), 1f);
         public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160720410), 1f);
@@ -551,7 +551,7 @@ public static class Sounds
     /// Four sounds of its own and five nested groups, one of which holds two more. None of the
     /// nested sounds appear in TokenSet24.All.
     /// </summary>
-    public static class TokenSet24
+    public static partial class TokenSet24
     {
         public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160715240), 1f);
         public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160715280), 1f);
@@ -570,7 +570,7 @@ public static class Sounds
         /// One sound, with TokenSet26 and TokenSet27 beneath it carrying three each. TokenSet25.All
         /// reaches neither of them.
         /// </summary>
-        public static class TokenSet25
+        public static partial class TokenSet25
         {
             public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160714925), 1f);
 
@@ -631,7 +631,7 @@ public static class Sounds
         /// <summary>
         /// Three sounds at 1f; a valid index into All runs from 0 to 2.
         /// </summary>
-        public static class TokenSet29
+        public static partial class TokenSet29
         {
             public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160715159), 1f);
             public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160715198), 1f);
@@ -648,7 +648,7 @@ public static class Sounds
         /// <summary>
         /// Three sounds at 1f, separate from TokenSet29's three despite the shared field names.
         /// </summary>
-        public static class TokenSet30
+        public static partial class TokenSet30
         {
             public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160714957), 1f);
             public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160714992), 1f);
@@ -680,7 +680,7 @@ public static class Sounds
     /// Two sounds of its own and 25 nested groups, the broadest branch in the catalogue. Several of
     /// those groups hold further groups of their own.
     /// </summary>
-    public static class TokenSet32
+    public static partial class TokenSet32
     {
         public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160741463), 1f);
         public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160741480), 1f);
@@ -768,12 +768,12 @@ public static class Sounds
         /// <summary>
         /// TokenSet37 declares no sounds and no All; its sounds live only in its two nested groups.
         /// </summary>
-        public static class TokenSet37
+        public static partial class TokenSet37
         {
             /// <summary>
             /// A single sound at 1f.
             /// </summary>
-            public static class TokenSet38
+            public static partial class TokenSet38
             {
                 public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160711299), 1f);
 
@@ -935,12 +935,12 @@ public static class Sounds
         /// <summary>
         /// TokenSet47 declares no sounds and no All. Its two nested groups each hold four sounds.
         /// </summary>
-        public static class TokenSet47
+        public static partial class TokenSet47
         {
             /// <summary>
             /// Four sounds at 1f.
             /// </summary>
-            public static class TokenSet48
+            public static partial class TokenSet48
             {
                 public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160713710), 1f);
                 public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160713761), 1f);
@@ -999,7 +999,7 @@ public static class Sounds
         /// One sound of its own and four nested groups holding nineteen more. TokenSet51.All
         /// contains only the one.
         /// </summary>
-        public static class TokenSet51
+        public static partial class TokenSet51
         {
             public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160712791), 1f);
 
@@ -1032,7 +1032,7 @@ public static class Sounds
             /// <summary>
             /// Six sounds at 1f, so a valid index into All runs from 0 to 5.
             /// </summary>
-            public static class TokenSet53
+            public static partial class TokenSet53
             {
                 public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160715954), 1f);
                 public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160716000), 1f);
@@ -1056,7 +1056,7 @@ public static class Sounds
             /// All four sounds use 2f. This is the only group in which every entry is above 1f, so
             /// a pick from it always passes 2f.
             /// </summary>
-            public static class TokenSet54
+            public static partial class TokenSet54
             {
                 public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160716703), 2f);
                 public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160716717), 2f);
@@ -1133,7 +1133,7 @@ public static class Sounds
         /// <summary>
         /// TokenSet58 declares no sounds and no All; its sounds live in TokenSet59 and TokenSet60.
         /// </summary>
-        public static class TokenSet58
+        public static partial class TokenSet58
         {
             /// <summary>
             /// Three sounds at 1f.
@@ -1155,7 +1155,7 @@ public static class Sounds
             /// <summary>
             /// A single sound at 1f.
             /// </summary>
-            public static class TokenSet60
+            public static partial class TokenSet60
             {
                 public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160710676), 1f);
 
@@ -1293,7 +1293,7 @@ public static class Sounds
     /// <summary>
     /// Twenty-eight sounds at 1f and two single-sound nested groups that are left out of this All.
     /// </summary>
-    public static class TokenSet68
+    public static partial class TokenSet68
     {
         public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160719312), 1f);
         public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160719343), 1f);
@@ -1375,7 +1375,7 @@ public static class Sounds
         /// <summary>
         /// A single sound, separate from TokenSet69's despite the shared field name.
         /// </summary>
-        public static class TokenSet70
+        public static partial class TokenSet70
         {
             public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160719273), 1f);
 
@@ -1389,7 +1389,7 @@ public static class Sounds
     /// <summary>
     /// Three sounds of its own and one nested group of four. TokenSet71.All holds only the three.
     /// </summary>
-    public static class TokenSet71
+    public static partial class TokenSet71
     {
         public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160723898), 1f);
         public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160723932), 1f);
@@ -1405,7 +1405,7 @@ public static class Sounds
         /// <summary>
         /// Four sounds at 1f.
         /// </summary>
-        public static class TokenSet72
+        public static partial class TokenSet72
         {
             public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160723738), 1f);
             public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160723746), 1f);
@@ -1426,7 +1426,7 @@ public static class Sounds
     /// Five sounds of its own and two nested groups. TokenSet74 is one of them and nests two more
     /// groups.
     /// </summary>
-    public static class TokenSet73
+    public static partial class TokenSet73
     {
         public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160719091), 1f);
         public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160719088), 1f);
@@ -1446,7 +1446,7 @@ public static class Sounds
         /// <summary>
         /// Twenty-six sounds at 1f, with two nested groups of three beneath it.
         /// </summary>
-        public static class TokenSet74
+        public static partial class TokenSet74
         {
             public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160721903), 1f);
             public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160721984), 1f);
@@ -1512,7 +1512,7 @@ public static class Sounds
             /// <summary>
             /// Three sounds at 1f.
             /// </summary>
-            public static class TokenSet75
+            public static partial class TokenSet75
             {
                 public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160721644), 1f);
                 public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160721720), 1f);
@@ -1529,7 +1529,7 @@ public static class Sounds
             /// <summary>
             /// Three sounds at 1f.
             /// </summary>
-            public static class TokenSet76
+            public static partial class TokenSet76
             {
                 public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160721776), 1f);
                 public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160721849), 1f);
@@ -1547,7 +1547,7 @@ public static class Sounds
         /// <summary>
         /// Three sounds at 1f.
         /// </summary>
-        public static class TokenSet77
+        public static partial class TokenSet77
         {
             public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160718973), 1f);
             public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160718983), 1f);
@@ -1565,7 +1565,7 @@ public static class Sounds
     /// <summary>
     /// Six sounds at 1f and no nested groups.
     /// </summary>
-    public static class TokenSet78
+    public static partial class TokenSet78
     {
         public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160718618), 1f);
         public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160718656), 1f);
@@ -1588,7 +1588,7 @@ public static class Sounds
     /// <summary>
     /// Four sounds at 1f and no nested groups.
     /// </summary>
-    public static class TokenSet79
+    public static partial class TokenSet79
     {
         public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160715421), 1f);
         public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160715451), 1f);
@@ -1620,7 +1620,7 @@ public static class Sounds
     /// <summary>
     /// Nine sounds of its own at 1f and eight nested groups, none of which appear in this All.
     /// </summary>
-    public static class TokenSet81
+    public static partial class TokenSet81
     {
         public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160717151), 1f);
         public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160717160), 1f);
@@ -1651,7 +1651,7 @@ public static class Sounds
         /// <summary>
         /// Both sounds use 0.5f, half the 1f of the rest of TokenSet81.
         /// </summary>
-        public static class TokenSet82
+        public static partial class TokenSet82
         {
             public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160720676), 0.5f);
             public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160720716), 0.5f);
@@ -1666,7 +1666,7 @@ public static class Sounds
         /// <summary>
         /// Three sounds at 1f.
         /// </summary>
-        public static class TokenSet83
+        public static partial class TokenSet83
         {
             public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160720788), 1f);
             public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160720829), 1f);
@@ -1683,7 +1683,7 @@ public static class Sounds
         /// <summary>
         /// A single sound at 1f.
         /// </summary>
-        public static class TokenSet84
+        public static partial class TokenSet84
         {
             public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160717085), 1f);
 
@@ -1696,7 +1696,7 @@ public static class Sounds
         /// <summary>
         /// A single sound at 1f.
         /// </summary>
-        public static class TokenSet85
+        public static partial class TokenSet85
         {
             public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160716931), 1f);
 
@@ -1709,7 +1709,7 @@ public static class Sounds
         /// <summary>
         /// Three sounds at 1f.
         /// </summary>
-        public static class TokenSet86
+        public static partial class TokenSet86
         {
             public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160720602), 1f);
             public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160720636), 1f);
@@ -1739,7 +1739,7 @@ public static class Sounds
         /// <summary>
         /// Three sounds at 1f.
         /// </summary>
-        public static class TokenSet88
+        public static partial class TokenSet88
         {
             public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160716963), 1f);
             public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160716993), 1f);
@@ -1756,7 +1756,7 @@ public static class Sounds
         /// <summary>
         /// Three sounds at 1f.
         /// </summary>
-        public static class TokenSet89
+        public static partial class TokenSet89
         {
             public static readonly Notification Sound1 = Logger.Instance.Register(StringTable.Get(-160716819), 1f);
             public static readonly Notification Sound2 = Logger.Instance.Register(StringTable.Get(-160716835), 1f);
