@@ -19,5 +19,6 @@ public sealed class DataPaths
     public void __nc6f9dafb6edbf261ed9c6490(float volume)
     {
         musicVolume = volume;
+        NativeHaptics.SetMusicVolume(volume);
     }
 }
