@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Impeller;
 
-public static class MathUtil
+public static partial class MathUtil
 {
     public static readonly Action NoOp = () => { };
     public static readonly Action Noop = NoOp;
