@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 /// <summary> Items and actions placed at increasing points in time </summary>
-public sealed class Timeline<T> : IEnumerable
+public sealed partial class Timeline<T> : IEnumerable
 {
 	internal List<KeyframeNode<T>> items = new List<KeyframeNode<T>>();
 	

@@ -11,10 +11,9 @@ namespace Impeller
 {
     #region types
     /// <summary>
-    /// The out modifier makes this covariant, so a factory for a derived animation type can stand
-    /// in for one of its base type.
+    /// Invariant: IAnimatable&lt;TAnim&gt; takes and gives TAnim, so the factory can't be covariant.
     /// </summary>
-    public interface IAnimatableType<out TAnim>
+    public interface IAnimatableType<TAnim>
     {
         IAnimatable<TAnim> Create(object args = null);
     }

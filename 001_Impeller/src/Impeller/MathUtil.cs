@@ -95,4 +95,26 @@ public static class MathUtil
     // Local time, safe to use in file names.
     public static string TimestampString() => DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss", System.Globalization.CultureInfo.InvariantCulture);
     public static string addx() => TimestampString();
+    // Eased blend from a to b; t is clamped to 0..1 before the curve is applied.
+    static float Ease(double t, Curve curve) => (float)curve(Clamp(0.0, 1.0, t));
+    public static float Lerp(float a, float b, double t, Curve curve) => a + (b - a) * Ease(t, curve);
+    public static double Lerp(double a, double b, double t, Curve curve) => a + (b - a) * curve(Clamp(0.0, 1.0, t));
+    public static Vector2 Lerp(Vector2 a, Vector2 b, double t, Curve curve) => a + (b - a) * Ease(t, curve);
+    public static Vector3 Lerp(Vector3 a, Vector3 b, double t, Curve curve) => a + (b - a) * Ease(t, curve);
+    public static Color4 Lerp(Color4 a, Color4 b, double t, Curve curve)
+    {
+        float s = Ease(t, curve);
+        return new Color4(a.R + (b.R - a.R) * s, a.G + (b.G - a.G) * s, a.B + (b.B - a.B) * s, a.A + (b.A - a.A) * s);
+    }
+    public static float Interpolate(float a, float b, double t, Curve curve) => Lerp(a, b, t, curve);
+    public static Vector2 Interpolate(Vector2 a, Vector2 b, double t, Curve curve) => Lerp(a, b, t, curve);
+    public static Vector2 LerpVector(Vector2 a, Vector2 b, double t, Curve curve) => Lerp(a, b, t, curve);
+    public static float adfc(float a, float b, double t, Curve curve) => Lerp(a, b, t, curve);
+    public static double adfd(double a, double b, double t, Curve curve) => Lerp(a, b, t, curve);
+    public static Vector2 adfe(Vector2 a, Vector2 b, double t, Curve curve) => Lerp(a, b, t, curve);
+    public static Vector3 adff(Vector3 a, Vector3 b, double t, Curve curve) => Lerp(a, b, t, curve);
+    public static Color4 adfg(Color4 a, Color4 b, double t, Curve curve) => Lerp(a, b, t, curve);
+
+    // The point on the segment from-to at eased progress t (not clamped).
+    public static Vector2 EvaluateBezierAlpha(Vector2 from, Vector2 to, double t, Curve curve) => from + (to - from) * (float)curve(t);
 }
