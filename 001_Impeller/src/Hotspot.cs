@@ -1,9 +1,9 @@
 using Impeller;
 
 /// <summary>
-/// A named point on a sprite frame, in the frame's own coordinates.
+/// One named point of a sprite, in the sprite's frame coordinates (pixels from the top-left).
 /// </summary>
-public sealed class Hotspot
+public struct Hotspot
 {
     public readonly HotspotKind Kind;
     public readonly Vector2 Position;

@@ -1,29 +1,33 @@
-using System.Collections.Generic;
-
 namespace Impeller
 {
     /// <summary>
-    /// The hotspots of one sprite frame, looked up by kind.
+    /// The named points of one sprite frame.
     /// </summary>
     public sealed class HotspotSet
     {
-        public static readonly HotspotSet Empty = new HotspotSet(new Hotspot[0]);
+        public static readonly HotspotSet Empty = new HotspotSet();
 
-        readonly Dictionary<HotspotKind, Vector2> points = new Dictionary<HotspotKind, Vector2>();
+        private readonly Hotspot[] hotspots;
 
-        public HotspotSet(IEnumerable<Hotspot> hotspots)
+        public HotspotSet(params Hotspot[] hotspots)
         {
-            // A kind given twice keeps its first position.
-            foreach (var hotspot in hotspots)
-            {
-                points.TryAdd(hotspot.Kind, hotspot.Position);
-            }
+            this.hotspots = hotspots ?? new Hotspot[0];
         }
 
+        /// <summary>
+        /// The point of the given kind, or nothing when the frame does not mark it. When a kind is
+        /// listed twice, the first one counts.
+        /// </summary>
         public ItemQueue<Vector2> Get(HotspotKind kind)
         {
-            Vector2 position;
-            return points.TryGetValue(kind, out position) ? (ItemQueue<Vector2>)position : (ItemQueue<Vector2>)Maybe.Empty;
+            foreach (Hotspot hotspot in hotspots)
+            {
+                if (hotspot.Kind == kind)
+                {
+                    return Maybe.Some(hotspot.Position);
+                }
+            }
+            return Maybe.Empty;
         }
     }
 }
