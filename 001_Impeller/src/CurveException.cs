@@ -1,15 +1,10 @@
 using System;
 
 /// <summary>
-/// The engine's own failure: a resource that could not be opened or read, or a value it cannot handle.
+/// Thrown when data (a curve, an image, a graph) is not in the shape the code requires.
 /// </summary>
 public class CurveException : Exception
 {
-    public CurveException()
-    {
-    }
-
-    public CurveException(string message) : base(message)
-    {
-    }
+    public CurveException() { }
+    public CurveException(string message) : base(message) { }
 }
