@@ -1,9 +1,6 @@
-using CommonIncl;
 using System.Collections.Concurrent;
-using Impeller.Animation;
 using System.IO;
 using Impeller;
-using BEPUphysics;
 
 public interface IStreamStore
 {

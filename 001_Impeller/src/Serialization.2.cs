@@ -1,16 +1,8 @@
 using System;
 using System.Collections.Concurrent;
-using CommonIncl;
-using Impeller.Animation;
-using Impeller.ECS;
-using Dev;
-using Impeller.Editor;
-using Impeller.Extensions;
 using ProtoBuf;
 using System.IO;
-using Velralix.Afterlives;
 using Path = System.IO.Path;
-using Impeller.Signals;
 
 #region serialization
 /// <summary>

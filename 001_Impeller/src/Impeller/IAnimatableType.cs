@@ -1,11 +1,6 @@
 using System.Collections.Concurrent;
 using System.IO;
-using CommonIncl;
-using Dev;
-using Velralix.Afterlives;
-using BEPUphysics;
 using Path = System.IO.Path;
-using Impeller.Signals;
 
 namespace Impeller
 {
