@@ -34,6 +34,8 @@ public sealed class ScrollableScene : ScreenBase {
         return scene;
     }
 
+    Impeller.Scene ScreenBase.GetScene() { return Scene(); }
+
     private void SetScene(Impeller.Scene value) {
         scene = value;
     }
