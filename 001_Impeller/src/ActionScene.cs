@@ -28,7 +28,7 @@ public sealed class ActionScene : ScreenBase {
         this.onLeave = onLeave;
         Enabled = true;
         scene = Impeller.Scene.Group(
-            Impeller.Scene.Dynamic(() => CurrentScene),
+            Impeller.Scene.Dynamic(Shown),
             Impeller.Scene.EventHandler<MouseMotionEvent>(e => SetHovered(Hit(e.Position))),
             Impeller.Scene.EventHandler<MouseDownEvent>(OnMouseDown),
             Impeller.Scene.EventHandler<MouseUpEvent>(OnMouseUp));
@@ -44,13 +44,8 @@ public sealed class ActionScene : ScreenBase {
     /// <summary>A disabled button shows its normal scene and ignores input.</summary>
     public bool Enabled { get; set; }
 
-    public Scene CurrentScene {
-        get {
-            if (!Enabled) return normal;
-            if (held && hovered) return pressed;
-            return hovered ? hover : normal;
-        }
-    }
+    /// <summary>The button's scene, as GetScene.</summary>
+    public Scene CurrentScene { get { return GetScene(); } }
 
     public void SetScenes(Scene normal, Scene active) {
         this.normal = normal;
@@ -63,6 +58,12 @@ public sealed class ActionScene : ScreenBase {
     public Scene Content() { return GetScene(); }
     public Scene Build() { return GetScene(); }
     public Scene __n76243c92ca606092c37525bb() { return GetScene(); }
+
+    private Scene Shown() {
+        if (!Enabled) return normal;
+        if (held && hovered) return pressed;
+        return hovered ? hover : normal;
+    }
 
     private bool Hit(Vector2 position) {
         return hitArea != null ? hitArea(position) : normal.TestHitmask(position);

@@ -212,7 +212,7 @@ internal sealed class DropdownPanel : ScreenBase
 		}
 	}
 	
-	Scene GetScene()
+	public Scene GetScene()
 	{
 		return scene;
 	}

@@ -110,6 +110,8 @@ internal sealed class OptionSelector<T0> : ViewBase, ScreenBase
 		return this.content;
 	}
 
+	Scene ScreenBase.GetScene() { return Content(); }
+
 	private void SetContent(Scene value)
 	{
 		this.content = value;

@@ -52,6 +52,8 @@ public sealed partial class SelectionPanel<T0> : ViewBase, ScreenBase
 
     public Impeller.Scene Content { get { return content; } }
 
+    Impeller.Scene ScreenBase.GetScene() { return Content; }
+
     private void SetContent(Impeller.Scene scene) { content = scene; }
 
     private void ToggleAll()

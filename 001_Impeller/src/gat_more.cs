@@ -500,6 +500,8 @@ public sealed class TextInputField : ScreenBase
         activeField.Target = null;
     }
 
+    Impeller.Scene ScreenBase.GetScene() { return Scene(); }
+
     public Impeller.Scene Scene()
     {
         return Impeller.Scene.Group(new Impeller.Scene[] { Impeller.Scene.Dynamic(new Func<Impeller.Scene>(BuildContent)), Impeller.Scene.EventHandler<Impeller.MouseDownEvent>(new Action<Impeller.MouseDownEvent>(OnMouseDown)), Impeller.Scene.EventHandler<KeyTransform>(new Action<KeyTransform>(OnKey)), Impeller.Scene.EventHandler<CharMarker>(new Action<CharMarker>(OnCharacter)) });

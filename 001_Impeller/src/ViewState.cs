@@ -1,0 +1,6 @@
+/// <summary>Whether a DropdownPanel's extra content is slid out, hidden, or never shown.</summary>
+public enum ViewState {
+    Expanded,
+    Collapsed,
+    Disabled,
+}
