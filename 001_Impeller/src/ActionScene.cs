@@ -66,7 +66,7 @@ public sealed class ActionScene : ScreenBase {
     }
 
     private bool Hit(Vector2 position) {
-        return hitArea != null ? hitArea(position) : normal.TestHitmask(position);
+        return hitArea != null ? hitArea(position) : normal.Bounds.Contains(position);
     }
 
     private void SetHovered(bool value) {

@@ -36,6 +36,6 @@ public sealed class ToggleButtonScene {
 
     private void OnMouseDown(MouseDownEvent e) {
         Scene shown = on ? onScene : offScene;
-        if (Enabled && e.Button == MouseButton.Left && shown.TestHitmask(e.Position)) Toggle(!on, true);
+        if (Enabled && e.Button == MouseButton.Left && shown.Bounds.Contains(e.Position)) Toggle(!on, true);
     }
 }
