@@ -224,6 +224,11 @@ public static class DiagnosticInfo
     static Scancode ParseKey(string name)
     {
         Key key;
+        // Names only: Enum.TryParse would also take a bare number as a value.
+        if (!char.IsLetter(name[0]))
+        {
+            throw new FormatException("unknown key " + name);
+        }
         if (Enum.TryParse(name, true, out key) && key != Key.Unknown)
         {
             foreach (Scancode code in Enum.GetValues(typeof(Scancode)))
@@ -235,7 +240,7 @@ public static class DiagnosticInfo
             }
         }
         Scancode named;
-        if (Enum.TryParse(name, true, out named) && Enum.IsDefined(typeof(Scancode), named))
+        if (Enum.TryParse(name, true, out named))
         {
             return named;
         }
