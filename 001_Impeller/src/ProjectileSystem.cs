@@ -57,7 +57,7 @@ public sealed class ProjectileSystem : ke {
 		spawners.Add(spawner);
 	}
 
-	public void AddParticle(int layer, LayoutState particle) {
+	public void __n0f19bd0ae871ba6240bcfa70(int layer, LayoutState particle) {
 		// A layer's list is created the first time a particle is added to it.
 		if (!particlesByLayer.ContainsKey(layer)) {
 			particlesByLayer.Add(layer, new List<LayoutState>());

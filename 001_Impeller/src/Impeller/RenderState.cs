@@ -9,6 +9,7 @@ namespace Impeller
         public Matrix4 Model = Matrix4.Identity;
         public Color4 Color = Color4.White();
         public BlendMode Blend = BlendMode.Alpha;
+        public bool FloorVertices = true;
 
         public RenderState Copy() { return (RenderState)MemberwiseClone(); }
     }

@@ -111,6 +111,19 @@ namespace Impeller
             return Transform(ref m, ref i);
         }
 
+        public Scene Scale(Vector2 factors) { return Scale(factors.X, factors.Y, false); }
+
+        /// <summary>Turns about the origin; positive angles turn x toward y.</summary>
+        public Scene Rotate(Angle angle)
+        {
+            double radians = angle.Degrees * Math.PI / 180.0;
+            float cos = (float)Math.Cos(radians), sin = (float)Math.Sin(radians);
+            Matrix4 m = Matrix4.Identity, i = Matrix4.Identity;
+            m.M11 = cos; m.M12 = sin; m.M21 = -sin; m.M22 = cos;
+            i.M11 = cos; i.M12 = -sin; i.M21 = sin; i.M22 = cos;
+            return Transform(ref m, ref i);
+        }
+
         public Scene MoveTopLeftTo(Vector2 position) { return Translate(position - Bounds.TopLeft()); }
         public Scene MoveTopLeftTo(float x, float y) { return MoveTopLeftTo(new Vector2(x, y)); }
 
@@ -141,6 +154,9 @@ namespace Impeller
         public Scene WithBlending(bool enabled) { return new BlendedScene(this, enabled ? BlendMode.Alpha : BlendMode.Opaque); }
 
         /// <summary>Only events the filter accepts reach the subtree.</summary>
+        /// <summary>Whether the subtree's vertices snap to whole pixels (the default) or keep fractions.</summary>
+        public Scene WithFlooredVertexPositions(bool floored) { return new FlooredScene(this, floored); }
+
         public Scene WithEventFilter(Func<CullContext, bool> filter) { return new FilteredSceneNode(this, filter); }
         public Scene WithAllEventsBlocked() { return WithEventFilter(context => false); }
 
