@@ -1,0 +1,5 @@
+// How a unit stands on the board.
+internal enum Posture
+{
+    Upright,
+}
