@@ -28,7 +28,7 @@ internal static partial class EncounterScripts
 	/// EncounterScripts, in any of its partial parts, can reach these four. Making one public
 	/// widens what encounters outside this class can refer to.
 	/// </summary>
-	private static readonly Combatant Ember = new Combatant();
+	public static readonly Combatant Ember = new Combatant();
 
 	public static readonly Combatant Fjord = new Combatant();
 
@@ -122,7 +122,7 @@ internal static partial class EncounterScripts
 
 	public static readonly Combatant Dahlia = new Combatant();
 
-	public static readonly Combatant Elm = new Combatant();
+	public static Combatant Elm => Ember;
 
 	public static readonly Combatant Flint = new Combatant();
 
