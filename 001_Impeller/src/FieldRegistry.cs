@@ -4,7 +4,7 @@
 /// the first read of any static field. If one initializer throws, the type stays unusable and every
 /// later access throws TypeInitializationException.
 /// </summary>
-internal static class FieldRegistry
+internal static partial class FieldRegistry
 {
 	/// <summary>
 	/// The Token, Descriptor and Provider slots are not readonly and have no initializer, so each
