@@ -1,0 +1,10 @@
+/// <summary>
+/// The local player's id: it keys the save, the local session and its channel (Local).
+/// </summary>
+public partial struct Flags
+{
+    public static readonly Flags afet = new Flags(1);
+    public static Flags Local => afet;
+
+    public ulong afeu => Id;
+}

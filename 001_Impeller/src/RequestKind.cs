@@ -1,0 +1,9 @@
+/// <summary>
+/// What a Request points at: a board row, a grid cell on a panel, or a unit.
+/// </summary>
+public enum RequestKind
+{
+    SelectRow,
+    GridCell,
+    Unit
+}
