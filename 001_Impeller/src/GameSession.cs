@@ -5,7 +5,7 @@ using System;
 /// saved sessions from loading into the right fields.
 /// </summary>
 [ProtoBuf.ProtoContract]
-internal sealed class GameSession
+internal sealed partial class GameSession
 {
     [ProtoBuf.ProtoMember(2)]
     public DeckChoiceState Status;

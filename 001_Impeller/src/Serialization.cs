@@ -22,7 +22,7 @@ using MetricsUtil;
 [ProtoInclude(110, typeof(ServerMessage.TimedEventMessage))]
 [ProtoInclude(111, typeof(ServerMessage.PingMessage))]
 [ProtoInclude(112, typeof(ServerMessage.OptionalPayloadMessage))]
-public abstract class ServerMessage
+public abstract partial class ServerMessage
 {
     #region Ctor
     protected ServerMessage()
