@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Impeller;
+using gfd = GameEvent;
 
 internal sealed class CampaignFlow : ISceneFactory, IEventHandler, LobbyPanel.ILobbyHost
 {

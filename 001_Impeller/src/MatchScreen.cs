@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using Impeller;
+using Envelope = GameEvent;
 using MetricsUtil.EventData;
 
 /// <summary>
