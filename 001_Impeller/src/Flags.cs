@@ -5,7 +5,7 @@ using System;
 /// Equality and hashing use Id only. The implicit conversions let a Flags value and a ulong be used
 /// interchangeably.
 /// </summary>
-public struct Flags : IEquatable<Flags>
+public partial struct Flags : IEquatable<Flags>
 {
     public readonly ulong Id;
 

@@ -10,7 +10,7 @@ using ProtoBuf;
 /// </summary>
 [ProtoContract]
 [SaveFile(0, "save", "profile", "zidata", StorageLocation.Default, false)]
-internal sealed class SaveProfile : SaveBase {
+internal sealed partial class SaveProfile : SaveBase {
     [ProtoMember(3)] public long ProfileId;
     [ProtoMember(4)] int activeSlot;
     [ProtoMember(2)] public int Version { get { return version; } set { version = value; } } int version;
@@ -103,7 +103,7 @@ internal sealed class SaveProfile : SaveBase {
         return data;
     }
     [ProtoContract]
-    public sealed class SaveSlot {
+    public sealed partial class SaveSlot {
         [ProtoMember(1)] public long Id = Logger.aesp.__nee1657cf97a883f1ad14c0f9();
         [ProtoMember(2)] public Dictionary<Unit, int> ItemCounts = new Dictionary<Unit, int>();
         [ProtoMember(3)] public HashSet<SlotTarget> Targets = new HashSet<SlotTarget>();
