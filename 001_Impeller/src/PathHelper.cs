@@ -17,7 +17,9 @@ public static class PathHelper
     /// </summary>
     public static string GetAppDataPath(string appName)
     {
-        string home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+        // Personal is Documents on Windows; elsewhere .NET maps it to the XDG documents folder
+        // (often empty), while the support tool, under mono, reads it as HOME: use the home folder.
+        string home = Environment.GetFolderPath(IsWindows ? Environment.SpecialFolder.Personal : Environment.SpecialFolder.UserProfile);
         if (IsWindows) {
             return Path.Combine(home, "My Games", appName);
         }

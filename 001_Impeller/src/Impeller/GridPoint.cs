@@ -1,10 +1,11 @@
 using System;
 using Impeller;
 
+[ProtoBuf.ProtoContract]
 public struct GridPoint : IEquatable<GridPoint>
 {
-    public int X;
-    public int Y;
+    [ProtoBuf.ProtoMember(1)] public int X;
+    [ProtoBuf.ProtoMember(2)] public int Y;
 
     public static readonly GridPoint Zero = new GridPoint(0, 0);
     public static readonly GridPoint Origin = Zero;

@@ -2,10 +2,11 @@ using System;
 
 namespace Impeller
 {
+    [ProtoBuf.ProtoContract]
     public struct Vector2 : IEquatable<Vector2>
     {
-        public float X;
-        public float Y;
+        [ProtoBuf.ProtoMember(1)] public float X;
+        [ProtoBuf.ProtoMember(2)] public float Y;
 
         public static readonly Vector2 Zero = new Vector2(0f, 0f);
         public static readonly Vector2 One = new Vector2(1f, 1f);
