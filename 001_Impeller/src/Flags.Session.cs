@@ -1,10 +1,7 @@
 /// <summary>
-/// The local player's id: it keys the save, the local session and its channel (Local).
+/// The local session's channel is keyed by the local user (Local).
 /// </summary>
 public partial struct Flags
 {
-    public static readonly Flags afet = new Flags(1);
     public static Flags Local => afet;
-
-    public ulong afeu => Id;
 }
