@@ -70,6 +70,12 @@ public sealed class AppContext
 
     public void BindTexture(TextureTarget target, int handle) { }
 
+    // A framebuffer drawing into the texture; ids come from the same counter as textures.
+    public void GenFramebuffer(int texture, out int handle)
+    {
+        GenTextures(1, out handle);
+    }
+
     public void TexParameter(TextureTarget target, TextureParameter parameter, int value) { }
 
     public void TexImage2D<T>(TextureTarget target, int level, Enum internalFormat, int width, int height, int border, Enum format, PixelType type, T[] data) { }

@@ -12,7 +12,7 @@ using System.Globalization;
 using System.Threading;
 using Impeller;
 
-public static class DiagnosticInfo
+public static partial class DiagnosticInfo
 {
     public enum EventType { Quit, KeyDown, KeyUp, TextEditing, TextInput, MouseMotion, MouseButtonDown, MouseButtonUp, MouseWheel }
 

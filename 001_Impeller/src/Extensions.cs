@@ -873,7 +873,7 @@ internal sealed class PanelController : ISceneFactory, IEventHandler
         this.UpdateScroll();
     }
 
-    Scene ISceneFactory.CreateScene(SceneDescriptor descriptor, RenderOptions options)
+    Scene ISceneFactory.LoadScene(SceneDescriptor descriptor, RenderOptions options)
     {
         Analytics.Track(ProfileEvent.EnterDeckList, null, false);
         Audio.Play(Sounds.TokenSet24.TokenSet29.Select);

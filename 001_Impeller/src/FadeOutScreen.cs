@@ -29,7 +29,7 @@ internal sealed class FadeOutScreen : ISceneFactory
     /// The lambda lets FadeAlpha be read each time the dynamic scene is evaluated, so the title's
     /// alpha follows elapsed. A white 1280x768 rectangle is grouped with it.
     /// </summary>
-    Impeller.Scene ISceneFactory.BuildScene(SceneDescriptor descriptor, RenderOptions options)
+    Impeller.Scene ISceneFactory.LoadScene(SceneDescriptor descriptor, RenderOptions options)
     {
         Logger.LogElapsed(StringTable.Get(-160822255));
         var main = AppLauncher.BuildTitleScene();

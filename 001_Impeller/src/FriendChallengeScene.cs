@@ -85,7 +85,7 @@ internal sealed class CampaignFlow : ISceneFactory, IEventHandler, LobbyPanel.IL
 		return AnimationPose.Empty();
 	}
 
-	Scene ISceneFactory.__nc8a09bf3028d70596b9eecea(SceneDescriptor descriptor, RenderOptions options)
+	Scene ISceneFactory.LoadScene(SceneDescriptor descriptor, RenderOptions options)
 	{
 		renderOptions = options;
 

@@ -19,7 +19,7 @@ internal static partial class GameState
     public static GameClock Stats = new GameClock();
     public static TimingController Input;
     public static ResourceCache Resources = new ResourceCache();
-    public static ViewCamera PrimaryCamera, SecondaryCamera;
+    public static SpriteStrip PrimaryCamera, SecondaryCamera;
     private static GridPoint currentCell;
 
     public static GridPoint GetCurrentCell()

@@ -413,7 +413,7 @@ internal sealed class MatchScreen : ISceneFactory, IEventHandler {
         return (resultTime - GetResultDelay()) / ResultSlideDuration;
     }
 
-    Scene ISceneFactory.Render(SceneDescriptor descriptor, RenderOptions options) {
+    Scene ISceneFactory.LoadScene(SceneDescriptor descriptor, RenderOptions options) {
         renderOptions = options;
         Scene menu = BuildPauseMenu().MoveToRegion(Anchor.Center, GameConfig.HudBounds, 0f);
         Scene challenges = BuildChallengePanel();

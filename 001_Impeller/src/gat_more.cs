@@ -321,7 +321,7 @@ internal sealed class PopupScreen : ISceneFactory
                 Layouts.adnd.abwa(panel).MoveToRegion(Anchor.Center, GameState.GetViewRect(), 0f) });
     }
 
-    Impeller.Scene ISceneFactory.__nc8a09bf3028d70596b9eecea(SceneDescriptor descriptor, RenderOptions options)
+    Impeller.Scene ISceneFactory.LoadScene(SceneDescriptor descriptor, RenderOptions options)
     {
         Impeller.Scene result = GetContent();
         // The screen's content becomes the dialog background; isReady never returns true and no

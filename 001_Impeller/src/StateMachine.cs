@@ -1,0 +1,79 @@
+using System;
+using Impeller;
+
+/// <summary>
+/// Runs one screen at a time. Each frame the screen's GetPose says whether to stay (Empty) or to
+/// switch (Of(next)); the new screen's scene is built at the render size, and input and drawing go
+/// to that scene. A switch to no screen ends the run.
+/// </summary>
+public sealed partial class StateMachine
+{
+    private readonly GameContext context;
+    private ISceneFactory screen;
+    private Scene scene = Scene.Empty;
+
+    public StateMachine(GameContext context)
+    {
+        this.context = context;
+        Logger.StateMachine = this;
+    }
+
+    public ISceneFactory Current => screen;
+
+    public bool IsRunning()
+    {
+        return screen != null;
+    }
+
+    public StateMachine Screens()
+    {
+        return this;
+    }
+
+    /// <summary>
+    /// The value carried with the switch is not used by the screens yet.
+    /// </summary>
+    public void SwitchTo(ISceneFactory next, ItemQueue<gip> value)
+    {
+        screen = next;
+        scene = next == null ? Scene.Empty : next.LoadScene(new SceneDescriptor(), context.RenderOptions);
+    }
+
+    /// <summary>
+    /// Advances the game clock (StateMachine.Clock.cs), then asks the screen whether to switch.
+    /// </summary>
+    public void Update(double elapsed)
+    {
+        AdvanceClock(elapsed);
+        if (screen == null) {
+            return;
+        }
+        AnimationPose pose = screen.GetPose(elapsed);
+        if (pose.Kind == AnimationPose.PoseKind.Loaded) {
+            SwitchTo(pose.Payload, pose.Value);
+        }
+    }
+
+    partial void AdvanceClock(double elapsed);
+
+    /// <summary>
+    /// Sends an input event down the current scene from the root's space.
+    /// </summary>
+    public void HandleEvent(CullContext ev)
+    {
+        Matrix4 transform = Matrix4.Identity;
+        scene.Transform(ref transform, ev);
+    }
+
+    /// <summary>
+    /// Uploads the textures made since the last frame, then draws the scene with the target's
+    /// pixels as units, y growing downwards.
+    /// </summary>
+    public void Draw(IndexedEntry target)
+    {
+        Logger.Updater.UpdatePending();
+        RenderState root = new RenderState();
+        root.View = Matrix4.CreateOrthographic(0f, target.Position.X, target.Position.Y, 0f, -1f, 1f);
+        scene.Render(new RenderPass(root));
+    }
+}
