@@ -17,10 +17,12 @@ public static class PathHelper
     /// </summary>
     public static string GetAppDataPath(string appName)
     {
-        string home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
         if (IsWindows) {
-            return Path.Combine(home, "My Games", appName);
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "My Games", appName);
         }
+        // The home folder, as Personal is under mono, where the support tool looks; .NET gives
+        // Personal as ~/Documents, or nothing when that folder is missing.
+        string home = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
         if (IsMacOS) {
             return Path.Combine(home, "Library", "Application Support", appName);
         }

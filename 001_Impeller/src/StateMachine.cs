@@ -2,7 +2,7 @@ using System;
 using Impeller;
 
 /// <summary>
-/// Runs one screen at a time. Each frame the screen's GetPose says whether to stay (Empty) or to
+/// Runs one screen at a time, starting from the context's first screen. Each frame the screen's GetPose says whether to stay (Empty) or to
 /// switch (Of(next)); the new screen's scene is built at the render size, and input and drawing go
 /// to that scene. A switch to no screen ends the run.
 /// </summary>
@@ -16,6 +16,7 @@ public sealed partial class StateMachine
     {
         this.context = context;
         Logger.StateMachine = this;
+        SwitchTo(context.FirstScreen, Maybe.Empty);
     }
 
     public ISceneFactory Current => screen;
