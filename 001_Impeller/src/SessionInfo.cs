@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 
 /// <summary>
 /// The player's settings. They live as key=value lines (Configuration's format) in one file,
@@ -51,7 +52,7 @@ public sealed class SessionInfo
     public void Save()
     {
         Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
-        new Configuration(new Dictionary<string, string> {
+        Dictionary<string, string> values = new Dictionary<string, string> {
             { "WindowMode", WindowMode.ToString() },
             { "Language", Language },
             { "MusicVolume", MusicVolume.ToString(CultureInfo.InvariantCulture) },
@@ -60,7 +61,10 @@ public sealed class SessionInfo
             { "IsReplay", IsReplay.ToString() },
             { "IsOnline", IsOnline.ToString() },
             { "Trace", Trace.ToString() },
-        }).SaveToFile(path);
+        };
+        // The key=value lines Configuration.Parse reads, written here because Serialize's line format
+        // is a string-table text.
+        File.WriteAllLines(path, values.Select(pair => pair.Key + "=" + pair.Value));
     }
 
     /// <summary>
