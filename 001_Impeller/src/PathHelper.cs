@@ -17,12 +17,12 @@ public static class PathHelper
     /// </summary>
     public static string GetAppDataPath(string appName)
     {
+        // Personal is Documents on Windows; elsewhere .NET maps it to the XDG documents folder
+        // (often empty), while the support tool, under mono, reads it as HOME: use the home folder.
+        string home = Environment.GetFolderPath(IsWindows ? Environment.SpecialFolder.Personal : Environment.SpecialFolder.UserProfile);
         if (IsWindows) {
-            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "My Games", appName);
+            return Path.Combine(home, "My Games", appName);
         }
-        // The home folder, as Personal is under mono, where the support tool looks; .NET gives
-        // Personal as ~/Documents, or nothing when that folder is missing.
-        string home = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
         if (IsMacOS) {
             return Path.Combine(home, "Library", "Application Support", appName);
         }
