@@ -1,3 +1,4 @@
+global using Vector2Option = PositionCommand;
 using System;
 using Impeller;
 
@@ -10,7 +11,7 @@ public sealed class PositionCommand : IEquatable<ICommand>, ICommand
         Position = position;
     }
 
-    public void WriteValue(ClickEvent target, string prefix)
+    public void Apply(ClickEvent target, string prefix)
     {
         target.Write(prefix, Position);
     }

@@ -11,6 +11,7 @@ namespace Impeller
     {
         readonly Stack<RenderState> states = new Stack<RenderState>();
         Texture texture;
+        readonly Dictionary<baa, ICommand> parameters = new Dictionary<baa, ICommand>();
 
         public RenderPass(RenderState root)
         {
@@ -52,6 +53,33 @@ namespace Impeller
 
         public Texture PushTexture(Texture next) { return BindTexture(next); }
         public void Pop(Texture previous) { RestoreTexture(previous); }
+
+        /// <summary>The value the subtree being drawn has for a shader parameter, if any.</summary>
+        public ItemQueue<ICommand> GetParameter(baa key)
+        {
+            ICommand value;
+            return parameters.TryGetValue(key, out value) ? ItemQueue<ICommand>.iyl(value) : Maybe.Empty;
+        }
+
+        /// <summary>Sets a shader parameter and returns the value it replaced, for RestoreParameter.</summary>
+        public ItemQueue<ICommand> SetParameter(baa key, ICommand value)
+        {
+            ItemQueue<ICommand> previous = GetParameter(key);
+            parameters[key] = value;
+            return previous;
+        }
+
+        public void RestoreParameter(baa key, ICommand value, ItemQueue<ICommand> previous)
+        {
+            if (previous.HasValue())
+                parameters[key] = previous.Value();
+            else
+                parameters.Remove(key);
+        }
+
+        public ItemQueue<ICommand> aegw(baa key) { return GetParameter(key); }
+        public ItemQueue<ICommand> aegx(baa key, ICommand value) { return SetParameter(key, value); }
+        public void aegy(baa key, ICommand value, ItemQueue<ICommand> previous) { RestoreParameter(key, value, previous); }
 
         /// <summary>
         /// One textured quad; each Rect pairs a corner position (Location) with its texture

@@ -76,6 +76,53 @@ namespace Impeller
             return Group(placed);
         }
 
+        /// <summary>Lays the scenes out in rows of perRow (Row), the rows stacked by Column, spacing apart both ways.</summary>
+        public static Scene WrappedRow(Alignment alignment, RowAlignment rowAlignment, float spacing, int perRow, IEnumerable<Scene> scenes)
+        {
+            var all = new List<Scene>(scenes);
+            var rows = new List<Scene>();
+            for (int i = 0; i < all.Count; i += perRow)
+                rows.Add(Row(rowAlignment, spacing, all.GetRange(i, Math.Min(perRow, all.Count - i)).ToArray()));
+            return Column(alignment, spacing, rows.ToArray());
+        }
+
+        /// <summary>Lines of width along the inside of area's edges.</summary>
+        public static Scene RectangleOutline(FloatRect area, Color4 color, float width)
+        {
+            return Group(
+                RectangleFilled(new FloatRect(area.Left(), area.Top(), area.Width(), width), color),
+                RectangleFilled(new FloatRect(area.Left(), area.Bottom() - width, area.Width(), width), color),
+                RectangleFilled(new FloatRect(area.Left(), area.Top() + width, width, area.Height() - 2f * width), color),
+                RectangleFilled(new FloatRect(area.Right() - width, area.Top() + width, width, area.Height() - 2f * width), color));
+        }
+
+        public static Scene RectangleWithBorder(FloatRect area, Color4 fill, Color4 border, float width)
+        {
+            return Group(RectangleFilled(area, fill), RectangleOutline(area, border, width));
+        }
+
+        /// <summary>Copies of texture laid end to end from from to to, the last one cut at to.</summary>
+        public static Scene RepeatedBetween(Vector2 from, Vector2 to, Texture texture)
+        {
+            Vector2 line = to - from;
+            float length = (float)Math.Sqrt(line.X * line.X + line.Y * line.Y);
+            var tiles = new List<Scene>();
+            for (float x = 0f; x < length; x += texture.Size.X)
+            {
+                float w = Math.Min(texture.Size.X, length - x);
+                tiles.Add(Quad(new FloatRect(x, 0f, w, texture.Size.Y), new FloatRect(0f, 0f, w, texture.Size.Y), texture));
+            }
+            if (length == 0f)
+                return Group(tiles);
+            // Turns x toward the line's direction and moves the start to from.
+            float cos = line.X / length, sin = line.Y / length;
+            Matrix4 m = Matrix4.Identity, i = Matrix4.Identity;
+            m.M11 = cos; m.M12 = sin; m.M21 = -sin; m.M22 = cos; m.M41 = from.X; m.M42 = from.Y;
+            i.M11 = cos; i.M12 = -sin; i.M21 = sin; i.M22 = cos;
+            i.M41 = -(from.X * cos + from.Y * sin); i.M42 = from.X * sin - from.Y * cos;
+            return Group(tiles).Transform(ref m, ref i);
+        }
+
         /// <summary>Point of rect picked by anchor, moved inward by margin on each anchored side.</summary>
         static Vector2 AnchorPoint(FloatRect rect, Anchor anchor, float margin)
         {
@@ -123,6 +170,60 @@ namespace Impeller
         {
             return Translate(AnchorPoint(region, anchor, margin) - AnchorPoint(Bounds, anchor, 0f));
         }
+
+        /// <summary>Moves the scene so the anchored point of its bounds (margin inward) is at point.</summary>
+        public Scene MoveBoundRegionTo(Anchor anchor, Vector2 point, float margin) { return Translate(point - AnchorPoint(Bounds, anchor, margin)); }
+        public Scene MoveTopRightTo(Vector2 point) { return MoveBoundRegionTo(Anchor.TopRight, point, 0f); }
+        public Scene MoveTopRightTo(float x, float y) { return MoveTopRightTo(new Vector2(x, y)); }
+        public Scene MoveBottomLeftTo(Vector2 point) { return MoveBoundRegionTo(Anchor.BottomLeft, point, 0f); }
+        public Scene MoveBottomRightTo(Vector2 point) { return MoveBoundRegionTo(Anchor.BottomRight, point, 0f); }
+        public Scene MoveCenterTo(Vector2 point) { return MoveBoundRegionTo(Anchor.Center, point, 0f); }
+        public Scene MoveCenterTo(float x, float y) { return MoveCenterTo(new Vector2(x, y)); }
+
+        /// <summary>Stretches the scene to width by height, its top-left staying in place.</summary>
+        public Scene ScaleTo(float width, float height)
+        {
+            FloatRect b = Bounds;
+            return Scale(width / b.Width(), height / b.Height(), false).MoveTopLeftTo(b.TopLeft());
+        }
+
+        /// <summary>Stretches the scene over region.</summary>
+        public Scene ScaleTo(FloatRect region) { return ScaleTo(region.Width(), region.Height()).MoveTopLeftTo(region.TopLeft()); }
+
+        /// <summary>Empty space around the bounds, for layout.</summary>
+        public Scene WithPadding(float left, float top, float right, float bottom)
+        {
+            FloatRect b = Bounds;
+            return Group(Space(new FloatRect(b.Left() - left, b.Top() - top, b.Width() + left + right, b.Height() + top + bottom)), this);
+        }
+
+        public Scene WithPadding(float horizontal, float vertical) { return WithPadding(horizontal, vertical, horizontal, vertical); }
+
+        /// <summary>
+        /// Bounds at least size from the current top-left; a smaller scene is placed in them by anchor.
+        /// </summary>
+        public Scene WithMinimumSize(Vector2 size, Anchor anchor)
+        {
+            FloatRect b = Bounds;
+            if (b.Width() >= size.X && b.Height() >= size.Y)
+                return this;
+            var region = new FloatRect(b.TopLeft(), new Vector2(Math.Max(b.Width(), size.X), Math.Max(b.Height(), size.Y)));
+            return Group(Space(region), MoveToRegion(anchor, region, 0f));
+        }
+
+        public Scene WithMinimumSize(float width, float height, Anchor anchor) { return WithMinimumSize(new Vector2(width, height), anchor); }
+
+        /// <summary>Keeps the bounds for layout but draws nothing and takes no events.</summary>
+        public Scene Hidden() { return Space(Bounds); }
+
+        /// <summary>A sprite whose picture is this scene.</summary>
+        public Sprite AsSprite() { return new Sprite(this); }
+
+        /// <summary>An animation that shows this scene throughout.</summary>
+        public SingleFrameAnimation<Scene> AsAnimatable() { return new SingleFrameAnimation<Scene>(this); }
+
+        /// <summary>Sets the shader parameter key to value while the subtree draws.</summary>
+        public Scene WithSliceEffect(baa key, ICommand value) { return new MappedScene(this, key, previous => value); }
 
         /// <summary>The other scene drawn over this one.</summary>
         public Scene Add(Scene other) { return Group(this, other); }
