@@ -216,9 +216,6 @@ namespace Impeller
         /// <summary>Keeps the bounds for layout but draws nothing and takes no events.</summary>
         public Scene Hidden() { return Space(Bounds); }
 
-        /// <summary>A sprite whose picture is this scene.</summary>
-        public Sprite AsSprite() { return new Sprite(this); }
-
         /// <summary>An animation that shows this scene throughout.</summary>
         public SingleFrameAnimation<Scene> AsAnimatable() { return new SingleFrameAnimation<Scene>(this); }
 

@@ -12,7 +12,6 @@ namespace Impeller
         public readonly FloatRect Frame;
         public readonly Vector2 Offset;
         public readonly HotspotSet Hotspots;
-        readonly Scene picture;
 
         public Sprite(Texture texture, HotspotSet hotspots)
             : this(texture, new FloatRect(Vector2.Zero, texture.Size), Vector2.Zero, hotspots)
@@ -22,12 +21,6 @@ namespace Impeller
         public Sprite(Texture texture, FloatRect frame, Vector2 offset, HotspotSet hotspots)
             : this(new[] { texture }, frame, offset, hotspots)
         {
-        }
-
-        /// <summary>A frame drawn by a scene of its own; the frame is the scene's bounds.</summary>
-        public Sprite(Scene picture) : this(new Texture[0], picture.Bounds, Vector2.Zero, HotspotSet.Empty)
-        {
-            this.picture = picture;
         }
 
         Sprite(Texture[] textures, FloatRect frame, Vector2 offset, HotspotSet hotspots)
@@ -46,8 +39,6 @@ namespace Impeller
         {
             get
             {
-                if (picture != null)
-                    return picture;
                 if (Textures.Length == 0)
                     return Scene.Space(Frame);
                 Texture texture = Textures[0];
