@@ -814,22 +814,6 @@ internal sealed class NativeEffect : Notification
     }
 }
 
-public struct IndexedValue<T0>
-{
-    /// <summary>
-    /// The index is optional; a value may come without one.
-    /// </summary>
-    public readonly ItemQueue<int> Index;
-
-    public readonly T0 Value;
-
-    public IndexedValue(ItemQueue<int> index, T0 value)
-    {
-        this.Index = index;
-        this.Value = value;
-    }
-}
-
 /// <summary>
 /// Runs the formation list screen. Whichever action last sets next decides the screen returned by
 /// the following GetPose.

@@ -630,18 +630,6 @@ internal sealed class GuidSurrogate : IValueSerializer {
         source.EmitReadCall(typeof(ProtoBuf.BclHelpers), StringTable.Get(-160726089), GetTargetType());
     }
 }
-public struct Span {
-    public readonly float Start;
-    public readonly float End;
-    public Span(float start, float end) {
-        Start = start;
-        End = end;
-    }
-    /// <summary>
-    /// The range from 0 to 1.
-    /// </summary>
-    public static readonly Span Unit = new Span(0f, 1f);
-}
 internal static class ScrollingBackground {
     public static Impeller.Scene BuildScrollingBackground() {
         Impeller.Scene image = (Impeller.Scene)GameSprites.Backgrounds.Clouds.Image;

@@ -1,6 +1,6 @@
 using Impeller;
 
-public struct SceneEffect
+public partial struct SceneEffect
 {
 	public string tag;
 	public Matrix4 transform;

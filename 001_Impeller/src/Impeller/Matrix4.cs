@@ -39,6 +39,7 @@ namespace Impeller
         }
 
         public Vector2 TransformPoint(Vector2 point) => Apply(point);
+        public Vector3 TransformPosition(Vector3 point) => Vector3.TransformPosition(point, this);
 
         // Gauss-Jordan elimination with partial pivoting; a singular matrix throws.
         public Matrix4 Invert()

@@ -132,6 +132,8 @@ namespace Impeller
         public Scene AddAtCenter(Scene other) { return AddAt(Anchor.Center, 0f, other); }
 
         /// <summary>Multiplies the colour of everything drawn below.</summary>
+        public Sprite AsSprite() { return Sprite.FromScene(this); }
+
         public Scene WithColor(Color4 color) { return new TintedScene(this, color); }
         public Scene WithAlpha(float alpha) { return WithColor(Color4.White().WithAlpha(alpha)); }
 

@@ -7,11 +7,13 @@ namespace Impeller
     public sealed class Sprite : bu<Sprite>
     {
         public static readonly Sprite Empty = new Sprite(new Texture[0], FloatRect.Empty, Vector2.Zero, HotspotSet.Empty);
+        public static readonly IAnimatable<Sprite> EmptyAnimation = new SingleFrameAnimation<Sprite>(Empty);
 
         public readonly Texture[] Textures;
         public readonly FloatRect Frame;
         public readonly Vector2 Offset;
         public readonly HotspotSet Hotspots;
+        Scene content;
 
         public Sprite(Texture texture, HotspotSet hotspots)
             : this(texture, new FloatRect(Vector2.Zero, texture.Size), Vector2.Zero, hotspots)
@@ -31,6 +33,12 @@ namespace Impeller
             Hotspots = hotspots;
         }
 
+        /// <summary>A sprite that draws a whole scene; its frame is the scene's bounds.</summary>
+        public static Sprite FromScene(Scene scene)
+        {
+            return new Sprite(new Texture[0], scene.Bounds, Vector2.Zero, HotspotSet.Empty) { content = scene };
+        }
+
         /// <summary>
         /// The texture drawn at its place in the frame. The bounds are the whole frame; only the
         /// texture's own pixels are hit.
@@ -39,6 +47,8 @@ namespace Impeller
         {
             get
             {
+                if (content != null)
+                    return content;
                 if (Textures.Length == 0)
                     return Scene.Space(Frame);
                 Texture texture = Textures[0];

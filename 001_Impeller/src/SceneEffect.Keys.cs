@@ -1,0 +1,7 @@
+using Impeller;
+
+public partial struct SceneEffect
+{
+    public string Key => tag;
+    public Matrix4 Transform => transform;
+}
