@@ -79,4 +79,10 @@ public sealed class AppContext
     public void TexParameter(TextureTarget target, TextureParameter parameter, int value) { }
 
     public void TexImage2D<T>(TextureTarget target, int level, Enum internalFormat, int width, int height, int border, Enum format, PixelType type, T[] data) { }
+
+    /// <summary>Nothing is drawn, so a framebuffer reads back as blank (zero) RGBA bytes.</summary>
+    public void ReadPixels(int framebuffer, int width, int height, byte[] rgba)
+    {
+        Array.Clear(rgba, 0, rgba.Length);
+    }
 }

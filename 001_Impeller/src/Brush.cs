@@ -7,6 +7,7 @@ public sealed class Brush
 {
     public readonly Texture Sprite;
     public readonly string Name;
+    gpu metrics;
 
     public Brush(Texture sprite, string name)
     {
@@ -15,5 +16,13 @@ public sealed class Brush
     }
 
     /// <summary>Line height: the strip is one line of glyphs.</summary>
-    public float LineHeight => Sprite.Size.Y;
+    public float LineHeight => hvt().baim.bajd;
+
+    /// <summary>The font's glyph metrics.</summary>
+    public gpu hvt()
+    {
+        if (metrics == null)
+            metrics = new gpu(Sprite);
+        return metrics;
+    }
 }

@@ -14,6 +14,16 @@ namespace Impeller
             Data = data;
         }
 
+        /// <summary>The RGBA pixels drawn into target so far.</summary>
+        public static MipLevel FromTarget(OffscreenTarget target)
+        {
+            IndexedEntry framebuffer = target.GetTarget();
+            GridPoint size = framebuffer.Position;
+            byte[] rgba = new byte[size.X * size.Y * 4];
+            Logger.AppContext.ReadPixels(framebuffer.Index, size.X, size.Y, rgba);
+            return new MipLevel(size, rgba);
+        }
+
         public byte[] aezd => Data;
         public GridPoint aezc => Dim;
     }
