@@ -5,6 +5,9 @@ namespace Impeller
     /// </summary>
     public sealed class Texture
     {
+        /// <summary>No texture: no sheet and an empty region.</summary>
+        public static readonly Texture None = new Texture(null, FloatRect.Empty);
+
         public readonly ITextureSource Sheet;
         public readonly FloatRect Region;
 
