@@ -16,7 +16,7 @@ public static class DiagnosticInfo
 {
     public enum EventType { Quit, KeyDown, KeyUp, TextEditing, TextInput, MouseMotion, MouseButtonDown, MouseButtonUp, MouseWheel }
 
-    // SDL's scancode numbers, only the keys the engine maps.
+    // SDL's scancode numbers for the keys the stand-in knows.
     public enum Scancode
     {
         Unknown = 0,
