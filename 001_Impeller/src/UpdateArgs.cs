@@ -1,6 +1,5 @@
 /// <summary>
-/// What the session bus hands a screen's IEventHandler.Update when a session must be taken up
-/// again; PopupScreen is opened with it. Nothing is carried yet.
+/// Handed to IEventHandler.Update when the session asks the screen to start over in a new one.
 /// </summary>
 public sealed class UpdateArgs
 {
