@@ -3,8 +3,5 @@
 /// </summary>
 public partial struct Flags
 {
-    public static readonly Flags afet = new Flags(1);
     public static Flags Local => afet;
-
-    public ulong afeu => Id;
 }
