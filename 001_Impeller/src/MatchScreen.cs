@@ -4,7 +4,7 @@ using System.Globalization;
 using System.Linq;
 using Impeller;
 using Envelope = GameEvent;
-using MetricsUtil.EventData;
+using static MetricsUtil.EventData;
 
 /// <summary>
 /// Each frame GetPose advances the match. Returning a pose that holds a scene factory moves on to

@@ -1,0 +1,40 @@
+// Stands in for the telemetry service: records the events locally, sends nothing. Runs and tests
+// can read what the game reported from Recorded and Counts.
+using System.Collections.Generic;
+using MetricsUtil;
+
+public static class Analytics
+{
+    /// <summary>One reported event and its data (null when the event carries none).</summary>
+    public struct Record
+    {
+        public ProfileEvent Event;
+        public EventData Data;
+    }
+
+    public static readonly List<Record> Recorded = new List<Record>();
+    public static readonly Dictionary<ProfileEvent, int> Counts = new Dictionary<ProfileEvent, int>();
+
+    /// <summary>Opens a fresh session: what an earlier session recorded is dropped.</summary>
+    public static void Initialize()
+    {
+        Recorded.Clear();
+        Counts.Clear();
+    }
+
+    /// <summary>Reports an event; immediate would send it without batching, and nothing is sent here.</summary>
+    public static void Track(ProfileEvent ev, EventData data, bool immediate)
+    {
+        Recorded.Add(new Record { Event = ev, Data = data });
+    }
+
+    public static void aaje(ProfileEvent ev, EventData data, bool immediate) { Track(ev, data, immediate); }
+
+    /// <summary>Counts an occurrence without data.</summary>
+    public static void Count(ProfileEvent ev)
+    {
+        int n;
+        Counts.TryGetValue(ev, out n);
+        Counts[ev] = n + 1;
+    }
+}
