@@ -1,0 +1,61 @@
+namespace Tests;
+using Assert = Xunit.Assert;
+using System;
+using System.IO;
+using Impeller;
+using Xunit;
+
+/// <summary>
+/// The boot loads the profile under HOME, which these tests point at a folder of their own.
+/// </summary>
+[Collection("HOME")]
+public class MenuTests : IDisposable
+{
+    readonly string home = Path.Combine(Path.GetTempPath(), "menu-tests-" + Guid.NewGuid().ToString("N"));
+    readonly string previousHome = Environment.GetEnvironmentVariable("HOME");
+
+    public MenuTests()
+    {
+        Directory.CreateDirectory(home);
+        Environment.SetEnvironmentVariable("HOME", home);
+    }
+
+    public void Dispose()
+    {
+        Environment.SetEnvironmentVariable("HOME", previousHome);
+        Directory.Delete(home, true);
+    }
+
+    static StateMachine Boot()
+    {
+        StateMachine machine = new StateMachine(new GameContext(new FadeOutScreen((a, b) => { })) { RenderOptions = new RenderOptions(1280, 768) });
+        // Loading, the skipped frame, then the fade and hold.
+        for (int i = 0; i < 4 && !(machine.Current is MenuScreen); i++)
+        {
+            machine.Update(1.2);
+        }
+        return machine;
+    }
+
+    [Fact]
+    public void TheBootEndsOnTheMainMenu()
+    {
+        StateMachine machine = Boot();
+        Assert.IsType<MenuScreen>(machine.Current);
+    }
+
+    [Fact]
+    public void ClickingPlayOpensTheLobbyPopup()
+    {
+        StateMachine machine = Boot();
+        // Play is the menu's top entry: the first click down the middle of the view that does
+        // anything leaves for the popup.
+        for (int y = 0; y < 768 && machine.Current is MenuScreen; y += 4)
+        {
+            machine.HandleEvent(new MouseDownEvent(MouseButton.Left, new Vector2(640f, y)));
+            machine.HandleEvent(new MouseUpEvent(MouseButton.Left, new Vector2(640f, y)));
+            machine.Update(0.0);
+        }
+        Assert.IsType<PopupScreen>(machine.Current);
+    }
+}
