@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Impeller;
+using gfd = GameEvent;
 
 internal sealed class CampaignFlow : ISceneFactory, IEventHandler, LobbyPanel.ILobbyHost
 {
@@ -85,7 +86,7 @@ internal sealed class CampaignFlow : ISceneFactory, IEventHandler, LobbyPanel.IL
 		return AnimationPose.Empty();
 	}
 
-	Scene ISceneFactory.__nc8a09bf3028d70596b9eecea(SceneDescriptor descriptor, RenderOptions options)
+	Scene ISceneFactory.LoadScene(SceneDescriptor descriptor, RenderOptions options)
 	{
 		renderOptions = options;
 
@@ -765,35 +766,6 @@ internal sealed class CampaignFlow : ISceneFactory, IEventHandler, LobbyPanel.IL
 		}
 
 		return modes;
-	}
-}
-
-/// <summary>
-/// Only one of these may be put on a class.
-/// </summary>
-[AttributeUsage(AttributeTargets.Class, AllowMultiple = false)]
-public sealed class SaveFileAttribute : Attribute
-{
-	public int Id;
-
-	public string Name;
-
-	public string Title;
-
-	public string Description;
-
-	public StorageLocation Location;
-
-	public bool IsEnabled;
-
-	public SaveFileAttribute(int id, string name, string title, string description, StorageLocation location, bool isEnabled)
-	{
-		this.Id = id;
-		this.Name = name;
-		this.Title = title;
-		this.Description = description;
-		this.Location = location;
-		this.IsEnabled = isEnabled;
 	}
 }
 
