@@ -3,14 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using Impeller;
 using Pressurizer;
-using ServiceStack.Text;
 
 /// <summary> Displays the news feed one story at a time </summary>
 sealed class NewsPanel : ScreenBase
 {
 	/// <summary>
 	/// Replaced wholesale by the loading, failure or story scene; RootScene reads it through
-	/// GetChildScene, so it is never cached.
+	/// GetScene, so it is never cached.
 	/// </summary>
 	Scene scene;
 	
@@ -32,7 +31,7 @@ sealed class NewsPanel : ScreenBase
 		else
 			HandleLoading( new UniformScaleTransform( 0d ) );
 		
-		RootScene = Scene.Dynamic( GetChildScene );
+		RootScene = Scene.Dynamic( GetScene );
 	}
 	
 	public Scene RootScene { get; private set; }
@@ -111,7 +110,7 @@ sealed class NewsPanel : ScreenBase
 		ShowStory();
 	}
 	
-	Scene GetChildScene()
+	public Scene GetScene()
 	{
 		return scene;
 	}

@@ -22,6 +22,10 @@ public sealed class SessionInfo
     public bool IsReplay;
     public bool IsOnline;
     public bool Trace;
+    /// <summary>
+    /// Where the news and version texts come from when set; see TextSources.
+    /// </summary>
+    public string ServerAddress = string.Empty;
 
     public float MaxMusicVolume => 1f;
 
@@ -45,6 +49,7 @@ public sealed class SessionInfo
         session.IsReplay = file.GetParsed<bool>(bool.TryParse, "IsReplay").ValueOr(session.IsReplay);
         session.IsOnline = file.GetParsed<bool>(bool.TryParse, "IsOnline").ValueOr(session.IsOnline);
         session.Trace = file.GetParsed<bool>(bool.TryParse, "Trace").ValueOr(session.Trace);
+        session.ServerAddress = file.GetValue("ServerAddress").ValueOr(session.ServerAddress);
         return session;
     }
 
@@ -60,6 +65,7 @@ public sealed class SessionInfo
             { "IsReplay", IsReplay.ToString() },
             { "IsOnline", IsOnline.ToString() },
             { "Trace", Trace.ToString() },
+            { "ServerAddress", ServerAddress },
         }).SaveToFile(path);
     }
 

@@ -190,7 +190,9 @@ internal static partial class TextSources {
         {
             SourceKind.BleedingEdgeUpdateAppend, new TextSource("Version_development.txt",
                 "https://raw.githubusercontent.com/example-owner/example-repo/master/plyschjlvzat9g.bin")
-        }
+        },
+        { SourceKind.News, new TextSource("News_production.txt", "https://raw.githubusercontent.com/example-owner/example-repo/master/News.txt") },
+        { SourceKind.TestNews, new TextSource("News_development.txt", "https://raw.githubusercontent.com/example-owner/example-repo/master/TestNews.txt") }
     };
 
     /// <summary>
@@ -204,6 +206,7 @@ internal static partial class TextSources {
             Load(SourceKind.BleedingEdgeUpdateAppend);
         else
             Load(SourceKind.StableUpdate);
+        Load(GameConfig.IsDebug ? SourceKind.TestNews : SourceKind.News);
     }
 
     /// <summary>
@@ -215,7 +218,7 @@ internal static partial class TextSources {
         source.IsLoading = true;
         System.Threading.Tasks.Task.Factory.StartNew(() => {
             try {
-                var response = Browser.Get(source.Uri, new Browser.RequestOption[0]);
+                var response = Browser.Get(Locate(source.Uri), new Browser.RequestOption[0]);
                 if (response.HasValue()) {
                     var text = response.GetValue().ReadToEnd();
                     // The cached file must be compared before WriteAllText below overwrites it.

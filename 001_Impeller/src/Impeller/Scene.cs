@@ -75,6 +75,7 @@ namespace Impeller
             }
             return Group(placed);
         }
+        public static Scene Row(RowAlignment alignment, float spacing, IEnumerable<Scene> scenes) { return Row(alignment, spacing, new List<Scene>(scenes).ToArray()); }
 
         /// <summary>Point of rect picked by anchor, moved inward by margin on each anchored side.</summary>
         static Vector2 AnchorPoint(FloatRect rect, Anchor anchor, float margin)
