@@ -23,6 +23,10 @@ public sealed class SessionInfo
     public bool IsReplay;
     public bool IsOnline;
     public bool Trace;
+    /// <summary>
+    /// Where the news and version texts come from when set; see TextSources.
+    /// </summary>
+    public string ServerAddress = string.Empty;
 
     public float MaxMusicVolume => 1f;
 
@@ -46,6 +50,7 @@ public sealed class SessionInfo
         session.IsReplay = file.GetParsed<bool>(bool.TryParse, "IsReplay").ValueOr(session.IsReplay);
         session.IsOnline = file.GetParsed<bool>(bool.TryParse, "IsOnline").ValueOr(session.IsOnline);
         session.Trace = file.GetParsed<bool>(bool.TryParse, "Trace").ValueOr(session.Trace);
+        session.ServerAddress = file.GetValue("ServerAddress").ValueOr(session.ServerAddress);
         return session;
     }
 
@@ -61,6 +66,7 @@ public sealed class SessionInfo
             { "IsReplay", IsReplay.ToString() },
             { "IsOnline", IsOnline.ToString() },
             { "Trace", Trace.ToString() },
+            { "ServerAddress", ServerAddress },
         };
         // The key=value lines Configuration.Parse reads, written here because Serialize's line format
         // is a string-table text.
