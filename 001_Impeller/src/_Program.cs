@@ -24,6 +24,8 @@ sealed class CrossfadeSequence<T> : ScreenBase
     return output;
   }
 
+  public Impeller.Scene GetScene() => Output();
+
   private void SetOutput(Impeller.Scene a)
   {
     output = a;

@@ -1,0 +1,1 @@
+internal delegate bool Asset(NavigationRequest request, Tile tile);

@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Impeller;
+
+/// <summary>
+/// The match as rules change it: placing, moving and removing units, trap states on cells,
+/// commands posted now or after a delay, the events and maneuvers the match reports, the round
+/// and the spawn counter mission scripts count with.
+/// </summary>
+internal class BattleContext : Grid
+{
+    private sealed class Pending
+    {
+        public float Due;
+        public NamedCommand Command;
+    }
+
+    private readonly List<Pending> pending = new List<Pending>();
+    private float now;
+    private int spawnCounter;
+
+    public readonly List<Tuple<GameEventType, ItemQueue<UnitView>, ItemQueue<UnitView>, ItemQueue<Team>>> Events = new List<Tuple<GameEventType, ItemQueue<UnitView>, ItemQueue<UnitView>, ItemQueue<Team>>>();
+    public readonly List<ManeuverKind> Maneuvers = new List<ManeuverKind>();
+
+    public BattleContext(Combatant script, Combatant.BattleState rules, IEnumerable<PlayerHand> hands, RandomSource random, int width, int height)
+        : base(script, rules, hands, random, width, height)
+    {
+    }
+
+    public int GetRound() { return turn; }
+
+    public void NextRound() { turn++; }
+
+    public int GetSpawnCounter() { return spawnCounter; }
+
+    public void SetSpawnCounter(int value) { spawnCounter = value; }
+
+    public ItemQueue<ResourceHolder> HolderAt(GridPoint point) { return GetCell(point); }
+
+    public IEnumerable<BoardUnit> Units() { return GetBoardUnits(); }
+
+    public void PlaceUnit(GridPoint point, UnitView unit, bool animate, bool announce, bool triggerTraps)
+    {
+        ItemQueue<ResourceHolder> cell = GetCell(point);
+        Assert.IsTrue(cell.HasValue() && !cell.GetValue().Reference.HasValue(), StringTable.Get(-160807675));
+        cell.GetValue().Reference = (ItemQueue<UnitView>)unit;
+    }
+
+    /// <summary>Takes the unit off its cell; a kind of death, when given, is reported.</summary>
+    public void RemoveUnit(UnitView unit, ItemQueue<BuffKind> death)
+    {
+        ItemQueue<GridPoint> position = FindPosition(unit);
+        if (position.HasValue())
+            GetCell(position.GetValue()).GetValue().Reference = Maybe.Empty;
+    }
+
+    public void DestroyUnit(UnitView unit, ItemQueue<BuffKind> death) { RemoveUnit(unit, death); }
+
+    public void KillAt(GridPoint point)
+    {
+        ItemQueue<ResourceHolder> cell = GetCell(point);
+        if (cell.HasValue() && cell.GetValue().Reference.HasValue())
+            RemoveUnit(cell.GetValue().Reference.GetValue(), (ItemQueue<BuffKind>)Maybe.Empty);
+    }
+
+    /// <summary>Moves the unit by offset when the target cell is on the board and free.</summary>
+    public bool MoveUnit(UnitView unit, GridPoint offset, bool limited, k mode)
+    {
+        ItemQueue<GridPoint> position = FindPosition(unit);
+        if (!position.HasValue() || !IsCellFree(position.GetValue() + offset))
+            return false;
+        GetCell(position.GetValue()).GetValue().Reference = Maybe.Empty;
+        GetCell(position.GetValue() + offset).GetValue().Reference = (ItemQueue<UnitView>)unit;
+        return true;
+    }
+
+    public void SetTrapState(GridPoint point, TextPanel trap, int index, ItemQueue<Team> owner)
+    {
+        GetCell(point).GetValue().SetRefs((ItemQueue<PlacementOptions>)new PlacementOptions() { Anchor = trap, Index = index, Pins = owner });
+    }
+
+    public void AddTrap(GridPoint point, TextPanel trap, int index, ItemQueue<Team> owner) { SetTrapState(point, trap, index, owner); }
+
+    public void RemoveTrap(GridPoint point) { GetCell(point).GetValue().SetRefs(Maybe.Empty); }
+
+    public void Post(NamedCommand command) { PostAfter(0f, command); }
+
+    public void PostAfter(float delay, NamedCommand command) { pending.Add(new Pending() { Due = now + delay, Command = command }); }
+
+    public void Schedule(float delay, NamedCommand command) { PostAfter(delay, command); }
+
+    /// <summary>Runs, in order of due time, every posted command that is due after elapsed more seconds.</summary>
+    public void Advance(float elapsed)
+    {
+        now += elapsed;
+        while (true)
+        {
+            Pending next = pending.Where(p => p.Due <= now).OrderBy(p => p.Due).FirstOrDefault();
+            if (next == null)
+                return;
+            pending.Remove(next);
+            next.Command.action();
+        }
+    }
+
+    public void RaiseEvent(GameEventType type, ItemQueue<UnitView> source, ItemQueue<UnitView> target, ItemQueue<Team> team)
+    {
+        Events.Add(Tuple.Create(type, source, target, team));
+    }
+
+    public void RecordManeuver(ManeuverKind kind) { Maneuvers.Add(kind); }
+
+    public void SetManeuver(ManeuverKind kind) { RecordManeuver(kind); }
+
+    public void ShowManeuver(ManeuverKind kind, HandBase hand) { RecordManeuver(kind); }
+
+    public bool __n17a9150b3581e72118755f51(UnitView unit, GridPoint offset, bool limited, k mode) => MoveUnit(unit, offset, limited, mode);
+    public void __nc9b62867f3b6bdf709d3a054(ManeuverKind kind) => RecordManeuver(kind);
+    public void __n712a3bbad8d7062a8ba11b73(GameEventType type, ItemQueue<UnitView> source, ItemQueue<UnitView> target, ItemQueue<Team> team) => RaiseEvent(type, source, target, team);
+    public void __n6fb44def9d344bd2c63bba71(float delay, NamedCommand command) => PostAfter(delay, command);
+}

@@ -1,0 +1,1 @@
+internal delegate void CommandHandler(TimedSequence sequence, ItemQueue<PlacementOptions> next);

@@ -1,0 +1,1 @@
+internal delegate bool Descriptor(BattleContext context, HandBase hand, IEntryKey[] targets);

@@ -1,0 +1,1 @@
+internal delegate bool Provider(BattleContext context, HandBase hand, UnitView unit, GridPoint point);

@@ -1,0 +1,1 @@
+internal delegate RuleResult Token(Grid grid, IActor actor, RuleArgs args);

@@ -1,0 +1,1 @@
+internal delegate void UnitAction(BattleContext context, GridPoint point, PlacementOptions options);

@@ -1,0 +1,1 @@
+internal delegate bool UnitPredicate(BattleContext context, GridPoint point, PlacementOptions options);

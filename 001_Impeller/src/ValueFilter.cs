@@ -1,0 +1,1 @@
+internal delegate bool ValueFilter(SaveProfile.SaveSlot slot);

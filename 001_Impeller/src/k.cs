@@ -1,0 +1,6 @@
+/// <summary>How a unit is moved on the board: by its own move (None) or pushed (Forced).</summary>
+public enum k
+{
+    None,
+    Forced,
+}
