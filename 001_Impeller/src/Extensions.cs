@@ -828,7 +828,7 @@ internal sealed class PanelController : ISceneFactory, IEventHandler
 
     private readonly InfoPanel infoPanel;
 
-    private readonly FormationList listView;
+    private readonly FormationLibraryScreen listView;
 
     private readonly ItemQueue<ItemKind2[]> itemKinds;
 
@@ -853,7 +853,7 @@ internal sealed class PanelController : ISceneFactory, IEventHandler
         this.navigator = new Navigator((ItemQueue<KeyHandler>)new KeyHandler(state, PanelController.canLeave));
         this.itemKinds = itemKinds;
         this.limited = limited;
-        this.listView = new FormationList(this.navigator, new Action<Formation, Action<Formation>>(this.OpenFormation), new Action(this.OpenCampaign), this.limited);
+        this.listView = new FormationLibraryScreen(this.navigator, new Action<Formation, Action<Formation>>(this.OpenFormation), new Action(this.OpenCampaign), this.limited);
         this.UpdateScroll();
     }
 
