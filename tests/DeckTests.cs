@@ -1,0 +1,92 @@
+namespace Tests;
+using Assert = Xunit.Assert;
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Xunit;
+
+/// <summary>
+/// The deck rules, and the deck list's changes as the saved profile keeps them. The profile is
+/// written under HOME, which these tests point at a folder of their own.
+/// </summary>
+[Collection("HOME")]
+public class DeckTests : IDisposable
+{
+    readonly string home = Path.Combine(Path.GetTempPath(), "deck-tests-" + Guid.NewGuid().ToString("N"));
+    readonly string previousHome = Environment.GetEnvironmentVariable("HOME");
+
+    public DeckTests()
+    {
+        Directory.CreateDirectory(home);
+        Environment.SetEnvironmentVariable("HOME", home);
+        // The save's part of FadeOutScreen.InitializeRegistries.
+        Serializers.RegisterCodec<Unit, Codec<Unit>>();
+        Serializers.RegisterCodec<Combatant, Codec<Combatant>>();
+        Serializers.RegisterCodec<Player, Codec<Player>>();
+        Serializers.RegisterType<long>();
+        Serializers.RegisterType<Formation>();
+        Serializers.RegisterType<ConfigData>();
+        Serializers.RegisterType<SaveProfile.SaveSlot>();
+        GameState.Level = SaveProfile.Load();
+    }
+
+    public void Dispose()
+    {
+        Environment.SetEnvironmentVariable("HOME", previousHome);
+        Directory.Delete(home, true);
+    }
+
+    static Formation Deck(params Unit[] units)
+    {
+        return new Formation { Name = "deck", Units = units.ToList() };
+    }
+
+    [Fact]
+    public void ValidationChecksCategoriesThenCountThenCopies()
+    {
+        Unit[] ofKinds = ChallengeRegistry.All<Unit>().Where(u => u.Kind != ItemKind2.None).GroupBy(u => u.Kind).Select(g => g.First()).Take(3).ToArray();
+        Unit one = ofKinds[0];
+
+        Assert.Equal(ValidationResult.TooFewUnits, Deck().ValidateDeployment(Flags.Standard));
+        Assert.Equal(ValidationResult.TooFewUnits, Deck(Enumerable.Repeat(one, GameConfig.TurnTimeSeconds - 1).ToArray()).ValidateDeployment(Flags.Standard));
+        Assert.Equal(ValidationResult.TooManyUnits, Deck(Enumerable.Repeat(one, GameConfig.TurnTimeSeconds + 1).ToArray()).ValidateDeployment(Flags.Standard));
+        Assert.Equal(ValidationResult.TooManyCopies, Deck(Enumerable.Repeat(one, GameConfig.TurnTimeSeconds).ToArray()).ValidateDeployment(Flags.Standard));
+        Assert.Equal(ValidationResult.TooManyCategories, Deck(ofKinds).ValidateDeployment(Flags.Standard));
+        Assert.Equal(ofKinds.Select(u => u.Kind), Deck(ofKinds[2], ofKinds[1], ofKinds[2], ofKinds[0], ofKinds[2], ofKinds[1]).TopCategories().Reverse());
+    }
+
+    static void Run(FormationLibraryScreen screen, string action, params object[] args)
+    {
+        typeof(FormationLibraryScreen).GetMethod(action, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, args);
+    }
+
+    [Fact]
+    public void RenameDuplicateAndDeleteAreSaved()
+    {
+        var slot = GameState.Level.Formations();
+        long id = slot.NextId();
+        slot.Store(id, Deck(FieldRegistry.Entry118, FieldRegistry.Entry120));
+        GameState.Level.Save();
+        var navigator = new Navigator(Maybe.Empty);
+        var screen = new FormationLibraryScreen(navigator, (formation, saved) => { }, () => { }, false);
+
+        Run(screen, "RenameSlot", id, "renamed");
+        Assert.Equal("renamed", SaveProfile.Load().Formations().Get(id).Value().Name);
+
+        Run(screen, "DuplicateSlot", id);
+        var saved = SaveProfile.Load().Formations().All().ToArray();
+        Assert.Equal(2, saved.Length);
+        var copy = saved.Single(entry => entry.Item1 != id).Item2;
+        Assert.StartsWith("renamed", copy.Name);
+        Assert.Equal(new[] { FieldRegistry.Entry118, FieldRegistry.Entry120 }, copy.Units);
+
+        // Delete asks first: the confirm dialog opens and nothing is gone until it is confirmed.
+        Run(screen, "ConfirmDelete", id);
+        Assert.True(navigator.IsOverlayOpen());
+        Assert.Equal(2, SaveProfile.Load().Formations().All().Count());
+        Run(screen, "DeleteSlot", id);
+        Assert.False(SaveProfile.Load().Formations().Get(id).HasValue());
+        Assert.Single(SaveProfile.Load().Formations().All());
+    }
+}
