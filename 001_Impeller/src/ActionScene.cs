@@ -41,6 +41,11 @@ public sealed class ActionScene : ScreenBase {
         return button;
     }
 
+    /// <summary>Takes clicks only inside the outline, in the button's own coordinates.</summary>
+    public void SetHitArea(Polygon area) {
+        hitArea = area.Contains;
+    }
+
     /// <summary>A disabled button shows its normal scene and ignores input.</summary>
     public bool Enabled { get; set; }
 

@@ -15,8 +15,15 @@ internal sealed class ClientConnection
         this.deliver = deliver;
     }
 
+    /// <summary>Match output goes out in the form the participant's MatchScreen reads.</summary>
     public void Send(ServerMessage message)
     {
+        MatchMessage match = message.ToMatchMessage();
+        if (match != null)
+        {
+            deliver(new GameEvent.MatchEnvelope { Payload = match });
+            return;
+        }
         deliver(new GameEvent.Relay { Message = message });
     }
 

@@ -1,5 +1,5 @@
 /// <summary>
-/// Whether a unit's ability was given to a target or taken back.
+/// Whether a unit's effect from another unit starts or ends (UnitView reads it as hd).
 /// </summary>
 public enum GrantMode
 {

@@ -51,7 +51,7 @@ public abstract partial class ServerMessage
     }
 
     [ProtoContract]
-    internal sealed class SnapshotMessage : ServerMessage
+    internal sealed partial class SnapshotMessage : ServerMessage
     {
 
         /// <summary>

@@ -28,11 +28,30 @@ using ProtoBuf;
 [ProtoInclude(133, typeof(ServerMessage.ResetHandMessage))]
 public abstract partial class ServerMessage
 {
-    [ProtoContract] internal sealed class MatchAbortedMessage : ServerMessage { }
+    /// <summary>The form a participant reads a match's output in; null for what is not match output.</summary>
+    internal virtual MatchMessage ToMatchMessage() => null;
 
-    [ProtoContract] internal sealed class HeartbeatMessage : ServerMessage { }
+    internal sealed partial class SnapshotMessage
+    {
+        [ProtoMember(3)] public HandSnapshot[] Snapshot = new HandSnapshot[0];
 
-    [ProtoContract] internal sealed class ResetHandMessage : ServerMessage { }
+        internal override MatchMessage ToMatchMessage() => new MatchMessage.Hand { Hands = Snapshot };
+    }
+
+    [ProtoContract] internal sealed class MatchAbortedMessage : ServerMessage
+    {
+        internal override MatchMessage ToMatchMessage() => new MatchMessage.MatchAborted();
+    }
+
+    [ProtoContract] internal sealed class HeartbeatMessage : ServerMessage
+    {
+        internal override MatchMessage ToMatchMessage() => new MatchMessage.PlayerAction();
+    }
+
+    [ProtoContract] internal sealed class ResetHandMessage : ServerMessage
+    {
+        internal override MatchMessage ToMatchMessage() => new MatchMessage.RoundReset();
+    }
 
     /// <summary>A buff or ping on a unit (its id) or a cell; Cells lists a bombardment's cells.</summary>
     [ProtoContract]
@@ -41,12 +60,14 @@ public abstract partial class ServerMessage
         [ProtoMember(1)] public BuffKind Kind;
         [ProtoMember(2)] public Either<long, GridPoint> Target;
         [ProtoMember(3)] public GridPoint[] Cells = new GridPoint[0];
+        internal override MatchMessage ToMatchMessage() => new MatchMessage.BattleUpdate { Kind = Kind, Subject = Target, Cells = Cells };
     }
 
     [ProtoContract]
     internal sealed class ResultMessage : ServerMessage
     {
         [ProtoMember(1)] public ManeuverKind Result;
+        internal override MatchMessage ToMatchMessage() => new MatchMessage.Intro { Maneuver = Result };
     }
 
     /// <summary>Saved levels by unit id.</summary>
@@ -54,6 +75,7 @@ public abstract partial class ServerMessage
     internal sealed class StatusMessage : ServerMessage
     {
         [ProtoMember(1)] public Dictionary<long, SavedLevel> Levels;
+        internal override MatchMessage ToMatchMessage() => new MatchMessage.StatusChange { Levels = Levels };
     }
 
     [ProtoContract]
@@ -61,6 +83,7 @@ public abstract partial class ServerMessage
     {
         [ProtoMember(1)] public ItemQueue<SpawnRecord>[] Slots;
         [ProtoMember(2)] public bool Overflowed;
+        internal override MatchMessage ToMatchMessage() => new MatchMessage.Selection { Records = Slots, Selected = Overflowed };
     }
 
     [ProtoContract]
@@ -68,6 +91,7 @@ public abstract partial class ServerMessage
     {
         [ProtoMember(1)] public int CardId;
         [ProtoMember(2)] public bool Success;
+        internal override MatchMessage ToMatchMessage() => new MatchMessage.CardPlayed { CardId = CardId, Success = Success };
     }
 
     [ProtoContract]
@@ -75,6 +99,7 @@ public abstract partial class ServerMessage
     {
         [ProtoMember(1)] public float Charged;
         [ProtoMember(2)] public float Remaining;
+        internal override MatchMessage ToMatchMessage() => new MatchMessage.TurnOrder { Order = Charged, Current = Remaining };
     }
 
     [ProtoContract]
@@ -84,6 +109,7 @@ public abstract partial class ServerMessage
         [ProtoMember(2)] public EffectKind Effect;
         [ProtoMember(3)] public float X;
         [ProtoMember(4)] public float Y;
+        internal override MatchMessage ToMatchMessage() => new MatchMessage.Attack { Id = Id, Effect = Effect, Position = new Impeller.Vector2(X, Y) };
     }
 
     [ProtoContract]
@@ -94,6 +120,7 @@ public abstract partial class ServerMessage
         [ProtoMember(3)] public GridPoint To;
         [ProtoMember(4)] public float Duration;
         [ProtoMember(5)] public ProjectileStyle Style;
+        internal override MatchMessage ToMatchMessage() => new MatchMessage.MoveResult { UnitId = SourceId, From = From, To = To, Route = Style, Delay = Duration };
     }
 
     [ProtoContract]
@@ -104,6 +131,7 @@ public abstract partial class ServerMessage
         [ProtoMember(3)] public ItemQueue<int> Level;
         [ProtoMember(4)] public ItemQueue<Impeller.Vector2> Position;
         [ProtoMember(5)] public float Delay;
+        internal override MatchMessage ToMatchMessage() => new MatchMessage.Spawn { Team = Team, Count = Count, Row = Level, Origin = Position, Delay = Delay };
     }
 
     [ProtoContract]
@@ -111,6 +139,7 @@ public abstract partial class ServerMessage
     {
         [ProtoMember(1)] public Team Team;
         [ProtoMember(2)] public int Amount;
+        internal override MatchMessage ToMatchMessage() => new MatchMessage.Recall { Team = Team, Count = Amount };
     }
 
     [ProtoContract]
@@ -124,12 +153,14 @@ public abstract partial class ServerMessage
         [ProtoMember(6)] public bool Owned;
         [ProtoMember(7)] public bool Hidden;
         [ProtoMember(8)] public bool Summoned;
+        internal override MatchMessage ToMatchMessage() => new MatchMessage.Deploy { UnitId = Id, Kind = Kind, Level = Level, Position = Position, Animate = Animate, Owned = Owned, Hidden = Hidden, Summoned = Summoned };
     }
 
     [ProtoContract]
     internal sealed class DestroyMessage : ServerMessage
     {
         [ProtoMember(1)] public long Id;
+        internal override MatchMessage ToMatchMessage() => new MatchMessage.Discard { UnitId = Id };
     }
 
     [ProtoContract]
@@ -138,12 +169,14 @@ public abstract partial class ServerMessage
         [ProtoMember(1)] public GridPoint Cell;
         [ProtoMember(2)] public ItemQueue<PlacementOptions> Options;
         [ProtoMember(3)] public ItemQueue<int> Amount;
+        internal override MatchMessage ToMatchMessage() => new MatchMessage.Draw { Cell = Cell, Options = Options, Amount = Amount };
     }
 
     [ProtoContract]
     internal sealed class SelectionMessage : ServerMessage
     {
         [ProtoMember(1)] public GridPoint Cell;
+        internal override MatchMessage ToMatchMessage() => new MatchMessage.Trigger { Cell = Cell };
     }
 
     [ProtoContract]
@@ -152,12 +185,14 @@ public abstract partial class ServerMessage
         [ProtoMember(1)] public Unit Unit;
         [ProtoMember(2)] public long TargetId;
         [ProtoMember(3)] public GrantMode Mode;
+        internal override MatchMessage ToMatchMessage() => new MatchMessage.StatusMessage { UnitId = TargetId, Effect = Unit, Options = Mode };
     }
 
     [ProtoContract]
     internal sealed class CommandMessage : ServerMessage
     {
         [ProtoMember(1)] public SaveData Data;
+        internal override MatchMessage ToMatchMessage() => new MatchMessage.MatchEnded { Result = Data };
     }
 
     [ProtoContract]
@@ -167,6 +202,7 @@ public abstract partial class ServerMessage
         [ProtoMember(2)] public ItemQueue<long> SourceId;
         [ProtoMember(3)] public ItemQueue<long> TargetId;
         [ProtoMember(4)] public ItemQueue<Team> Team;
+        internal override MatchMessage ToMatchMessage() => new MatchMessage.GameEvent { Type = EventType, Source = SourceId, Target = TargetId, Value = Team };
     }
 
     [ProtoContract]
@@ -175,5 +211,6 @@ public abstract partial class ServerMessage
         [ProtoMember(1)] public ItemQueue<Formation> First;
         [ProtoMember(2)] public ItemQueue<Formation> Second;
         [ProtoMember(3)] public bool UsesFirst;
+        internal override MatchMessage ToMatchMessage() => new MatchMessage.Versus { Left = First, Right = Second, LeftChooses = UsesFirst };
     }
 }
