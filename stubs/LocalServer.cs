@@ -117,6 +117,7 @@ internal sealed class LocalServer
     {
         glb current = mission.Value();
         MatchSession.SessionConfig config = new MatchSession.SessionConfig();
+        config.glob = new GlobalSettings { Map = current.bcdo, Rules = current.bcdp };
         config.entries.AddRange(seats.Values);
         // The opponent's seat plays its own deck on the side no player took.
         DeckChoice opponent = DeckChoice.CreateFailure(seats.Count, current.bcdo.Deck);
