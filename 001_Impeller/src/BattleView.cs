@@ -128,6 +128,11 @@ internal sealed class BattleView : IBatchProcessor, ScreenBase, IFloatReceiver
         return false;
     }
 
+    void IFloatReceiver.SetValue(float elapsed)
+    {
+        Update(elapsed);
+    }
+
     public TeamPanel GetPanels()
     {
         return this.panel;
@@ -172,7 +177,7 @@ internal sealed class BattleView : IBatchProcessor, ScreenBase, IFloatReceiver
 
         foreach (IFloatReceiver receiver in this.receivers)
         {
-            receiver.Update(elapsed);
+            receiver.SetValue(elapsed);
         }
 
         // Finished effects are dropped before the rest advance. An effect that runs out during

@@ -15,7 +15,7 @@ internal sealed class CountMeter : IInputHandler, IFloatReceiver
         this.team = b;
         this.frame = Impeller.Scene.Group(new Impeller.Scene[] { GameSprites.Scenes.Hud.CountFrame, SceneBuilder2.DoubleText(LocalizedStrings.Translate(StringTable.Get(-160709569), null), Maybe.Empty).Center().Translate(71f, 13f, 0f) });
     }
-    void IFloatReceiver.Update(float a)
+    void IFloatReceiver.SetValue(float a)
     {}
     Impeller.Scene IInputHandler.GetScene()
     {

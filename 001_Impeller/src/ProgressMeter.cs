@@ -16,7 +16,7 @@ internal sealed class ProgressMeter : IInputHandler, IFloatReceiver
         this.context = a;
         this.frame = Impeller.Scene.Group(new Impeller.Scene[] { GameSprites.Scenes.Hud.ProgressFrame, SceneBuilder2.DoubleText(LocalizedStrings.Translate(StringTable.Get(-160810251), null), Maybe.Empty).Center().Translate(71f, 12f, 0f) });
     }
-    void IFloatReceiver.Update(float a)
+    void IFloatReceiver.SetValue(float a)
     {
         // Only seats and board units whose unit is one of these five entries are counted.
         Unit[] c = new Unit[] { FieldRegistry.Entry189, FieldRegistry.Entry197, FieldRegistry.Entry200, FieldRegistry.Entry216, FieldRegistry.Entry217 };

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Impeller;
+using hd = GrantMode;
 
 /// <summary>
 /// Holds one unit's view: its state, sprite layout, effects and per-frame scenes.
