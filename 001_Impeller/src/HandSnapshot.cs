@@ -1,12 +1,14 @@
-using ProtoBuf;
-
 /// <summary>
-/// A hand as the other participants see it: its strength, mana and how many cards it holds.
+/// A hand as a seat tile shows it: the hand's strength, its mana and how many cards it holds.
+/// Tile reads them as Value, Key and Stack.
 /// </summary>
-[ProtoContract]
 internal sealed class HandSnapshot
 {
-    [ProtoMember(1)] public int Strength;
-    [ProtoMember(2)] public int Mana;
-    [ProtoMember(3)] public int CardCount;
+    public float Strength;
+    public int Mana;
+    public int CardCount;
+
+    public float Value => Strength;
+    public int Key => Mana;
+    public int Stack => CardCount;
 }
