@@ -92,7 +92,7 @@ internal sealed class CampaignFlow : ISceneFactory, IEventHandler, LobbyPanel.IL
 
 		using (new bez(StringTable.jmv(-160817264)))
 		{
-			navigator.bahk(options, lobby.Scene());
+			navigator.bahk(options, lobby.Scene);
 		}
 
 		return navigator.__n76243c92ca606092c37525bb();
@@ -140,17 +140,17 @@ internal sealed class CampaignFlow : ISceneFactory, IEventHandler, LobbyPanel.IL
 		var entries = new List<LobbyPanel.SlotEntry>();
 		foreach (var opponent in rule.adla)
 		{
-			var flags = default(LobbyPanel.cmj);
+			var flags = default(SlotFlags);
 			var isAvailable = available.Contains(opponent);
 
 			if (opponent.CanPlay(session.GetSeed(), session.Items))
 			{
-				flags |= LobbyPanel.cmj.Playable;
+				flags |= SlotFlags.Playable;
 			}
 
 			if (isAvailable)
 			{
-				flags |= LobbyPanel.cmj.Unlocked;
+				flags |= SlotFlags.Unlocked;
 			}
 
 			// Only the host may pick, and only opponents that every waiting player can face.
@@ -158,7 +158,7 @@ internal sealed class CampaignFlow : ISceneFactory, IEventHandler, LobbyPanel.IL
 			{
 				if (isAvailable)
 				{
-					flags |= LobbyPanel.cmj.Selectable;
+					flags |= SlotFlags.Selectable;
 				}
 			}
 
@@ -170,7 +170,7 @@ internal sealed class CampaignFlow : ISceneFactory, IEventHandler, LobbyPanel.IL
 			// A total of zero also counts as completed, because 0 == 0.
 			if (won == total)
 			{
-				flags |= LobbyPanel.cmj.Completed;
+				flags |= SlotFlags.Completed;
 			}
 
 			entries.Add(new LobbyPanel.SlotEntry
@@ -511,7 +511,7 @@ internal sealed class CampaignFlow : ISceneFactory, IEventHandler, LobbyPanel.IL
 	void OnMatchStarted(gfd.gff e)
 	{
 		SendStatus(DeckStatus.PlayingAMission);
-		nextScene = new MatchScreen(e.azac, e.azad, e.azae, eventBus, history, lobby.Scene().WithAllEventsBlocked(), false);
+		nextScene = new MatchScreen(e.azac, e.azad, e.azae, eventBus, history, lobby.Scene.WithAllEventsBlocked(), false);
 		// The history is marked clean when the match screen takes over.
 		history.isDirty = false;
 	}
@@ -597,7 +597,7 @@ internal sealed class CampaignFlow : ISceneFactory, IEventHandler, LobbyPanel.IL
 		});
 	}
 
-	void LobbyPanel.ILobbyHost.__n9f5b8deea49df2cae0fde7ee(IDeployRule rule)
+	void LobbyPanel.ILobbyHost.SelectDeployRule(IDeployRule rule)
 	{
 		// Choosing the mission's own group ends the browsing override.
 		if (rule == mission.bcdo.GetGroup())
@@ -620,7 +620,7 @@ internal sealed class CampaignFlow : ISceneFactory, IEventHandler, LobbyPanel.IL
 		SelectOpponent(opponent);
 	}
 
-	void LobbyPanel.ILobbyHost.__nf0feae57d366c6a50ffa279f(uint value)
+	void LobbyPanel.ILobbyHost.SetMatchCode(uint value)
 	{
 	}
 

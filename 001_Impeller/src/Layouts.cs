@@ -46,6 +46,13 @@ public static class Layouts {
         return adnd.Frame(Scene.Column(Alignment.Center, 10f, heading, body));
     }
 
+    /// <summary>A notice: icon and title, a message, and its buttons; a click outside dismisses it.</summary>
+    public static Scene adnj(string title, Scene icon, string message, Action onDismiss, params li[] buttons) {
+        Scene heading = Scene.Row(RowAlignment.Center, 8f, icon, Title(title));
+        Scene row = Scene.Row(RowAlignment.Center, 10f, buttons.Select(b => Button(b.ToButton(), onDismiss)).ToArray());
+        return Framed(Scene.Column(Alignment.Center, 16f, heading, Body(message), row), onDismiss);
+    }
+
     public static Scene Menu(string title, Scene items, Action onClose) { return Dialog(title, items, onClose); }
     public static Scene adnl(string title, Scene content, Action onDismiss) { return Dialog(title, content, onDismiss); }
     public static Scene adnk(string title, Scene icon, Scene body) { return Dialog(title, icon, body); }

@@ -7,6 +7,7 @@ using Impeller;
 
 internal sealed partial class LobbyPanel : ScreenBase
 {
+    Scene ScreenBase.GetScene() { return Scene; }
     public static readonly float ColumnWidth = 330f;
     /// <summary>
     /// 330 - 70 = 260.
@@ -929,6 +930,7 @@ internal sealed partial class LobbyPanel : ScreenBase
     /// </summary>
     private sealed class PlayerSlot : ScreenBase
     {
+        Scene ScreenBase.GetScene() { return Scene; }
         private static readonly AnimationVariant UnlockedVariant = new AnimationVariant(StringTable.Get(-160818363));
         private static readonly AnimationVariant ActiveVariant = new AnimationVariant(StringTable.Get(-160818346));
         private static readonly AnimationVariant AlternateVariant = new AnimationVariant(StringTable.Get(-160818311));
@@ -1229,7 +1231,7 @@ internal sealed partial class LobbyPanel : ScreenBase
         }
     }
 
-    public sealed class LobbySeat : IEquatable<LobbySeat>
+    public sealed partial class LobbySeat : IEquatable<LobbySeat>
     {
         public SeatState State;
         public ItemQueue<Team> Team;

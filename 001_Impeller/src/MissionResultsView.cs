@@ -6,6 +6,7 @@ using Impeller;
 
 internal sealed partial class MissionResultsView : ScreenBase
 {
+    Scene ScreenBase.GetScene() { return GetCurrentScene(); }
     private static readonly Vector2 MissionSize = new Vector2(260, 670);
     private static readonly Vector2 PuzzleSize = new Vector2(260, 706);
 
@@ -448,6 +449,7 @@ internal sealed partial class MissionResultsView : ScreenBase
 
     private sealed partial class RouteAnimator : ScreenBase
     {
+        Scene ScreenBase.GetScene() { return CurrentScene(); }
         public static readonly Scene Overlay = Scene.RectangleFilled(
             GameState.GetViewRect(),
             Color4.Black().WithAlpha(0.8f));
@@ -694,6 +696,7 @@ internal sealed partial class MissionResultsView : ScreenBase
 
     private sealed class PushpinNode : ScreenBase
     {
+        Impeller.Scene ScreenBase.GetScene() { return Scene(); }
         private readonly Unit unit;
         private readonly Scene baseScene;
         private readonly Action onSelected;
@@ -987,6 +990,7 @@ internal sealed partial class MissionResultsView : ScreenBase
 
     private sealed class ResultPanel : ScreenBase
     {
+        Scene ScreenBase.GetScene() { return Root(); }
         private readonly Dictionary<int, PickQuery> entries = new Dictionary<int, PickQuery>();
         private readonly Scene header;
         private readonly bool isPlaylist;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Impeller;
 
-public sealed class ProjectileSystem : ke {
+public sealed class ProjectileSystem : ke, IParticleSystem {
 	public ProjectileSystem() {
 	}
 

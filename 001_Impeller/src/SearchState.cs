@@ -10,5 +10,6 @@ public enum SearchState
     VersionMismatch,
     ConnectionLost,
     Cancelled,
-    Refused
+    Refused,
+    Unavailable
 }

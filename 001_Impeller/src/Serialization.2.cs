@@ -24,6 +24,7 @@ internal interface IValueSerializer
     Type GetTargetType();
     void WriteValue(object value, ProtoWriter dest);
     object ReadValue(object value, ProtoReader source);
+    object __nbac2af2509171d06baf82b73(object value, ProtoReader source) => ReadValue(value, source);
     bool IsNullable();
     bool HasPackedFormat();
     /// <summary>
@@ -39,8 +40,8 @@ internal interface ITypedSerializer : IValueSerializer
     /// <summary>
     /// A typed serializer is consulted only for the flags it accepts here.
     /// </summary>
-    bool CanHandle(ProtoBuf.Meta.TypeModel.SerializerFlags flags);
-    void WriteWithContext(object value, ProtoBuf.Meta.TypeModel.SerializerFlags flags, SerializationContext context);
-    void ReadWithContext(SourceObject source, SerializationState state, ProtoBuf.Meta.TypeModel.SerializerFlags flags);
+    bool CanHandle(SerializerFlags flags);
+    void WriteWithContext(object value, SerializerFlags flags, SerializationContext context);
+    void ReadWithContext(SourceObject source, SerializationState state, SerializerFlags flags);
 }
 #endregion serialization

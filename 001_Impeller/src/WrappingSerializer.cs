@@ -19,7 +19,7 @@ internal abstract class WrappingSerializer : IValueSerializer {
 		PreSerialize(source, state);
 	}
 
-	void IValueSerializer.__n90b8e44eaead5b4b6c71cc00(SourceObject source, SerializationState state) {
+	void IValueSerializer.PostSerialize(SourceObject source, SerializationState state) {
 		__n90b8e44eaead5b4b6c71cc00(source, state);
 	}
 
@@ -32,6 +32,7 @@ internal abstract class WrappingSerializer : IValueSerializer {
 
 	public abstract void WriteValue(object value, ProtoBuf.ProtoWriter writer);
 	public abstract object __nbac2af2509171d06baf82b73(object value, ProtoBuf.ProtoReader reader);
+	object IValueSerializer.ReadValue(object value, ProtoBuf.ProtoReader reader) { return __nbac2af2509171d06baf82b73(value, reader); }
 	protected abstract void PreSerialize(SourceObject source, SerializationState state);
 	protected abstract void __n90b8e44eaead5b4b6c71cc00(SourceObject source, SerializationState state);
 	protected readonly IValueSerializer inner;

@@ -21,7 +21,7 @@ internal sealed class StatusBanner : IInputHandler, IFloatReceiver
         background = Impeller.Scene.Group(new Impeller.Scene[] { GameSprites.Scenes.atz.zsq.Scene, SceneBuilder2.DoubleText(LocalizedStrings.Translate(StringTable.jmv(-160709138), null), (ItemQueue<int>)Maybe.Empty).Center().Translate(71f, 12f, 0f) });
     }
 
-    void IFloatReceiver.__n7ac07cbdb5dedd063324502b(float value)
+    void IFloatReceiver.SetValue(float value)
     {
     }
 
