@@ -4,7 +4,7 @@ using Impeller;
 /// Named animation variants, created once when the class is first used. Each name is fetched from
 /// StringTable by its key.
 /// </summary>
-public static class AnimationVariants
+public static partial class AnimationVariants
 {
     /// <summary>
     /// Default is the type's default value, not a name looked up in StringTable.

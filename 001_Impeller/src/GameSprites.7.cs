@@ -1,6 +1,6 @@
 using Impeller;
 
-using SpriteAnimation = Impeller.IAnimatableType<Impeller.Sprite>;
+using SpriteAnimationType = Impeller.IAnimatableType<Impeller.Sprite>;
 
 public static partial class GameSprites
 {
@@ -128,7 +128,7 @@ public static partial class GameSprites
                     /// per second. With 37 frames one pass lasts about 37 / 24 ≈ 1.54 s. Adding or
                     /// removing frames changes the total length, not the rate.
                     /// </summary>
-                    public static readonly SpriteAnimation FrameAnimation = new FrameAnimation<Sprite>(0.04166667f, Frames, 1);
+                    public static readonly SpriteAnimationType FrameAnimation = new FrameAnimation<Sprite>(0.04166667f, Frames, 1);
                 }
 
                 /// <summary>
@@ -209,7 +209,7 @@ public static partial class GameSprites
                     /// Same 1/24-second frame time as the primary animation. With 38 frames one
                     /// pass lasts about 38 / 24 ≈ 1.58 s, one frame longer than the primary.
                     /// </summary>
-                    public static readonly SpriteAnimation AltFrameAnimation = new FrameAnimation<Sprite>(0.04166667f, AltFrames, 1);
+                    public static readonly SpriteAnimationType AltFrameAnimation = new FrameAnimation<Sprite>(0.04166667f, AltFrames, 1);
                 }
             }
         }

@@ -1,5 +1,9 @@
 using System.Linq;
 using Impeller;
+using IdleGroup = GameSprites.Sprites.Atlas.PlayerAnimations.PlayerIdleAnimation;
+using WalkGroup = GameSprites.Sprites.Atlas.PlayerAnimations.PlayerRunAnimation;
+using JumpGroup = GameSprites.Sprites.Atlas.PlayerAnimations.PlayerJumpAnimation;
+using AttackGroup = GameSprites.Sprites.Atlas.PlayerAnimations.PlayerAttackAnimation;
 
 /// <summary>
 /// Static class containing all of the game's static content.
@@ -24,7 +28,7 @@ public static partial class GameSprites
                 /// <summary>
                 /// Contains the player's run animation.
                 /// </summary>
-                public static class PlayerRunAnimation
+                public static partial class PlayerRunAnimation
                 {
                     /// <summary>
                     /// The frames of the run animation.
@@ -126,7 +130,7 @@ public static partial class GameSprites
                 /// <summary>
                 /// Contains the player's idle animation.
                 /// </summary>
-                public static class PlayerIdleAnimation
+                public static partial class PlayerIdleAnimation
                 {
                     /// <summary>
                     /// The frames of the idle animation.
@@ -216,7 +220,7 @@ public static partial class GameSprites
                 /// <summary>
                 /// Contains the player's jump animation.
                 /// </summary>
-                public static class PlayerJumpAnimation
+                public static partial class PlayerJumpAnimation
                 {
                     /// <summary>
                     /// The frames of the jump animation.
@@ -301,7 +305,7 @@ public static partial class GameSprites
                 /// <summary>
                 /// Contains the player's attack animation.
                 /// </summary>
-                public static class PlayerAttackAnimation
+                public static partial class PlayerAttackAnimation
                 {
                     /// <summary>
                     /// The frames of the attack animation.

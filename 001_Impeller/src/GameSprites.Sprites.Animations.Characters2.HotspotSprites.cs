@@ -10,7 +10,7 @@ public static partial class GameSprites
             {
                 public static partial class HotspotSprites
                 {
-                    // The 72 frames and their playback array; the static constructor in
+                    // The 72 frames, their playback array and animation; the static constructor in
                     // GameSprites.12.cs assigns them.
                     public static readonly Sprite
                         Frame01, Frame02, Frame03, Frame04, Frame05, Frame06, Frame07, Frame08, Frame09, Frame10,
@@ -23,6 +23,7 @@ public static partial class GameSprites
                         Frame71, Frame72;
 
                     public static readonly Sprite[] Frames;
+                    public static readonly IAnimatableType<Sprite> Animation;
                 }
             }
         }

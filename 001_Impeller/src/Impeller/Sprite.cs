@@ -7,7 +7,7 @@ namespace Impeller
     public sealed class Sprite : bu<Sprite>
     {
         public static readonly Sprite Empty = new Sprite(new Texture[0], FloatRect.Empty, Vector2.Zero, HotspotSet.Empty);
-        public static readonly IAnimatable<Sprite> EmptyAnimation = new SingleFrameAnimation<Sprite>(Empty);
+        public static readonly SingleFrameAnimation<Sprite> EmptyAnimation = new SingleFrameAnimation<Sprite>(Empty);
 
         public readonly Texture[] Textures;
         public readonly FloatRect Frame;

@@ -1,0 +1,13 @@
+using Impeller;
+
+public static partial class GameSprites
+{
+    public static partial class Sprites
+    {
+        public static partial class Characters
+        {
+            // Assigned by the static constructor in GameSprites.3.cs.
+            public static readonly AnimationClip Background, Finale;
+        }
+    }
+}
