@@ -23,15 +23,19 @@ public class TransformTrack : TrackTarget
     public IAnimatedValue<Vector3> Position { get => PositionAnimation; set => PositionAnimation = value; }
     public IAnimatedValue<Vector3> Origins { get => PositionAnimation; set => PositionAnimation = value; }
     public IAnimatedValue<Vector3> ahgf { get => PositionAnimation; set => PositionAnimation = value; }
+    public IAnimatedValue<Vector3> ayqe { get => PositionAnimation; set => PositionAnimation = value; }
     public IAnimatedValue<Vector3> Rotation { get => RotationAnimation; set => RotationAnimation = value; }
     public IAnimatedValue<Vector3> Rotations { get => RotationAnimation; set => RotationAnimation = value; }
     public IAnimatedValue<Vector3> ahgg { get => RotationAnimation; set => RotationAnimation = value; }
+    public IAnimatedValue<Vector3> ayqf { get => RotationAnimation; set => RotationAnimation = value; }
     public IAnimatedValue<Vector2> Scale { get => ScaleAnimation; set => ScaleAnimation = value; }
     public IAnimatedValue<Vector2> Sizes { get => ScaleAnimation; set => ScaleAnimation = value; }
     public IAnimatedValue<Vector2> ahgh { get => ScaleAnimation; set => ScaleAnimation = value; }
+    public IAnimatedValue<Vector2> ayqg { get => ScaleAnimation; set => ScaleAnimation = value; }
     public IAnimatedValue<float> Opacity { get => AlphaAnimation; set => AlphaAnimation = value; }
     public IAnimatedValue<float> Alphas { get => AlphaAnimation; set => AlphaAnimation = value; }
     public IAnimatedValue<float> ahgi { get => AlphaAnimation; set => AlphaAnimation = value; }
+    public IAnimatedValue<float> ayqh { get => AlphaAnimation; set => AlphaAnimation = value; }
 
     public AnimationTrack2 CreateTrack(object parent) => new SpriteTrack(this);
 
@@ -40,9 +44,11 @@ public class TransformTrack : TrackTarget
     /// </summary>
     public Matrix4 TransformAt(float time)
     {
-        Vector3 position = PositionAnimation.GetAt(time);
-        float angle = RotationAnimation.GetAt(time).Z;
-        Vector2 scale = ScaleAnimation.GetAt(time);
+        return Compose(PositionAnimation.GetAt(time), RotationAnimation.GetAt(time).Z, ScaleAnimation.GetAt(time));
+    }
+
+    public static Matrix4 Compose(Vector3 position, float angle, Vector2 scale)
+    {
         float cos = (float)Math.Cos(angle), sin = (float)Math.Sin(angle);
         Matrix4 m = Matrix4.Identity;
         m.M11 = scale.X * cos; m.M12 = scale.X * sin;
