@@ -18,6 +18,7 @@ internal sealed class FrameAnimation2 : ScreenBase
 	{
 		return current;
 	}
+	Scene ScreenBase.GetScene () => Current ();
 	void SetCurrent (Scene scene)
 	{
 		current = scene;

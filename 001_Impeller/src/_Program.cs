@@ -19,6 +19,8 @@ sealed class CrossfadeSequence<T> : ScreenBase
     SetOutput(Impeller.Scene.Dynamic(new Func<Impeller.Scene>(BuildScene)));
   }
 
+  Impeller.Scene ScreenBase.GetScene() => Output();
+
   public Impeller.Scene Output()
   {
     return output;
