@@ -152,4 +152,36 @@ public class AnimationTests {
         }
         Assert.Equal(new[] { "one", "two" }, fired);
     }
+
+    [Fact]
+    public void ClipLayersFollowTheirParentAndVariantsPlayTheirOwnSpan() {
+        Scene first = Scene.Space(10f, 10f), second = Scene.Space(20f, 20f), attached = Scene.Space(5f, 7f);
+        var body = new TransformTrack("body") { Translation = TrackFactory.Constant(new Vector3(100f, 0f, 0f)) };
+        var hand = new AnimationTrack("hand") {
+            Frames = new Dictionary<int, Scene> { { 1, first }, { 2, second } },
+            Frame = TrackFactory.Keyframed<Keyframe<int>, int>(Interpolation.InterpolateInt, new KeyframeTrack2<Keyframe<int>>(new[] {
+                KeyframeFactory.Create(0f, Interpolation.CreateInterpolant(Easings.Linear, 1)),
+                KeyframeFactory.Create(1f, Interpolation.CreateInterpolant(Easings.Linear, 2)) })),
+            Position = TrackFactory.Constant(new Vector3(0f, 5f, 0f)),
+        };
+        var clip = new AnimationClip(new[] { new IndexedValue<TrackTarget>(Maybe.Empty, body), new IndexedValue<TrackTarget>(0, hand) },
+            new Dictionary<AnimationVariant, Span> { { AnimationVariant.Default, new Span(0f, 1f) }, { new AnimationVariant("late"), new Span(1f, 2f) } }, null);
+        var animator = clip.Create();
+
+        // The child is placed inside its parent: (0, 5) in the body lands at (100, 5).
+        SceneEffect[] frame = animator.EvaluateFrames(0f);
+        Assert.Same(first, frame[1].scene);
+        Assert.Equal(new Vector2(100f, 5f), frame[1].transform.Apply(Vector2.Zero));
+
+        // A variant starts at its own span; unknown variants are ignored.
+        animator.Variant = new AnimationVariant("late");
+        animator.Variant = new AnimationVariant("none");
+        Assert.Equal(new AnimationVariant("late"), animator.Variant);
+        Assert.Same(second, animator.EvaluateFrames(0f)[1].scene);
+
+        // A scene attached by layer name replaces the layer's frames.
+        Assert.True(animator.TrySetScene(new HotspotKind("hand"), attached));
+        Assert.False(animator.TrySetScene(new HotspotKind("tail"), attached));
+        Assert.Equal(attached.Bounds, animator.EvaluateFrames(0f)[1].scene.Bounds);
+    }
 }
