@@ -122,6 +122,8 @@ internal sealed partial class BattleScene : IBatchProcessor, ScreenBase
         return _currentScene;
     }
 
+    Scene ScreenBase.GetScene() { return GetCurrentScene(); }
+
     private void SetCurrentScene(Scene scene)
     {
         _currentScene = scene;

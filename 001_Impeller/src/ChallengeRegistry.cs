@@ -20,6 +20,13 @@ internal static class ChallengeRegistry
 
     public static void aexu<T>(CampaignId campaign, T key, object entry) where T : struct => Register(campaign, key, entry);
 
+    /// <summary>The id an object was registered under (the first, if under several).</summary>
+    public static PackedCampaignId KeyOf(object entry)
+    {
+        int id = order.First(i => ReferenceEquals(entries[i], entry));
+        return new PackedCampaignId(id);
+    }
+
     // In registration order.
     public static IEnumerable<T> All<T>() => order.Select(id => entries[id]).OfType<T>();
 

@@ -70,6 +70,8 @@ internal sealed class ComicPager : ScreenBase {
         return content;
     }
 
+    Impeller.Scene ScreenBase.GetScene() { return Content(); }
+
     private void SetContent(Impeller.Scene value) {
         content = value;
     }

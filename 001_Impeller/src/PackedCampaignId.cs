@@ -6,7 +6,7 @@ using ProtoBuf;
 /// as protobuf field 1.
 /// </summary>
 [ProtoContract]
-internal struct PackedCampaignId
+internal partial struct PackedCampaignId
 {
     [ProtoMember(1)]
     public int Packed;

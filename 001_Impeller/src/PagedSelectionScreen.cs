@@ -28,6 +28,7 @@ internal sealed class PagedSelectionScreen : ScreenBase
 	{
 		return content;
 	}
+	Scene ScreenBase.GetScene () { return Content (); }
 	void SetContent (Scene scene)
 	{
 		content = scene;

@@ -1,0 +1,4 @@
+internal partial struct PackedCampaignId
+{
+    public int akzv => Packed;
+}
