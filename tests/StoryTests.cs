@@ -1,0 +1,123 @@
+namespace Tests;
+using Assert = Xunit.Assert;
+using System;
+using System.IO;
+using System.Linq;
+using Impeller;
+using Pressurizer;
+using Xunit;
+
+/// <summary>
+/// The save is written under HOME and the comic read from an asset folder, both of the test's own.
+/// </summary>
+[Collection("HOME")]
+public class StoryTests : IDisposable
+{
+    readonly string home = Path.Combine(Path.GetTempPath(), "story-tests-" + Guid.NewGuid().ToString("N"));
+    readonly string previousHome = Environment.GetEnvironmentVariable("HOME");
+    readonly AssetStore previousAssets = Logger.Assets;
+    readonly RenderOptions options = new RenderOptions(1280, 768);
+
+    public StoryTests()
+    {
+        Directory.CreateDirectory(Path.Combine(home, "Comics"));
+        Environment.SetEnvironmentVariable("HOME", home);
+        Logger.Assets = new AssetStore(home);
+        StoryRegistry.RegisterStoryItems();
+        Serializers.RegisterCodec<Player, Codec<Player>>();
+        GameState.Level = SaveProfile.Load();
+    }
+
+    public void Dispose()
+    {
+        Logger.Assets = previousAssets;
+        Environment.SetEnvironmentVariable("HOME", previousHome);
+        Directory.Delete(home, true);
+    }
+
+    static void Send(Scene scene, CullContext ev)
+    {
+        Matrix4 transform = Matrix4.Identity;
+        scene.Transform(ref transform, ev);
+    }
+
+    /// <summary>A comic of the given pages, each one panel shown at once.</summary>
+    void WriteComic(Player player, int pages)
+    {
+        using (var writer = new BinaryWriter(File.Create(Path.Combine(home, "Comics", player.TextKey.Name)))) {
+            writer.Write(pages);
+            for (int i = 0; i < pages; i++) {
+                writer.Write(1);
+                foreach (float f in new[] { 0f, 0f, 1000f, 768f, 0f }) writer.Write(f);
+            }
+        }
+    }
+
+    [Fact]
+    public void GalleryListsTheUnlockedEntriesOfTheStageAndOpensTheirComic()
+    {
+        var stage = CampaignSetup.StageTwo;
+        var first = stage.Members.First(m => m.Modifiers.HasValue());
+        var slot = GameState.Level.GetProfile();
+        var before = slot.GetUnlockedPlayers(stage);
+        slot.Targets.Add(new SaveProfile.SlotTarget(first, Lane.BeatMission));
+        var after = slot.GetUnlockedPlayers(stage);
+
+        // A beaten mission unlocks its second story and the next mission's first one.
+        Assert.Contains(first.Modifiers.GetValue(), before);
+        Assert.True(after.Length > before.Length);
+        if (first.Buffs.HasValue()) Assert.Contains(first.Buffs.GetValue(), after);
+
+        // The first tile of the list opens its comic over the gallery.
+        WriteComic(first.Modifiers.GetValue(), 1);
+        var navigator = new Navigator(Maybe.Empty);
+        var gallery = new PagedSelectionScreen(() => { }, navigator, options);
+        navigator.Load(options, gallery.Content());
+        Scene scene = navigator.GetScene();
+        for (float y = 0f; y < 768f && !navigator.IsOverlayOpen(); y += 8f) {
+            for (float x = 0f; x < 1280f && !navigator.IsOverlayOpen(); x += 8f) {
+                Send(scene, new MouseDownEvent(MouseButton.Left, new Vector2(x, y)));
+                Send(scene, new MouseUpEvent(MouseButton.Left, new Vector2(x, y)));
+            }
+        }
+        Assert.True(navigator.IsOverlayOpen());
+    }
+
+    [Fact]
+    public void ComicPagesWithArrowsSpaceAndEscapeAndRecordsThePageInTheSave()
+    {
+        var player = StoryRegistry.StoryItem01;
+        WriteComic(player, 3);
+        Analytics.Initialize();
+        bool closed = false;
+        var navigator = new Navigator(Maybe.Empty);
+        navigator.Load(options, Scene.Empty);
+        player.Show(options, navigator, true, () => closed = true);
+        Scene scene = navigator.GetScene();
+        // The fade-in, the tick that loads the comic, the one after it and one that shows the panel.
+        for (int i = 0; i < 4; i++) Send(scene, new UniformScaleTransform(0.6));
+
+        Assert.Contains(player, GameState.Level.akwg().GetRecords());
+        int Page() => ((MetricsUtil.EventData.PageViewEvent)Analytics.Recorded.Last(r => r.Event == ProfileEvent.LeaveStoryPage).Data).bbvb;
+
+        // Each page is finished once its panel has faded in: Space turns it, and so does the right arrow.
+        Send(scene, new KeyDownEvent(Key.Space));
+        Assert.Equal(1, Page());
+        Send(scene, new UniformScaleTransform(0.6));
+        Send(scene, new MouseDownEvent(MouseButton.Left, new Vector2(1270f, 384f)));
+        Send(scene, new MouseUpEvent(MouseButton.Left, new Vector2(1270f, 384f)));
+        Assert.Equal(2, Page());
+        Send(scene, new UniformScaleTransform(0.6));
+        // The left arrow goes back.
+        Send(scene, new MouseDownEvent(MouseButton.Left, new Vector2(10f, 384f)));
+        Send(scene, new MouseUpEvent(MouseButton.Left, new Vector2(10f, 384f)));
+        Assert.Equal(1, Page());
+
+        // Escape leaves after the fade.
+        Send(scene, new KeyDownEvent(Key.Escape));
+        Send(scene, new UniformScaleTransform(0.6));
+        Send(scene, new UniformScaleTransform(0.1));
+        Assert.True(closed);
+        Assert.Contains(player, SaveProfile.Load().akwg().GetRecords());
+    }
+}
