@@ -33,6 +33,7 @@ internal interface IValueSerializer
     /// </summary>
     void PreSerialize(SourceObject source, SerializationState state);
     void PostSerialize(SourceObject source, SerializationState state);
+    void PostDeserialize(SourceObject source, SerializationState state) => PostSerialize(source, state);
 }
 
 internal interface ITypedSerializer : IValueSerializer
@@ -41,6 +42,7 @@ internal interface ITypedSerializer : IValueSerializer
     /// A typed serializer is consulted only for the flags it accepts here.
     /// </summary>
     bool CanHandle(SerializerFlags flags);
+    bool CanSerialize(SerializerFlags flags) => CanHandle(flags);
     void WriteWithContext(object value, SerializerFlags flags, SerializationContext context);
     void ReadWithContext(SourceObject source, SerializationState state, SerializerFlags flags);
 }
