@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 
-internal sealed class IdRange
+internal sealed partial class IdRange
 {
     /// <summary>
     /// This shared instance has no indices, so SelectRanges on it yields nothing.

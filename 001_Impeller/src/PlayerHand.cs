@@ -49,7 +49,7 @@ internal sealed class PlayerHand : HandBase, IActor
         this.Reset();
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public int Energy()
+    public override int Energy()
     {
         return this.energy;
     }
@@ -99,7 +99,7 @@ internal sealed class PlayerHand : HandBase, IActor
         this.dirty = a;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public Team Player()
+    public override Team Player()
     {
         return this.definition.Owner;
     }
@@ -117,7 +117,7 @@ internal sealed class PlayerHand : HandBase, IActor
         return b > 1;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    public IdRange PlayerStatus()
+    public override IdRange PlayerStatus()
     {
         return this.game.GetCombatant().GetRules(this.game.GetMode()).Statuses[this.Player()];
     }
@@ -201,7 +201,7 @@ internal sealed class PlayerHand : HandBase, IActor
     /// a must be non-negative. Mana is capped at GameConfig.HintCooldown. When b is set, the game
     /// is notified only in Campaign or GrudgeMatch, and only for hands not on the combatant's team.
     /// </summary>
-    public void GainMana(int a, bool b)
+    public override void GainMana(int a, bool b)
     {
         Assert.IsTrue(a >= 0, StringTable.Get(-160810299));
         this.SetMana(System.Math.Min(this.Mana() + a, GameConfig.HintCooldown));

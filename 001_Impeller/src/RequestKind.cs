@@ -1,9 +1,10 @@
 /// <summary>
-/// What a Request points at: a board row, a grid cell on a panel, or a unit.
+/// What a Request points at: a board row or column, a grid cell on a panel, or a unit.
 /// </summary>
 public enum RequestKind
 {
     SelectRow,
     GridCell,
-    Unit
+    Unit,
+    SelectColumn
 }

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 
 // A single tile in the game-data model
-internal sealed class Tile : IActor
+internal sealed partial class Tile : IActor
 {
     /// <summary>
     /// Tile data comes from the definition; only the occupant can change after construction.
