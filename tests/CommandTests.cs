@@ -29,7 +29,7 @@ public class CommandTests : IDisposable
     [Fact]
     public void ANamedCommandDoesItsWorkAndAnUnknownOneIsRefused()
     {
-        string folder = PathHelper.GetAppDataPath(AppLauncher.AppName);
+        string folder = PathHelper.GetAppDataPath(StringTable.Get(-160801753));
         string log = Path.Combine(folder, StringTable.jmv(-160773873));
         Directory.CreateDirectory(folder);
         File.WriteAllText(log, "an earlier run");

@@ -23,8 +23,9 @@ internal static class CommandRunner
             Environment.ExitCode = 1;
             return;
         }
-        // The same folder RunGame logs to; the commands do nothing when it does not exist yet.
-        Logger.Paths = new DataPaths(PathHelper.GetAppDataPath(AppLauncher.AppName));
+        // The folder RunGame logs to (the app-data folder of AppLauncher.AppName, whose string
+        // this is); the commands do nothing when it does not exist yet.
+        Logger.Paths = new DataPaths(PathHelper.GetAppDataPath(StringTable.Get(-160801753)));
         command.action();
     }
 }

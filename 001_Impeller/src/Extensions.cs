@@ -23,12 +23,12 @@ internal sealed class SerializerWrapper : IValueSerializer, ITypedSerializer
         this.reader = SourceObject.CreateReader(serializer);
     }
 
-    bool ITypedSerializer.CanSerialize(TypeModel.SerializerFlags flags)
+    bool ITypedSerializer.CanHandle(SerializerFlags flags)
     {
         return this.inner.CanSerialize(flags);
     }
 
-    public void WriteWithContext(object value, TypeModel.SerializerFlags flags, SerializationContext context)
+    public void WriteWithContext(object value, SerializerFlags flags, SerializationContext context)
     {
         this.inner.WriteWithContext(value, flags, context);
     }
@@ -76,12 +76,12 @@ internal sealed class SerializerWrapper : IValueSerializer, ITypedSerializer
         this.inner.PreSerialize(source, state);
     }
 
-    void IValueSerializer.PostDeserialize(SourceObject source, SerializationState state)
+    void IValueSerializer.PostSerialize(SourceObject source, SerializationState state)
     {
         this.inner.PostDeserialize(source, state);
     }
 
-    void ITypedSerializer.ReadWithContext(SourceObject source, SerializationState state, TypeModel.SerializerFlags flags)
+    void ITypedSerializer.ReadWithContext(SourceObject source, SerializationState state, SerializerFlags flags)
     {
         this.inner.ReadWithContext(source, state, flags);
     }
@@ -803,7 +803,7 @@ internal sealed class NativeEffect : Notification
     /// <summary>
     /// The position argument is not used.
     /// </summary>
-    public void Update(Vector3 position = default(Vector3))
+    public override void Play(Vector3 position = default(Vector3))
     {
         NativeHaptics.Play(-1, this.handle, 0);
     }
@@ -811,22 +811,6 @@ internal sealed class NativeEffect : Notification
     public void SetParameter(int channel, int parameter, int value)
     {
         NativeHaptics.SetParameter(channel, this.handle, parameter, value);
-    }
-}
-
-public struct IndexedValue<T0>
-{
-    /// <summary>
-    /// The index is optional; a value may come without one.
-    /// </summary>
-    public readonly ItemQueue<int> Index;
-
-    public readonly T0 Value;
-
-    public IndexedValue(ItemQueue<int> index, T0 value)
-    {
-        this.Index = index;
-        this.Value = value;
     }
 }
 
@@ -844,7 +828,7 @@ internal sealed class PanelController : ISceneFactory, IEventHandler
 
     private readonly InfoPanel infoPanel;
 
-    private readonly FormationList listView;
+    private readonly FormationLibraryScreen listView;
 
     private readonly ItemQueue<ItemKind2[]> itemKinds;
 
@@ -869,11 +853,11 @@ internal sealed class PanelController : ISceneFactory, IEventHandler
         this.navigator = new Navigator((ItemQueue<KeyHandler>)new KeyHandler(state, PanelController.canLeave));
         this.itemKinds = itemKinds;
         this.limited = limited;
-        this.listView = new FormationList(this.navigator, new Action<Formation, Action<Formation>>(this.OpenFormation), new Action(this.OpenCampaign), this.limited);
+        this.listView = new FormationLibraryScreen(this.navigator, new Action<Formation, Action<Formation>>(this.OpenFormation), new Action(this.OpenCampaign), this.limited);
         this.UpdateScroll();
     }
 
-    Scene ISceneFactory.CreateScene(SceneDescriptor descriptor, RenderOptions options)
+    Scene ISceneFactory.LoadScene(SceneDescriptor descriptor, RenderOptions options)
     {
         Analytics.Track(ProfileEvent.EnterDeckList, null, false);
         Audio.Play(Sounds.TokenSet24.TokenSet29.Select);

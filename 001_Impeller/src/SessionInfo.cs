@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 
 /// <summary>
 /// The player's settings. They live as key=value lines (Configuration's format) in one file,
@@ -22,6 +23,10 @@ public sealed class SessionInfo
     public bool IsReplay;
     public bool IsOnline;
     public bool Trace;
+    /// <summary>
+    /// Where the news and version texts come from when set; see TextSources.
+    /// </summary>
+    public string ServerAddress = string.Empty;
 
     public float MaxMusicVolume => 1f;
 
@@ -45,13 +50,14 @@ public sealed class SessionInfo
         session.IsReplay = file.GetParsed<bool>(bool.TryParse, "IsReplay").ValueOr(session.IsReplay);
         session.IsOnline = file.GetParsed<bool>(bool.TryParse, "IsOnline").ValueOr(session.IsOnline);
         session.Trace = file.GetParsed<bool>(bool.TryParse, "Trace").ValueOr(session.Trace);
+        session.ServerAddress = file.GetValue("ServerAddress").ValueOr(session.ServerAddress);
         return session;
     }
 
     public void Save()
     {
         Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
-        new Configuration(new Dictionary<string, string> {
+        Dictionary<string, string> values = new Dictionary<string, string> {
             { "WindowMode", WindowMode.ToString() },
             { "Language", Language },
             { "MusicVolume", MusicVolume.ToString(CultureInfo.InvariantCulture) },
@@ -60,7 +66,11 @@ public sealed class SessionInfo
             { "IsReplay", IsReplay.ToString() },
             { "IsOnline", IsOnline.ToString() },
             { "Trace", Trace.ToString() },
-        }).SaveToFile(path);
+            { "ServerAddress", ServerAddress },
+        };
+        // The key=value lines Configuration.Parse reads, written here because Serialize's line format
+        // is a string-table text.
+        File.WriteAllLines(path, values.Select(pair => pair.Key + "=" + pair.Value));
     }
 
     /// <summary>

@@ -19,10 +19,14 @@ sealed class CrossfadeSequence<T> : ScreenBase
     SetOutput(Impeller.Scene.Dynamic(new Func<Impeller.Scene>(BuildScene)));
   }
 
+  Impeller.Scene ScreenBase.GetScene() => Output();
+
   public Impeller.Scene Output()
   {
     return output;
   }
+
+  public Impeller.Scene GetScene() => Output();
 
   private void SetOutput(Impeller.Scene a)
   {

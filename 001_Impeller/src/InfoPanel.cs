@@ -1,0 +1,33 @@
+using System;
+using Impeller;
+
+/// <summary>
+/// The deck list's chat: the lobby's chat panel, kept at the bottom left of the list.
+/// </summary>
+internal sealed class InfoPanel
+{
+    static readonly Vector2 BottomLeft = new Vector2(388f, 760f);
+
+    readonly ChatPanel chat;
+
+    public InfoPanel(HistoryLog history, Action<string> send)
+    {
+        chat = new ChatPanel(history, send);
+    }
+
+    /// <summary>
+    /// Re-anchored each frame, so new lines grow the panel upwards.
+    /// </summary>
+    public Scene GetScene()
+    {
+        return Scene.Dynamic(() => chat.Scene.MoveBottomLeftTo(BottomLeft));
+    }
+
+    /// <summary>
+    /// While a field is typed in, the keys are the chat's, not the list's.
+    /// </summary>
+    public bool FilterPick(CullContext context)
+    {
+        return !(TextInputField.HasActiveEditor() && (context is KeyDownEvent || context is KeyUpEvent || context is KeyTransform || context is CharMarker));
+    }
+}
