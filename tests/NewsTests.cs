@@ -49,8 +49,10 @@ public class NewsTests
         server.Prefixes.Add("http://127.0.0.1:" + port + "/");
         server.Start();
         Task.Run(() => Serve(server, new Dictionary<string, string> { { "/News.txt", Feed }, { "/TestNews.txt", Feed } }));
+        // Failed until a load fills it: there is no cache yet, so only the server can.
+        lines.SetFailed();
         TextSources.LoadAll();
-        WaitWhile(() => lines.State() == LoadState.Loading);
+        WaitWhile(() => lines.State() == LoadState.Failed);
         Assert.Equal(Feed, lines.Value());
         server.Stop();
 
