@@ -12,11 +12,11 @@ using System.Globalization;
 using System.Threading;
 using Impeller;
 
-public static class DiagnosticInfo
+public static partial class DiagnosticInfo
 {
     public enum EventType { Quit, KeyDown, KeyUp, TextEditing, TextInput, MouseMotion, MouseButtonDown, MouseButtonUp, MouseWheel }
 
-    // SDL's scancode numbers, only the keys the engine maps.
+    // SDL's scancode numbers for the keys the stand-in knows.
     public enum Scancode
     {
         Unknown = 0,
