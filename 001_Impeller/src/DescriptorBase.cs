@@ -4,7 +4,12 @@
 /// </summary>
 internal abstract class DescriptorBase
 {
-    public virtual string Name { get { return GetType().Name; } }
+    public virtual string Name { get { return Title; } }
+
+    /// <summary>
+    /// The name as waves spell it; either may be overridden.
+    /// </summary>
+    public virtual string Title { get { return GetType().Name; } }
 
     public virtual string Caption() { return Name; }
 }
