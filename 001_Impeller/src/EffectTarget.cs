@@ -23,4 +23,8 @@ internal struct EffectTarget
     public int ToLayerId() => Pack();
 
     public int GetDepth() => Pack();
+
+    public static EffectTarget FromLayerId(int id) => new EffectTarget((BlendMode)(id % LayerCount), new GridPoint(id / LayerCount % MaxColumns, id / LayerCount / MaxColumns));
+
+    public GridPoint ToGridPoint() => Cell;
 }

@@ -7,7 +7,7 @@ using Impeller;
 /// Built from text rows: 'X' marks the origin, '#' a wall tile, '=' a ledge. Tiles are the wall
 /// positions as offsets from the origin.
 /// </summary>
-internal sealed class MazeLayout
+internal sealed partial class MazeLayout
 {
     private static readonly Dictionary<string, TileSet> TileSets = new Dictionary<string, TileSet>
     {
@@ -173,7 +173,7 @@ internal sealed class MazeLayout
         return shuffled.OrderBy(tile => Math.Abs(tile.Y)).OrderBy(tile => tile.X);
     }
 
-    internal sealed class TileSet
+    internal sealed partial class TileSet
     {
         public Scene Idle;
         public Scene Moving;

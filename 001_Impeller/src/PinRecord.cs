@@ -5,7 +5,7 @@ using Impeller;
 /// records unreadable.
 /// </summary>
 [ProtoBuf.ProtoContract]
-sealed class PinRecord
+sealed partial class PinRecord
 {
     [ProtoBuf.ProtoMember(1)]
     public Unit Bounds2;

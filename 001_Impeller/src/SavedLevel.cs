@@ -2,7 +2,7 @@
 /// Tags 1 to 7 identify fields in saved levels. Keep the numbers stable.
 /// </summary>
 [ProtoBuf.ProtoContract]
-sealed class SavedLevel
+sealed partial class SavedLevel
 {
     [ProtoBuf.ProtoMember(1)]
     public int levelId;

@@ -8,7 +8,7 @@ using Impeller;
 /// Card definition for one unit kind. Each instance is its own key in the scene cache and is the
 /// source passed to CreateUnitView when the unit is spawned.
 /// </summary>
-internal sealed class Unit : ComponentBase
+internal sealed partial class Unit : ComponentBase
 {
 	public string Name = string.Empty;
 	public ItemQueue<int> Cost = (ItemQueue<int>)Maybe.Empty;
@@ -1430,7 +1430,7 @@ internal sealed class Unit : ComponentBase
 		}
 	}
 
-	internal sealed class UnitStats
+	internal sealed partial class UnitStats
 	{
 		public SlotKind Slot;
 		public int Bonus;
@@ -1493,7 +1493,7 @@ internal sealed class Unit : ComponentBase
 		}
 	}
 
-	internal sealed class UnitState
+	internal sealed partial class UnitState
 	{
 		public int Health;
 		public int Count;

@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Impeller;
+
+/// <summary>
+/// The presentation world of a battle: its clock, the layers it draws (Stage, Effects, Actors,
+/// Sprites) and its particles, sounds and actions due later, and the unit views by id.
+/// </summary>
+internal sealed class Battlefield
+{
+    private sealed class Due
+    {
+        public float Time;
+        public Action Action;
+    }
+
+    private readonly List<Due> due = new List<Due>();
+    private readonly Dictionary<long, UnitView> units = new Dictionary<long, UnitView>();
+    private float time;
+
+    public readonly string Name;
+    public readonly WorldOptions Options;
+    public readonly RandomSource Random = new RandomSource();
+    public readonly ParticleLayer Stage;
+    public readonly ParticleLayer Effects;
+    public readonly ParticleLayer Actors;
+    public readonly ParticleLayer Sprites;
+    public readonly ParticleLayer Particles;
+
+    public Battlefield(string name, WorldOptions options)
+    {
+        Name = name;
+        Options = options;
+        Stage = new ParticleLayer(Random);
+        Effects = new ParticleLayer(Random);
+        Actors = new ParticleLayer(Random);
+        Sprites = new ParticleLayer(Random);
+        Particles = new ParticleLayer(Random);
+    }
+
+    /// <summary>Seconds since the battlefield started.</summary>
+    public float bate() => time;
+
+    public void __nf3117c5453138e857acd7915(UnitView view) => units[view.GetId()] = view;
+
+    public ItemQueue<UnitView> FindUnit(long id) => units.TryGetValue(id, out UnitView view) ? (ItemQueue<UnitView>)view : Maybe.Empty;
+
+    public void Schedule(float delay, Action action) => due.Add(new Due { Time = time + delay, Action = action });
+
+    public void ScheduleAction(float delay, Action action) => Schedule(delay, action);
+
+    public void PlaySound(float delay, Notification sound) => Schedule(delay, () => Audio.Play(sound));
+
+    public void PlaySoundAt(float delay, Notification sound) => PlaySound(delay, sound);
+
+    public void PlayImpact(float delay, Notification sound) => PlaySound(delay, sound);
+
+    public void bati(float delay, Notification sound) => PlaySound(delay, sound);
+
+    public void FadeToAmbience(float seconds, Notification loop) => Audio.FadeToAmbience(seconds, loop);
+
+    /// <summary>Advances the clock, runs the actions now due in time order, then steps the layers.</summary>
+    public void Update(float elapsed)
+    {
+        time += elapsed;
+        while (true) {
+            Due next = due.Where(item => item.Time <= time).OrderBy(item => item.Time).FirstOrDefault();
+            if (next == null)
+                break;
+            due.Remove(next);
+            next.Action();
+        }
+        foreach (ParticleLayer layer in new[] { Stage, Effects, Actors, Sprites, Particles })
+            layer.Update(elapsed);
+    }
+}

@@ -1,0 +1,11 @@
+using Impeller;
+
+// The pin's other spellings: afad/Unit/Owner the part pinned, afaf/afag its two sizes.
+partial class PinRecord
+{
+    public Unit Unit => Bounds2;
+    public Unit Owner => Bounds2;
+    public Unit afad => Bounds2;
+    public int afaf => XSize;
+    public int afag => YSize;
+}
