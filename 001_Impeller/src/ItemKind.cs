@@ -1,0 +1,4 @@
+/// <summary>The kind of a config item; no caller names a value yet.</summary>
+public enum ItemKind
+{
+}
