@@ -1,3 +1,4 @@
+using Impeller;
 internal sealed partial class SpriteActor : Impeller.IAnimatable<Impeller.Sprite>
 {
 	private readonly Battlefield battlefield;
