@@ -41,8 +41,9 @@ namespace Impeller
         public Vector2 TransformPoint(Vector2 point) => Apply(point);
         public Vector3 TransformPosition(Vector3 point) => Vector3.TransformPosition(point, this);
 
-        // Gauss-Jordan elimination with partial pivoting; a singular matrix throws.
-        public Matrix4 Invert()
+        // Inverts in place, as SceneEffect calls it. Gauss-Jordan elimination with partial
+        // pivoting; a singular matrix throws.
+        public void Invert()
         {
             Matrix4 a = this;
             Matrix4 result = Identity;
@@ -72,7 +73,7 @@ namespace Impeller
                     }
                 }
             }
-            return result;
+            this = result;
         }
 
         // Maps left..right to -1..1, bottom..top to -1..1 and near..far to -1..1.
