@@ -12,7 +12,7 @@ namespace MetricsUtil
     [ProtoInclude(2, typeof(StoryOpenEvent))]
     [ProtoInclude(3, typeof(DeckListData))]
     [ProtoInclude(4, typeof(gtq))]
-    public class EventData
+    public partial class EventData
     {
         /// <summary>A story page left: the story, the page, the taps on it and the time spent there.</summary>
         [ProtoContract]
