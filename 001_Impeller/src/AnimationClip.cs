@@ -21,6 +21,7 @@ public sealed class AnimationClip
 
     public SceneAnimator Create(object args = null) => new SceneAnimator(this);
     public SceneAnimator CreateAnimator(object args = null) => Create(args);
+    public SceneAnimator Supply(object args = null) => Create(args);
 
     /// <summary>The names of the layers, which sprites can be attached to.</summary>
     public HotspotKind[] aekj() => aekd.Select(x => x.Value).OfType<TransformTrack>().Select(x => new HotspotKind(x.Name)).ToArray();

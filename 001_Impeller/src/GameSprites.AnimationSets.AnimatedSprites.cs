@@ -11,6 +11,15 @@ public static partial class GameSprites
             public static readonly AnimationClip kxx, kxy, kxz, kya;
             public static readonly Sprite[] kyb;
             public static readonly FrameAnimation<Sprite> kyc;
+
+            // The names callers use. The clips are built in the order of their names: the
+            // 17-frame cloud, the single popping sprite, the frames with a pop, the flat wide pop.
+            // The seven-frame run is the only frame animation.
+            public static AnimationClip Dies => kxx;
+            public static AnimationClip SwordHit => kxy;
+            public static AnimationClip SwordSlash => kxz;
+            public static AnimationClip Trampled => kya;
+            public static FrameAnimation<Sprite> Hit => kyc;
         }
     }
 }
