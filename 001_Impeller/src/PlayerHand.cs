@@ -7,7 +7,7 @@ using Impeller;
 /// One player's hand. It holds GameConfig.RoundLimit card slots, mana, energy and a deck
 /// controller.
 /// </summary>
-internal sealed class PlayerHand : HandBase, IActor
+internal sealed partial class PlayerHand : HandBase, IActor
 {
     private readonly Filter game;
     private readonly DeckController deck;

@@ -1,0 +1,216 @@
+using System.Collections.Generic;
+using System.Linq;
+using Impeller;
+
+/// <summary>
+/// The match engine on the server side (MatchSession owns one): the seats' hands, the board, the
+/// mission script's rules for the mode and the turn clock. Start deals and opens the mulligan (and
+/// the second-deck choice in timed modes); StartRound closes both and begins turn one. A turn lasts
+/// the turn time scaled by the rules' rate, or ends as soon as every seated hand holds; then every
+/// hand gains a mana and draws. The match ends when the objective is met (its team wins) or the
+/// turn limit passes (the mission's own team wins), and each seat is sent its result.
+/// </summary>
+internal sealed class Filter
+{
+    /// <summary>Distances in the rules are counted in cells.</summary>
+    public static readonly float CellSize = 1f;
+    /// <summary>The time a charge takes per step.</summary>
+    public static readonly float StepDuration = 0.15f;
+    public static readonly float DefaultScale = 1f;
+    public static readonly float DefaultSpeed = 1f;
+    /// <summary>A player's time to decide, less the network's delay and a margin, is what the countdown shows.</summary>
+    public static readonly float DecisionTime = 10f;
+    public static readonly float NetworkDelay = 1f;
+    public static readonly float SafetyMargin = 1f;
+    /// <summary>The pause between one scripted deploy and the next.</summary>
+    public static readonly float aakd = 0.25f;
+
+    private readonly MatchSession session;
+    private readonly Combatant script;
+    private readonly GameMode mode;
+    private readonly Combatant.BattleState rules;
+    private readonly HandSet hands = new HandSet();
+    private readonly BattleContext world;
+    private readonly Dictionary<long, int> sentLevels = new Dictionary<long, int>();
+    private bool started;
+    private bool roundStarted;
+    private bool finished;
+    private float elapsed;
+    private int nextCardId;
+    private long nextUnitId;
+
+    public readonly RandomSource Random = new RandomSource();
+    /// <summary>The unit kinds played this match; objectives test them.</summary>
+    public readonly HashSet<Unit> Tags = new HashSet<Unit>();
+    /// <summary>Set when something the seats see changed; MatchSession then sends a snapshot.</summary>
+    public bool NeedsSync;
+    public bool HandChanged;
+
+    public Filter(MatchSession session, Combatant map, GameMode mode, List<DeckChoice> entries)
+    {
+        this.session = session;
+        script = map;
+        this.mode = mode;
+        rules = map.GetRules(mode);
+        foreach (DeckChoice entry in entries)
+        {
+            var definition = new DeckDefinition
+            {
+                Owner = entry.Mission.Value(),
+                Fixed = entry.IsSpecifiedByMission2(),
+                Blocked = !entry.Deck.HasValue(),
+                Footprint = entry.Deck.MapOr(0UL, key => key.Id)
+            };
+            hands.Add(entry.Slot2(), new PlayerHand(this, entry.Slot2(), rules.Budget.ValueOr(GameConfig.LivesPerRound), definition, entry.Failure));
+        }
+        world = new BattleContext(map, rules, hands, Random, GameConfig.BoardSize.X, GameConfig.BoardSize.Y);
+    }
+
+    public HandSet Hands() { return hands; }
+
+    public Filter GetGameState() { return this; }
+
+    public BattleContext World() { return world; }
+
+    public Combatant GetCombatant() { return script; }
+
+    public GameMode GetMode() { return mode; }
+
+    public Presenter CreatePresenter(PlayerHand hand) { return new Presenter(this, hand); }
+
+    public int NextCardId() { return nextCardId++; }
+
+    public void Start()
+    {
+        started = true;
+        NeedsSync = true;
+    }
+
+    public bool IsStarted() { return roundStarted; }
+
+    public bool IsMulliganOpen() { return started && !roundStarted; }
+
+    /// <summary>Timed modes play a second deck; which one is chosen before the first round.</summary>
+    public bool IsDeckSelectionOpen() { return IsMulliganOpen() && rules.IsTimed; }
+
+    public void StartRound()
+    {
+        if (roundStarted)
+            return;
+        roundStarted = true;
+        elapsed = 0f;
+        world.NextRound();
+        rules.OnBegin(world);
+        NeedsSync = true;
+    }
+
+    public void Update(float delta)
+    {
+        NeedsSync = HandChanged;
+        HandChanged = false;
+        if (!roundStarted || finished)
+            return;
+        elapsed += delta;
+        world.Advance(delta);
+        IEnumerable<PlayerHand> seated = hands.Where(hand => hand.HasNoHero());
+        if (elapsed >= TurnLength() || seated.Any() && seated.All(hand => hand.View.IsHolding))
+            EndTurn();
+    }
+
+    private float TurnLength() { return GameConfig.TurnTimeSeconds * (float)rules.Rate; }
+
+    private void EndTurn()
+    {
+        elapsed = 0f;
+        rules.OnEnd(world);
+        if (rules.Objective.HasValue() && rules.Objective.Value().Item3(this))
+        {
+            Finish(rules.Objective.Value().Item1);
+            return;
+        }
+        if (rules.TurnLimit.HasValue() && world.GetRound() >= rules.TurnLimit.Value())
+        {
+            Finish(script.Team);
+            return;
+        }
+        world.NextRound();
+        foreach (PlayerHand hand in hands)
+        {
+            hand.View.SetHold(false);
+            hand.GainMana(1, true);
+            hand.DrawCard();
+        }
+        NeedsSync = true;
+    }
+
+    private void Finish(Team winner)
+    {
+        finished = true;
+        rules.OnFinish(world, Maybe.Some(winner));
+        foreach (PlayerHand hand in hands)
+        {
+            session.SendCommand(hand, new SaveData { levelRef = Maybe.Some(winner), gameMode = mode, completed = true, currentLevel = hand.Player() });
+        }
+        session.MarkCompleted();
+    }
+
+    /// <summary>
+    /// A card is played only in a running round, when the hand can pay its cost and its first
+    /// target is a free cell; the unit is then placed there for the hand's team.
+    /// </summary>
+    public void PlayCard(PlayerHand hand, SpawnRecord card, IEntryKey[] targets)
+    {
+        int cost = card.Unit.Cost.GetValueOrDefault(0);
+        if (!roundStarted || finished || cost > hand.Mana() || targets.Length == 0 || !world.IsCellFree(targets[0].GetHandle().Position))
+        {
+            session.SendFailure(hand, card.Id, false);
+            return;
+        }
+        GridPoint cell = targets[0].GetHandle().Position;
+        hand.SpendMana(cost);
+        hand.PlayCard(card);
+        Tags.Add(card.Unit);
+        UnitView unit = UnitView.CreateWithId(nextUnitId++);
+        unit.SetState(new cbb(unit, card.Unit, hand.Player()));
+        unit.SetLevel(hand.Energy());
+        world.PlaceUnit(cell, unit, true, true, true);
+        session.BroadcastCreate(unit, true, true, false);
+        session.SendFailure(hand, card.Id, true);
+    }
+
+    public void SetTarget(PlayerHand hand, UnitView unit, SpawnMode targetMode)
+    {
+        GetPosition(unit).Do(cell => session.BroadcastSelection(cell));
+    }
+
+    public IEnumerable<UnitView> Units() { return world.GetBindings().Select(binding => binding.target); }
+
+    public ItemQueue<GridPoint> GetPosition(UnitView unit) { return world.FindPosition(unit); }
+
+    /// <summary>A unit's status goes out when its level differs from the one last sent.</summary>
+    public ItemQueue<SavedLevel> GetSavedLevel(UnitView unit)
+    {
+        int last;
+        if (sentLevels.TryGetValue(unit.GetId(), out last) && last == unit.GetLevel())
+            return Maybe.Empty;
+        sentLevels[unit.GetId()] = unit.GetLevel();
+        return Maybe.Some(unit.CreateSnapshot());
+    }
+
+    /// <summary>Seated hands have the turn's length; scripted hands and a match not yet running have none.</summary>
+    public float GetCycleLength(PlayerHand hand) { return roundStarted && !finished && hand.HasNoHero() ? TurnLength() : 0f; }
+
+    public float ElapsedTime() { return elapsed; }
+
+    /// <summary>In modes that scale it, the mission's own side gets the rules' power scale.</summary>
+    public float ManaMultiplier(PlayerHand hand) { return hand.Player() == script.Team ? (float)rules.PowerScale : 1f; }
+
+    public void OnManaGained(int amount) { NeedsSync = true; }
+
+    /// <summary>A hand's strength is the cost of the cards it holds.</summary>
+    public float EvaluateHand(PlayerHand hand) { return hand.GetCards().Sum(card => card.Unit.Cost.GetValueOrDefault(0)); }
+
+    public MatchRecord CreateRecord() { return new MatchRecord(); }
+
+    public HandSnapshot[] CreateSnapshot() { return hands.Select(hand => hand.CreateSnapshot()).ToArray(); }
+}
