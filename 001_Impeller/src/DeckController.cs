@@ -1,44 +1,56 @@
 using System.Collections.Generic;
-using Impeller;
+using System.Linq;
 
 /// <summary>
-/// A hand's draw pile: loaded from the deck's cards (shuffled or in order), drawn from the top,
-/// discarded cards going back under it. Each card made gets the next id of this pile.
+/// A hand's draw pile: loaded with the deck's units, drawn from the top (shuffled with the match's
+/// random source when shuffling is on), played and discarded cards go back to the bottom. Each
+/// card made gets an id unique in the match.
 /// </summary>
 internal sealed class DeckController
 {
-    private readonly List<Unit> pile = new List<Unit>();
-    private readonly RandomSource random = new RandomSource();
+    private readonly Filter game;
+    private readonly PlayerHand hand;
+    private readonly List<SpawnRecord> pile = new List<SpawnRecord>();
     private bool shuffle;
-    private int nextId;
 
     public DeckController(Filter game, PlayerHand hand)
     {
+        this.game = game;
+        this.hand = hand;
     }
 
-    public void SetShuffle(bool value) => shuffle = value;
+    public void SetShuffle(bool value) { shuffle = value; }
 
-    public void Reset() => pile.Clear();
+    public void Reset() { pile.Clear(); }
 
-    public void Load(Unit[] cards)
+    public void Load(IEnumerable<Unit> units)
     {
-        pile.AddRange(cards);
+        pile.AddRange(units.Select(CreateCard));
         if (shuffle)
-            random.Shuffle(pile);
+        {
+            // Fisher-Yates over the whole pile.
+            for (int i = pile.Count - 1; i > 0; i--)
+            {
+                int j = game.Random.Next(i + 1);
+                SpawnRecord swap = pile[i];
+                pile[i] = pile[j];
+                pile[j] = swap;
+            }
+        }
     }
 
-    public int Count() => pile.Count;
+    public int Count() { return pile.Count; }
 
-    public SpawnRecord CreateCard(Unit unit) => new SpawnRecord(unit, nextId++, true, false);
+    public SpawnRecord CreateCard(Unit unit) { return new SpawnRecord(unit, game.NextCardId(), true, false); }
 
     public ItemQueue<SpawnRecord> Draw()
     {
         if (pile.Count == 0)
             return Maybe.Empty;
-        Unit top = pile[0];
+        SpawnRecord card = pile[0];
         pile.RemoveAt(0);
-        return CreateCard(top);
+        return Maybe.Some(card);
     }
 
-    public void Discard(SpawnRecord card) => pile.Add(card.Unit);
+    public void Discard(SpawnRecord card) { pile.Add(card); }
 }
