@@ -86,3 +86,19 @@ public sealed class AppContext
         Array.Clear(rgba, 0, rgba.Length);
     }
 }
+
+/// <summary>
+/// The window side of the renderer stand-in (Logger.Graphics): the headless window is never hidden,
+/// and its blit shader is a program that sets nothing.
+/// </summary>
+public sealed class GraphicsOutput
+{
+    private readonly ClickEvent blitShader = new ClickEvent();
+
+    public bool WasHidden() => false;
+
+    public ClickEvent BlitShader() => blitShader;
+
+    /// <summary>Binds the framebuffer, clears it and selects the program; the stand-in draws nothing.</summary>
+    public void BeginDraw(int framebuffer, Impeller.Color4 clear, ClickEvent program) { }
+}

@@ -20,4 +20,9 @@ public sealed class AssetStore
         string full = Path.Combine(root, path);
         return File.Exists(full) ? File.OpenRead(full) : new BlankArt();
     }
+
+    public bool Exists(string path)
+    {
+        return File.Exists(Path.Combine(root, path));
+    }
 }

@@ -24,6 +24,7 @@ public sealed class EmitterSettings {
     public float Bounce;
     public Vector2 ScaleBase = Vector2.One;
     public float ScaleJitter;
+    public float ScaleVariance { get => ScaleJitter; set => ScaleJitter = value; }
     public Vector2 EndScale = Vector2.Zero;
     public float Rotation;
     public Angle MinSpin = (Angle)0f;

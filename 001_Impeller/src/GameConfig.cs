@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Impeller;
-using ServiceStack.Text;
 using System.Diagnostics.Contracts;
 
 /// <summary>

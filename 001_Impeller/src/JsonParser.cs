@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
-using ServiceStack.Text;
 
 /// <summary>
 /// Recursive-descent parser. Objects become Dictionary&lt;string, object&gt;, arrays become

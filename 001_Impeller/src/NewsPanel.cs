@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Impeller;
 using Pressurizer;
-using ServiceStack.Text;
 
 /// <summary> Displays the news feed one story at a time </summary>
 sealed class NewsPanel : ScreenBase

@@ -1,4 +1,3 @@
-using ServiceStack.Text;
 
 /// <summary>
 /// Pairs a TimedSequence, whose current state is read and written as refs, with a separately

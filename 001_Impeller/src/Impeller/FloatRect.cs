@@ -66,6 +66,15 @@ public struct FloatRect : IEquatable<FloatRect>
     public Vector2 adlr() => Center();
     public Vector2 adlt() => BottomRight();
 
+    /// <summary>The point anchor picks on this rect, moved inward by margin on each anchored side.</summary>
+    public Vector2 PointAt(Anchor anchor, float margin)
+    {
+        float x = (anchor & Anchor.Left) != 0 ? Left() + margin : (anchor & Anchor.Right) != 0 ? Right() - margin : Center().X;
+        float y = (anchor & Anchor.Top) != 0 ? Top() + margin : (anchor & Anchor.Bottom) != 0 ? Bottom() - margin : Center().Y;
+        return new Vector2(x, y);
+    }
+    public Vector2 admz(Anchor anchor, float margin) => PointAt(anchor, margin);
+
     // Edges count as inside.
     public bool Contains(Vector2 point)
     {

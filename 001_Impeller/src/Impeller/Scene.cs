@@ -126,9 +126,7 @@ namespace Impeller
         /// <summary>Point of rect picked by anchor, moved inward by margin on each anchored side.</summary>
         static Vector2 AnchorPoint(FloatRect rect, Anchor anchor, float margin)
         {
-            float x = (anchor & Anchor.Left) != 0 ? rect.Left() + margin : (anchor & Anchor.Right) != 0 ? rect.Right() - margin : rect.Center().X;
-            float y = (anchor & Anchor.Top) != 0 ? rect.Top() + margin : (anchor & Anchor.Bottom) != 0 ? rect.Bottom() - margin : rect.Center().Y;
-            return new Vector2(x, y);
+            return rect.PointAt(anchor, margin);
         }
 
         /// <summary>m must map this scene's space to its parent's and inverse back.</summary>
@@ -262,6 +260,18 @@ namespace Impeller
 
 
         public abstract BoundingBox Bounds3 { get; }
+
+        /// <summary>
+        /// Draws this scene into target, cleared to clear first, through program; the view is
+        /// target's pixels with y growing downward, as StateMachine.Draw sets it.
+        /// </summary>
+        public void DrawTo(IndexedEntry target, Color4 clear, ClickEvent program)
+        {
+            Logger.Graphics.BeginDraw(target.Index, clear, program);
+            RenderState root = new RenderState();
+            root.View = Matrix4.CreateOrthographic(0f, target.Position.X, target.Position.Y, 0f, -1f, 1f);
+            Render(new RenderPass(root));
+        }
 
         public FloatRect Bounds
         {

@@ -1,0 +1,6 @@
+/// <summary>
+/// Vertex data laid out for one shader program (see IEffect.CreateMesh).
+/// </summary>
+public interface IVertexBuffer
+{
+}
