@@ -141,7 +141,7 @@ internal sealed partial class BattleScene : IBatchProcessor, ScreenBase
     /// The panel hands over the card the player is holding. TouchStart reads it when the card is
     /// dropped on a unit.
     /// </summary>
-    void IBatchProcessor.ReceiveTouch(ItemQueue<ISceneBuilder> touch)
+    void IBatchProcessor.CollectBuilders(ItemQueue<ISceneBuilder> touch)
     {
         this._takenCharacter = touch;
     }

@@ -113,7 +113,7 @@ internal sealed class BattleView : IBatchProcessor, ScreenBase, IFloatReceiver
         return this.context.GetCurrentTurn().Score();
     }
 
-    void IBatchProcessor.Deploy(ItemQueue<ISceneBuilder> item)
+    void IBatchProcessor.CollectBuilders(ItemQueue<ISceneBuilder> item)
     {
         BeginDeploy(item.HasValue() ? Maybe.Some<SpawnRecord>(item.Value() as SpawnRecord) : ItemQueue<SpawnRecord>.None());
     }

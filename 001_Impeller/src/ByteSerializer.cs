@@ -44,7 +44,7 @@ internal sealed class ByteSerializer : IValueSerializer
         target.Emit(StringTable.Lookup(-160725540), state);
     }
 
-    void IValueSerializer.RegisterType(SourceObject target, SerializationState state)
+    void IValueSerializer.PostSerialize(SourceObject target, SerializationState state)
     {
         target.EmitType(StringTable.Lookup(-160725588), GetTargetType());
     }

@@ -13,7 +13,7 @@ internal sealed class BytesSerializer : IValueSerializer
     bool IValueSerializer.IsNullable() { return true; }
     bool IValueSerializer.HasPackedFormat() { return true; }
     void IValueSerializer.PreSerialize(SourceObject context, SerializationState valueFrom) { context.EmitBasicWrite(StringTable.Get(-160725500), valueFrom); }
-    void IValueSerializer.EmitRead(SourceObject context, SerializationState valueFrom)
+    void IValueSerializer.PostSerialize(SourceObject context, SerializationState valueFrom)
     {
         // Pushes the value before the reader to match the AppendBytes(value, reader) argument
         // order.

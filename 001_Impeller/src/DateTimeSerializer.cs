@@ -40,7 +40,7 @@ internal sealed class DateTimeSerializer : IValueSerializer
 		source.acrm(typeof(BclHelpers), StringTable.jmv(-160725569), state);
 	}
 
-	void IValueSerializer.PreDeserialize(SourceObject source, SerializationState state)
+	void IValueSerializer.PostSerialize(SourceObject source, SerializationState state)
 	{
 		source.acrj(typeof(BclHelpers), StringTable.jmv(-160725621), this.GetTargetType());
 	}

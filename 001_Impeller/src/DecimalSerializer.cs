@@ -35,7 +35,7 @@ sealed class DecimalSerializer : IValueSerializer
         source.EmitHelperWrite(typeof(ProtoBuf.BclHelpers), StringTable.Get(-160725610), state);
     }
 
-    void IValueSerializer.PreDeserialize(SourceObject source, SerializationState state)
+    void IValueSerializer.PostSerialize(SourceObject source, SerializationState state)
     {
         source.EmitHelperRead(typeof(ProtoBuf.BclHelpers), StringTable.Get(-160725659), GetTargetType());
     }

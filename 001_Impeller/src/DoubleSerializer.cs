@@ -42,7 +42,7 @@ internal sealed class DoubleSerializer : IValueSerializer
         target.Emit(StringTable.Lookup(-160725913), state);
     }
 
-    void IValueSerializer.RegisterType(SourceObject target, SerializationState state)
+    void IValueSerializer.PostSerialize(SourceObject target, SerializationState state)
     {
         target.EmitType(StringTable.Lookup(-160725899), GetTargetType());
     }

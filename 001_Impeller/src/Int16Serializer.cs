@@ -26,7 +26,7 @@ internal sealed class Int16Serializer : IValueSerializer
         return true;
     }
 
-    public object __nbac2af2509171d06baf82b73(object hyper, ProtoBuf.ProtoReader source)
+    public object ReadValue(object hyper, ProtoBuf.ProtoReader source)
     {
         return (short)source.ReadInt16();
     }
@@ -36,7 +36,7 @@ internal sealed class Int16Serializer : IValueSerializer
         mario.acrk("Int16", luigi);
     }
 
-    void IValueSerializer.__n90b8e44eaead5b4b6c71cc00(SourceObject mario, SerializationState luigi)
+    void IValueSerializer.PostSerialize(SourceObject mario, SerializationState luigi)
     {
         mario.acri("Int32", GetTargetType());
     }

@@ -16,7 +16,7 @@ internal sealed class Int64Serializer : IValueSerializer
     /// Int64 is a varint scalar, so protobuf permits packed encoding for repeated fields.
     /// </summary>
     bool IValueSerializer.HasPackedFormat() { return true; }
-    public Object __nbac2af2509171d06baf82b73(Object existingValue, ProtoReader source) { return source.ReadInt64(); }
+    public Object ReadValue(Object existingValue, ProtoReader source) { return source.ReadInt64(); }
     void IValueSerializer.PreSerialize(SourceObject schema, SerializationState context) { schema.acrk(StringTable.jmv(-160726169), context); }
-    void IValueSerializer.__n90b8e44eaead5b4b6c71cc00(SourceObject schema, SerializationState context) { schema.acri(StringTable.jmv(-160726156), GetTargetType()); }
+    void IValueSerializer.PostSerialize(SourceObject schema, SerializationState context) { schema.acri(StringTable.jmv(-160726156), GetTargetType()); }
 }

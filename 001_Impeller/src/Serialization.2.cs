@@ -33,6 +33,8 @@ internal interface IValueSerializer
     /// </summary>
     void PreSerialize(SourceObject source, SerializationState state);
     void PostSerialize(SourceObject source, SerializationState state);
+    void __n90b8e44eaead5b4b6c71cc00(SourceObject source, SerializationState state) => PostSerialize(source, state);
+    void PostDeserialize(SourceObject source, SerializationState state) => PostSerialize(source, state);
 }
 
 internal interface ITypedSerializer : IValueSerializer
@@ -41,6 +43,8 @@ internal interface ITypedSerializer : IValueSerializer
     /// A typed serializer is consulted only for the flags it accepts here.
     /// </summary>
     bool CanHandle(SerializerFlags flags);
+    bool __n95a4fb93aca3c181005ceeb9(SerializerFlags flags) => CanHandle(flags);
+    bool CanSerialize(SerializerFlags flags) => CanHandle(flags);
     void WriteWithContext(object value, SerializerFlags flags, SerializationContext context);
     void ReadWithContext(SourceObject source, SerializationState state, SerializerFlags flags);
 }

@@ -37,7 +37,7 @@ internal sealed class SingleSerializer : IValueSerializer
     {
         a.EmitWrite(StringTable.Get(-160726943), b);
     }
-    void IValueSerializer.PreDeserialize(SourceObject a, SerializationState b)
+    void IValueSerializer.PostSerialize(SourceObject a, SerializationState b)
     {
         a.EmitRead(StringTable.Get(-160726961), this.GetTargetType());
     }

@@ -7,7 +7,7 @@ using System.Reflection;
 /// only the items counted at that moment, even if more are added while it runs.
 /// </summary>
 [DefaultMember("Item")]
-internal class SnapshotList : IEnumerable
+internal partial class SnapshotList : IEnumerable
 {
     protected SnapshotList.Storage Snapshot;
     public SnapshotList()
@@ -195,7 +195,7 @@ internal class SnapshotList : IEnumerable
                 Array.Copy(items, 0, array, index, count);
         }
     }
-    internal sealed class Group2
+    internal sealed partial class Group2
     {
         public readonly Int32 Key;
         public readonly SnapshotList Items;

@@ -106,7 +106,7 @@ internal sealed class SubTypeSerializer : IValueSerializer, ITypedSerializer
 	/// <summary>
 	/// Reports whether a callback of this kind exists on this type or on any subtype serializer.
 	/// </summary>
-	public bool __n95a4fb93aca3c181005ceeb9(TypeModel.SerializerFlags callbackType)
+	public bool CanHandle(SerializerFlags callbackType)
 	{
 		if (this.callbacks != null && this.callbacks.bavx(callbackType) != null)
 		{
@@ -130,7 +130,7 @@ internal sealed class SubTypeSerializer : IValueSerializer, ITypedSerializer
 	/// <summary>
 	/// This type's own callback runs before the matching subtype's callback.
 	/// </summary>
-	public void WriteWithContext(object value, TypeModel.SerializerFlags callbackType, SerializationContext context)
+	public void WriteWithContext(object value, SerializerFlags callbackType, SerializationContext context)
 	{
 		if (this.callbacks != null)
 		{
@@ -185,7 +185,7 @@ internal sealed class SubTypeSerializer : IValueSerializer, ITypedSerializer
 	{
 		if (this.isRootType)
 		{
-			this.WriteWithContext(value, TypeModel.SerializerFlags.BeforeSerialize, dest.Context);
+			this.WriteWithContext(value, SerializerFlags.BeforeSerialize, dest.Context);
 		}
 		// Subtype fields are written before this type's own fields, and extension data is written
 		// last.
@@ -208,17 +208,17 @@ internal sealed class SubTypeSerializer : IValueSerializer, ITypedSerializer
 		}
 		if (this.isRootType)
 		{
-			this.WriteWithContext(value, TypeModel.SerializerFlags.AfterSerialize, dest.Context);
+			this.WriteWithContext(value, SerializerFlags.AfterSerialize, dest.Context);
 		}
 	}
 
-	public object __nbac2af2509171d06baf82b73(object value, ProtoReader source)
+	public object ReadValue(object value, ProtoReader source)
 	{
 		// The before-callback only runs on an existing instance, because a null value has nothing
 		// to call it on yet.
 		if (this.isRootType && value != null)
 		{
-			this.WriteWithContext(value, TypeModel.SerializerFlags.BeforeDeserialize, source.Context);
+			this.WriteWithContext(value, SerializerFlags.BeforeDeserialize, source.Context);
 		}
 		int fieldNumber;
 		int lastFieldNumber = 0;
@@ -285,7 +285,7 @@ internal sealed class SubTypeSerializer : IValueSerializer, ITypedSerializer
 		}
 		if (this.isRootType)
 		{
-			this.WriteWithContext(value, TypeModel.SerializerFlags.AfterDeserialize, source.Context);
+			this.WriteWithContext(value, SerializerFlags.AfterDeserialize, source.Context);
 		}
 		return value;
 	}
@@ -388,7 +388,7 @@ internal sealed class SubTypeSerializer : IValueSerializer, ITypedSerializer
 		Type type = this.GetTargetType();
 		using (SerializationState loc = context.acrh(type, valueFrom))
 		{
-			this.EmitCallbackIfNeeded(context, loc, TypeModel.SerializerFlags.BeforeSerialize);
+			this.EmitCallbackIfNeeded(context, loc, SerializerFlags.BeforeSerialize);
 			EmitLabel endLabel = context.acqn();
 			// The emitted code mirrors GetSubTypeSerializer. It tests each subtype in array order,
 			// and a match writes through that serializer and jumps past the checks.
@@ -458,7 +458,7 @@ internal sealed class SubTypeSerializer : IValueSerializer, ITypedSerializer
 				context.acre();
 				context.acrn(typeof(ProtoWriter).GetMethod(StringTable.jmv(-160723466)));
 			}
-			this.EmitCallbackIfNeeded(context, loc, TypeModel.SerializerFlags.AfterSerialize);
+			this.EmitCallbackIfNeeded(context, loc, SerializerFlags.AfterSerialize);
 		}
 	}
 
@@ -503,7 +503,7 @@ internal sealed class SubTypeSerializer : IValueSerializer, ITypedSerializer
 		}
 	}
 
-	private void EmitCallbackIfNeeded(SourceObject context, SerializationState valueFrom, TypeModel.SerializerFlags callbackType)
+	private void EmitCallbackIfNeeded(SourceObject context, SerializationState valueFrom, SerializerFlags callbackType)
 	{
 		// Emitted callbacks only run on the root type, and only when some callback of this kind
 		// exists in the hierarchy.
@@ -513,7 +513,7 @@ internal sealed class SubTypeSerializer : IValueSerializer, ITypedSerializer
 		}
 	}
 
-	void ITypedSerializer.ReadWithContext(SourceObject context, SerializationState valueFrom, TypeModel.SerializerFlags callbackType)
+	void ITypedSerializer.ReadWithContext(SourceObject context, SerializationState valueFrom, SerializerFlags callbackType)
 	{
 		bool flag = false;
 		// flag is set when any subtype has this kind of callback. In that case the instance is
@@ -567,7 +567,7 @@ internal sealed class SubTypeSerializer : IValueSerializer, ITypedSerializer
 		}
 	}
 
-	void IValueSerializer.__n90b8e44eaead5b4b6c71cc00(SourceObject context, SerializationState valueFrom)
+	void IValueSerializer.PostSerialize(SourceObject context, SerializationState valueFrom)
 	{
 		Type type = this.GetTargetType();
 		using (SerializationState loc = context.acrh(type, valueFrom))
@@ -576,18 +576,18 @@ internal sealed class SubTypeSerializer : IValueSerializer, ITypedSerializer
 			{
 				// For reference types, the emitted before-callback is skipped when the incoming
 				// value is null, matching the runtime read path.
-				if (this.__n95a4fb93aca3c181005ceeb9(TypeModel.SerializerFlags.BeforeDeserialize))
+				if (this.CanHandle(SerializerFlags.BeforeDeserialize))
 				{
 					if (this.GetTargetType().IsValueType)
 					{
-						this.EmitCallbackIfNeeded(context, loc, TypeModel.SerializerFlags.BeforeDeserialize);
+						this.EmitCallbackIfNeeded(context, loc, SerializerFlags.BeforeDeserialize);
 					}
 					else
 					{
 						EmitLabel skipCallback = context.acqn();
 						context.acrg(loc);
 						context.acsd(skipCallback, false);
-						this.EmitCallbackIfNeeded(context, loc, TypeModel.SerializerFlags.BeforeDeserialize);
+						this.EmitCallbackIfNeeded(context, loc, SerializerFlags.BeforeDeserialize);
 						context.acqo(skipCallback);
 					}
 				}
@@ -650,7 +650,7 @@ internal sealed class SubTypeSerializer : IValueSerializer, ITypedSerializer
 				// The loop repeats while the field header is greater than zero.
 				context.acsi(processField, false);
 				this.EmitCreateIfNull(context, type, loc);
-				this.EmitCallbackIfNeeded(context, loc, TypeModel.SerializerFlags.AfterDeserialize);
+				this.EmitCallbackIfNeeded(context, loc, SerializerFlags.AfterDeserialize);
 			}
 		}
 	}

@@ -1,0 +1,9 @@
+internal partial class SnapshotList
+{
+    internal sealed partial class Group2
+    {
+        public int akok => Key;
+
+        public SnapshotList akol => Items;
+    }
+}
