@@ -23,12 +23,12 @@ internal sealed class SerializerWrapper : IValueSerializer, ITypedSerializer
         this.reader = SourceObject.CreateReader(serializer);
     }
 
-    bool ITypedSerializer.CanSerialize(TypeModel.SerializerFlags flags)
+    bool ITypedSerializer.CanHandle(SerializerFlags flags)
     {
         return this.inner.CanSerialize(flags);
     }
 
-    public void WriteWithContext(object value, TypeModel.SerializerFlags flags, SerializationContext context)
+    public void WriteWithContext(object value, SerializerFlags flags, SerializationContext context)
     {
         this.inner.WriteWithContext(value, flags, context);
     }
@@ -76,12 +76,12 @@ internal sealed class SerializerWrapper : IValueSerializer, ITypedSerializer
         this.inner.PreSerialize(source, state);
     }
 
-    void IValueSerializer.PostDeserialize(SourceObject source, SerializationState state)
+    void IValueSerializer.PostSerialize(SourceObject source, SerializationState state)
     {
         this.inner.PostDeserialize(source, state);
     }
 
-    void ITypedSerializer.ReadWithContext(SourceObject source, SerializationState state, TypeModel.SerializerFlags flags)
+    void ITypedSerializer.ReadWithContext(SourceObject source, SerializationState state, SerializerFlags flags)
     {
         this.inner.ReadWithContext(source, state, flags);
     }

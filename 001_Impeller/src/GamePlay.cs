@@ -626,7 +626,7 @@ internal sealed class GuidSurrogate : IValueSerializer {
     void IValueSerializer.PreSerialize(SourceObject source, SerializationState state) {
         source.EmitWriteCall(typeof(ProtoBuf.BclHelpers), StringTable.Get(-160726105), state);
     }
-    void IValueSerializer.PostDeserialize(SourceObject source, SerializationState state) {
+    void IValueSerializer.PostSerialize(SourceObject source, SerializationState state) {
         source.EmitReadCall(typeof(ProtoBuf.BclHelpers), StringTable.Get(-160726089), GetTargetType());
     }
 }

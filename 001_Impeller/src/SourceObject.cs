@@ -336,6 +336,8 @@ internal sealed class SourceObject
 
     public void acrm(Type helper, string name, SerializationState valueFrom) { EmitHelperWrite(helper, name, valueFrom); }
 
+    public void EmitWriteCall(Type helper, string name, SerializationState valueFrom) { EmitHelperWrite(helper, name, valueFrom); }
+
     /// <summary>
     /// helper.name(reader), which must return expectedType.
     /// </summary>
@@ -353,6 +355,8 @@ internal sealed class SourceObject
     }
 
     public void acrj(Type helper, string name, Type expectedType) { EmitHelperRead(helper, name, expectedType); }
+
+    public void EmitReadCall(Type helper, string name, Type expectedType) { EmitHelperRead(helper, name, expectedType); }
 
     static MethodInfo FindStatic(Type owner, string name, int parameterCount, Type lastParameter)
     {
