@@ -803,7 +803,7 @@ internal sealed class NativeEffect : Notification
     /// <summary>
     /// The position argument is not used.
     /// </summary>
-    public void Update(Vector3 position = default(Vector3))
+    public override void Play(Vector3 position = default(Vector3))
     {
         NativeHaptics.Play(-1, this.handle, 0);
     }
@@ -828,7 +828,7 @@ internal sealed class PanelController : ISceneFactory, IEventHandler
 
     private readonly InfoPanel infoPanel;
 
-    private readonly FormationList listView;
+    private readonly FormationLibraryScreen listView;
 
     private readonly ItemQueue<ItemKind2[]> itemKinds;
 
@@ -853,7 +853,7 @@ internal sealed class PanelController : ISceneFactory, IEventHandler
         this.navigator = new Navigator((ItemQueue<KeyHandler>)new KeyHandler(state, PanelController.canLeave));
         this.itemKinds = itemKinds;
         this.limited = limited;
-        this.listView = new FormationList(this.navigator, new Action<Formation, Action<Formation>>(this.OpenFormation), new Action(this.OpenCampaign), this.limited);
+        this.listView = new FormationLibraryScreen(this.navigator, new Action<Formation, Action<Formation>>(this.OpenFormation), new Action(this.OpenCampaign), this.limited);
         this.UpdateScroll();
     }
 
