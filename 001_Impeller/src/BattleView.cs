@@ -102,6 +102,7 @@ internal sealed class BattleView : IBatchProcessor, ScreenBase, IFloatReceiver
     }
 
     public Scene Content { get; private set; }
+    Scene ScreenBase.GetScene() => Content;
 
     bool IBatchProcessor.IsReady()
     {

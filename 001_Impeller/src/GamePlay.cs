@@ -667,7 +667,7 @@ internal sealed class FixedBoundsScene : Impeller.Scene {
     /// <summary>
     /// Draws nothing; it only reserves its bounds in layout.
     /// </summary>
-    internal override void Render(RenderPass pass) {
+    internal override void Render(Impeller.RenderPass pass) {
     }
 }
 internal sealed class ComponentRegistrar {

@@ -15,6 +15,7 @@ sealed public class HitRecord : IUpdatable, ITextureSource
     public int __naadd9c8feb22d34436a5ca33() { return id; }
     void SetId(int value) { id = value; }
     public GridPoint Source() { return source; }
+    GridPoint ITextureSource.Size => Source();
     void SetSource(GridPoint value) { source = value; }
     public PixelFormat Style() { return style; }
     void SetStyle(PixelFormat value) { style = value; }

@@ -10,7 +10,7 @@ public sealed class SelectionHandler : IEquatable<ICommand>, ICommand
 		this.key = key;
 	}
 	
-	public void OnSelect( ClickEvent click, string text )
+	public void Apply( ClickEvent click, string text )
 	{
 		Logger.AppContext.SelectItem( key );
 	}

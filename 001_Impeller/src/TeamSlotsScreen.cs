@@ -43,7 +43,7 @@ internal sealed class TeamSlotsScreen : ScreenBase, IFloatReceiver
         }));
     }
 
-    void IFloatReceiver.Update(float delta)
+    void IFloatReceiver.SetValue(float delta)
     {
     }
 

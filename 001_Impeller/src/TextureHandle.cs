@@ -11,7 +11,7 @@ public sealed class TextureHandle : IEquatable<ICommand>, ICommand
         this.Texture = texture;
     }
     
-    public void WriteTexture (ClickEvent target, string key)
+    public void Apply (ClickEvent target, string key)
     {
         target.jar(this.SheetIndex, key, this.Texture.Sheet.__naadd9c8feb22d34436a5ca33());
     }

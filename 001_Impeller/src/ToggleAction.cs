@@ -13,7 +13,7 @@ public sealed class ToggleAction : System.IEquatable<ICommand>, ICommand
         this.enable = enable;
     }
 
-    public void Execute(ClickEvent click, string argument)
+    public void Apply(ClickEvent click, string argument)
     {
         if (this.enable)
         {

@@ -4,7 +4,7 @@ using Impeller;
 public sealed class Vector4Value : ICommand, IEquatable<ICommand> {
     public readonly Vector4 Vector;
     public Vector4Value(Vector4 vector) { this.Vector = vector; }
-    public void WriteTo(ClickEvent voice, string prefix) { voice.jao(prefix, this.Vector); }
+    public void Apply(ClickEvent voice, string prefix) { voice.jao(prefix, this.Vector); }
     /// <summary>
     /// Equal only to another Vector4Value holding the same vector.
     /// </summary>
