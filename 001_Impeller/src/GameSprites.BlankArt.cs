@@ -12,7 +12,7 @@ public static partial class GameSprites
     /// </summary>
     internal static class BlankArt
     {
-        static readonly GridPoint PageSize = new GridPoint(1280, 768);
+        static readonly GridPoint PageSize = new GridPoint(2048, 1024);
         static readonly PixelTexture Page = new PixelTexture(PageSize, PixelFormat.Alpha,
             () => new FrameData(PixelFormat.Alpha, new MipLevel[] { new MipLevel(PageSize, new byte[PageSize.X * PageSize.Y]) }, Maybe.Empty));
 

@@ -524,7 +524,7 @@ internal sealed class GameWindowHost
 /// <summary>
 /// A cull context holding one fixed scale.
 /// </summary>
-public sealed class UniformScaleTransform : CullContext
+public sealed partial class UniformScaleTransform : CullContext
 {
     public readonly double Scale;
 
