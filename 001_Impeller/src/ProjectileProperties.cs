@@ -2,4 +2,6 @@ public enum ProjectileProperties
 {
     Left,
     Right,
+    Trail = Left,
+    Aura = Right,
 }
