@@ -4,7 +4,7 @@ using Impeller;
 /// Where and how an animated thing is drawn: location, rotation, scale and opacity. States blend
 /// field by field, so they can be keyframed.
 /// </summary>
-public struct AnimationState : bu<AnimationState>
+public partial struct AnimationState : bu<AnimationState>
 {
     public readonly Vector2 Location;
     public readonly Angle Rotation;

@@ -14,6 +14,12 @@ public sealed class ParticleSpawner
 
 	public int Layer;
 
+	/// <summary>The preset it releases, as SpriteActor swaps it when a unit's level changes.</summary>
+	public EmitterSettings Template { get => Settings; set => Settings = value; }
+
+	/// <summary>The draw depth (layer) its particles go to.</summary>
+	public int Depth { get => Layer; set => Layer = value; }
+
 	private float pauseTime;
 
 	private ItemQueue<int> remaining;
