@@ -7,5 +7,7 @@ public abstract class Notification
 {
     public abstract void Play(Vector3 position = default(Vector3));
 
+    public void __n94937a4b4d82edc6792f942a(Vector3 position) => Play(position);
+
     public void PlayAt(Vector3 position) => Play(position);
 }

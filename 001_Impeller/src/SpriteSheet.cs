@@ -5,7 +5,7 @@ using Impeller;
 /// frame's Y plus its height. For example, Frame02 starts at 0+15 = 15 and Frame03 at 15+13 = 28.
 /// Changing one height means shifting every later Y by the same amount.
 /// </summary>
-public static class SpriteSheet
+public static partial class SpriteSheet
 {
     public static readonly Brush Frame01 = new Brush(new Texture(AtlasImage.Default, new FloatRect(0f, 0f, 2048f, 15f)), StringTable.Get(-160774827));
     public static readonly Brush Frame02 = new Brush(new Texture(AtlasImage.Default, new FloatRect(0f, 15f, 2048f, 13f)), StringTable.Get(-160774856));

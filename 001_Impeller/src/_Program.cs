@@ -1,3 +1,4 @@
+using Impeller;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -271,7 +272,7 @@ sealed class IndexKey : IEquatable<IEntryKey>, IEntryKey
   public int Index;
 }
 
-sealed class TextPanel : ComponentBase
+sealed partial class TextPanel : ComponentBase
 {
   public PackedCampaignId Owner()
   {

@@ -76,6 +76,7 @@ namespace Impeller
             return Group(placed);
         }
         public static Scene Row(RowAlignment alignment, float spacing, IEnumerable<Scene> scenes) { return Row(alignment, spacing, new List<Scene>(scenes).ToArray()); }
+        public static Scene Column(Alignment alignment, float spacing, IEnumerable<Scene> scenes) { return Column(alignment, spacing, new List<Scene>(scenes).ToArray()); }
 
         /// <summary>Lays the scenes out in rows of perRow (Row), the rows stacked by Column, spacing apart both ways.</summary>
         public static Scene WrappedRow(Alignment alignment, RowAlignment rowAlignment, float spacing, int perRow, IEnumerable<Scene> scenes)
