@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Impeller;
 
-internal sealed class Combatant : ComponentBase {
+internal sealed partial class Combatant : ComponentBase {
 	public string Name;
 	public string Description;
 	public Vector2 Position;
@@ -402,7 +402,7 @@ internal sealed class Combatant : ComponentBase {
 	private static UnitView GetTarget(ItemBinding a) {
 		return a.target;
 	}
-	internal class BattleState {
+	internal partial class BattleState {
 		public int MaxSlots = 8;
 		public ItemQueue<int> TurnLimit = Maybe.Empty;
 		public ItemQueue<int> WinCondition = Maybe.Empty;
@@ -467,7 +467,7 @@ internal sealed class Combatant : ComponentBase {
 				this.Weight = c;
 			}
 		}
-		internal sealed class WaveStep {
+		internal sealed partial class WaveStep {
 			public double Time;
 			public SceneLayout Backdrop;
 			public Unit[] Units = new Unit[0];
@@ -477,7 +477,7 @@ internal sealed class Combatant : ComponentBase {
 			public bool IsFinal;
 		}
 	}
-	internal sealed class Slot {
+	internal sealed partial class Slot {
 		public StoryCard Artwork = EntryCatalog.SettingEntry01;
 		public string Label = StringTable.Get(-160815760);
 		public Layout Kind;

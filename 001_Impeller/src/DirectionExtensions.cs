@@ -1,4 +1,4 @@
-public static class DirectionExtensions
+public static partial class DirectionExtensions
 {
     public static Priority[] verticals = new[] { Priority.Up, Priority.Down };
     public static Priority[] horizontals = new[] { Priority.Left, Priority.Right };

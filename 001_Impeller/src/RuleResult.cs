@@ -2,4 +2,6 @@ public enum RuleResult
 {
     Denied,
     Allowed,
+    Block = Denied,
+    Allow = Allowed,
 }

@@ -4,7 +4,7 @@ using Impeller;
 /// Per-session data. The arrays start empty and Messages starts as an empty queue, so none of them
 /// is null on a new instance.
 /// </summary>
-internal sealed class SessionState : ComponentBase
+internal sealed partial class SessionState : ComponentBase
 {
     private PackedCampaignId handle;
 

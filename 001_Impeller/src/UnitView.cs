@@ -7,7 +7,7 @@ using hd = GrantMode;
 /// <summary>
 /// Holds one unit's view: its state, sprite layout, effects and per-frame scenes.
 /// </summary>
-internal sealed class UnitView {
+internal sealed partial class UnitView {
 	public int AnimationIndex;
 	private long id;
 	private ItemQueue<long> idOption;
