@@ -8,7 +8,7 @@ using Impeller;
 /// commands posted now or after a delay, the events and maneuvers the match reports, the round
 /// and the spawn counter mission scripts count with.
 /// </summary>
-internal class BattleContext : Grid
+internal partial class BattleContext : Grid
 {
     private sealed class Pending
     {

@@ -6,6 +6,6 @@ partial class PinRecord
     public Unit Unit => Bounds2;
     public Unit Owner => Bounds2;
     public Unit afad => Bounds2;
-    public int afaf => XSize;
-    public int afag => YSize;
+    public int afaf { get => XSize; set => XSize = value; }
+    public int afag { get => YSize; set => YSize = value; }
 }

@@ -7,7 +7,7 @@ using Impeller;
 /// (ahbi), the counter shown beside it (ahbj), hit points (ahbk), how it entered, its leader, the
 /// pins in its slots (ahdg) and the auras on it.
 /// </summary>
-internal sealed class cbb
+internal sealed partial class cbb
 {
     private readonly UnitView view;
     private readonly Loadout slots = new Loadout();

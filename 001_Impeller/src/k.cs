@@ -3,4 +3,5 @@ public enum k
 {
     None,
     Forced,
+    Retreat,
 }

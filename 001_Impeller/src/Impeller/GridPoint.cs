@@ -8,6 +8,8 @@ public struct GridPoint : IEquatable<GridPoint>
     [ProtoBuf.ProtoMember(2)] public int Y;
 
     public static readonly GridPoint Zero = new GridPoint(0, 0);
+    // A tumbleweed enters from just off the board's left edge; its effect picks the row.
+    public static readonly GridPoint TumbleweedSpawn = new GridPoint(-1, 0);
     public static readonly GridPoint Origin = Zero;
     public static readonly GridPoint aeis = Zero;
     // Rows grow downward, so up is one row less.
