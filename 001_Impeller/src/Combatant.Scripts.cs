@@ -18,7 +18,7 @@ internal sealed partial class Combatant {
 		public Tuple<Unit, Team> Boss { get => Escort.ValueOr(null); set => Escort = value; }
 		public Tuple<Team, string, Func<Filter, bool>> MarkerGoal { get => Objective.ValueOr(null); set => Objective = value; }
 		public Tuple<int, Team> LastPick { get => SecondPick.ValueOr(null); set => SecondPick = value; }
-		public Action<BattleContext> OnTurn { get => OnEnd; set => OnEnd = value; }
+		public Action<BattleContext> OnTurn { get => OnBegin; set => OnBegin = value; }
 
 		internal sealed partial class WaveStep {
 			public float Offset { get => (float)Time; set => Time = value; }

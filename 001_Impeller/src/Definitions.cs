@@ -5,7 +5,7 @@ using System;
 /// constructor assigns them, but every caller receives the same shared instance. Entry053 appears
 /// in most pools, so removing or renaming it touches nearly every table.
 /// </summary>
-internal static class Definitions
+internal static partial class Definitions
 {
     public static readonly DeckFailure EmptyDefinition;
     public static readonly DeckFailure ScrollDefinition;

@@ -1,0 +1,4 @@
+internal static partial class Definitions
+{
+    public static DeckFailure BootsDefinition => BootDefinition;
+}
