@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 /// <summary>
 /// Random choices for effects, layout and flavour text. Float ranges accept their bounds in either
@@ -25,6 +26,7 @@ public class RandomSource
     public bool bauz(double probability) => Chance(probability);
 
     public T Pick<T>(IList<T> items) => items[random.Next(items.Count)];
+    public T Pick<T>(IEnumerable<T> items) => Pick((IList<T>)items.ToList());
     public T Choose<T>(IList<T> items) => Pick(items);
     public T bava<T>(IList<T> items) => Pick(items);
 
