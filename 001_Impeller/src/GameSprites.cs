@@ -356,7 +356,7 @@ public static partial class GameSprites
 		/// This class has no static constructor, so its fields are set by initializers that run in
 		/// text order.
 		/// </summary>
-		public static class IdleAnimation
+		public static partial class IdleAnimation
 		{
 			/// <summary>
 			/// These sprites follow the same rule as the ones above: offset 20 + width 158 = 178.
