@@ -41,7 +41,7 @@ public static partial class GameSprites
 						{ 7, Framed(102f, 55f, new Texture(AtlasImages.AtlasPage40, new FloatRect(920f, 1050f, 83f, 45f)), 9f, 4f) },
 						{ 8, Framed(102f, 55f, new Texture(AtlasImages.AtlasPage40, new FloatRect(168f, 1870f, 62f, 34f)), 19f, 9f) }
 					},
-					Frame = TrackFactory.Keyframed<Keyframe<int>, int>(IntInterpolation, Keys(
+					Frame = TrackFactory.Keyframed<Keyframe<int>, int>(IntInterpolation, KeyTrack(
 						LinearKey(0f, 1),
 						LinearKey(0.20833333f, 6),
 						LinearKey(1.875f, 6),
@@ -49,7 +49,7 @@ public static partial class GameSprites
 					Translation = TrackFactory.Constant(new Vector3(-0.26843548f, 2.8185723f, 0f)),
 					Rotation = TrackFactory.Constant(new Vector3(0f, 0f, 0f)),
 					Scale = TrackFactory.Constant(new Vector2(1f, 1f)),
-					Opacity = TrackFactory.Keyframed<Keyframe<float>, float>(FloatInterpolation, Keys(
+					Opacity = TrackFactory.Keyframed<Keyframe<float>, float>(FloatInterpolation, KeyTrack(
 						LinearKey(1.9583334f, 0.7f),
 						LinearKey(2.0416667f, 0f)))
 				};
@@ -113,14 +113,14 @@ public static partial class GameSprites
 						MoveKey(2.2083333f, -320.5784f, 209.2106f),
 						MoveKey(2.25f, -325.3506f, 209.2106f))),
 					Rotation = TrackFactory.Constant(new Vector3(0f, 0f, 0f)),
-					Scale = TrackFactory.Keyframed<Keyframe<Vector2>, Vector2>(Vector2Interpolation, Keys(
+					Scale = TrackFactory.Keyframed<Keyframe<Vector2>, Vector2>(Vector2Interpolation, KeyTrack(
 						EaseInKey(0f, new Vector2(2f, 2f)),
 						LinearKey(0.75f, new Vector2(1f, 1f)),
 						LinearKey(0.7916667f, new Vector2(1f, 0.8033333f)),
 						LinearKey(0.8333333f, new Vector2(1f, 1.166667f)),
 						LinearKey(2.0833333f, new Vector2(1f, 1.166667f)),
 						LinearKey(2.2083333f, new Vector2(1f, 1f)))),
-					Opacity = TrackFactory.Keyframed<Keyframe<float>, float>(FloatInterpolation, Keys(
+					Opacity = TrackFactory.Keyframed<Keyframe<float>, float>(FloatInterpolation, KeyTrack(
 						EaseInKey(0f, 0f),
 						LinearKey(0.75f, 1f),
 						LinearKey(0.8333333f, 0.81f),
@@ -150,13 +150,13 @@ public static partial class GameSprites
 						MoveKey(2.1666667f, -0.002639391f, 18.88315f),
 						MoveKey(2.2083333f, -7.928188f, 43.79914f),
 						MoveKey(2.25f, -2.76028f, 47.11785f))),
-					Rotation = TrackFactory.Keyframed<Keyframe<Vector3>, Vector3>(Vector3Interpolation, Keys(
+					Rotation = TrackFactory.Keyframed<Keyframe<Vector3>, Vector3>(Vector3Interpolation, KeyTrack(
 						TurnKey(2.0416667f, 0f),
 						TurnKey(2.1666667f, 0f),
 						TurnKey(2.2083333f, -0.2617995f),
 						TurnKey(2.25f, 0f))),
 					Scale = TrackFactory.Constant(new Vector2(1f, 1f)),
-					Opacity = TrackFactory.Keyframed<Keyframe<float>, float>(FloatInterpolation, Keys(
+					Opacity = TrackFactory.Keyframed<Keyframe<float>, float>(FloatInterpolation, KeyTrack(
 						LinearKey(2.2083333f, 1f),
 						LinearKey(2.25f, 0f)))
 				};
@@ -173,7 +173,7 @@ public static partial class GameSprites
 					Translation = TrackFactory.Constant(new Vector3(-325.9993f, 188.7384f, 0f)),
 					Rotation = TrackFactory.Constant(new Vector3(0f, 0f, 0f)),
 					Scale = TrackFactory.Constant(new Vector2(1f, 1f)),
-					Opacity = TrackFactory.Keyframed<Keyframe<float>, float>(FloatInterpolation, Keys(
+					Opacity = TrackFactory.Keyframed<Keyframe<float>, float>(FloatInterpolation, KeyTrack(
 						LinearKey(2.2083333f, 0f),
 						LinearKey(2.25f, 1f),
 						LinearKey(3.1666667f, 1f),
@@ -191,7 +191,7 @@ public static partial class GameSprites
 					},
 					Frame = TrackFactory.Constant(1),
 					Translation = TrackFactory.Constant(new Vector3(-4.528687f, 6.000669f, 0f)),
-					Rotation = TrackFactory.Keyframed<Keyframe<Vector3>, Vector3>(Vector3Interpolation, Keys(
+					Rotation = TrackFactory.Keyframed<Keyframe<Vector3>, Vector3>(Vector3Interpolation, KeyTrack(
 						TurnKey(2.0833333f, 0f),
 						TurnKey(2.125f, -0.2181662f),
 						TurnKey(2.2083333f, 1.151917f),
@@ -211,7 +211,7 @@ public static partial class GameSprites
 					},
 					Frame = TrackFactory.Constant(1),
 					Translation = TrackFactory.Constant(new Vector3(4.311082f, 5.250732f, 0f)),
-					Rotation = TrackFactory.Keyframed<Keyframe<Vector3>, Vector3>(Vector3Interpolation, Keys(
+					Rotation = TrackFactory.Keyframed<Keyframe<Vector3>, Vector3>(Vector3Interpolation, KeyTrack(
 						TurnKey(2.0833333f, 0f),
 						TurnKey(2.125f, 0.1308997f),
 						TurnKey(2.2083333f, -0.8988446f),
@@ -264,7 +264,7 @@ public static partial class GameSprites
 					Translation = TrackFactory.Keyframed<Keyframe2<Vector3>, Vector3>(MotionInterpolation, Path(
 						MoveKey(2.0416667f, -1.148515f, 76.71832f),
 						MoveKey(2.0833333f, -1.148515f, 77.71832f))),
-					Rotation = TrackFactory.Keyframed<Keyframe<Vector3>, Vector3>(Vector3Interpolation, Keys(
+					Rotation = TrackFactory.Keyframed<Keyframe<Vector3>, Vector3>(Vector3Interpolation, KeyTrack(
 						TurnKey(0.7916667f, 6.23635f),
 						TurnKey(0.8333333f, 6.742496f),
 						TurnKey(1f, 6.149083f),
@@ -399,7 +399,7 @@ public static partial class GameSprites
 						{ 6, Framed(300f, 300f, new Texture(AtlasImages.AtlasPage41, new FloatRect(76f, 150f, 79f, 27f)), 64f, 49f) },
 						{ 7, Framed(300f, 300f, new Texture(AtlasImages.AtlasPage41, new FloatRect(156f, 150f, 69f, 27f)), 76f, 49f) }
 					},
-					Frame = TrackFactory.Keyframed<Keyframe<int>, int>(IntInterpolation, Keys(
+					Frame = TrackFactory.Keyframed<Keyframe<int>, int>(IntInterpolation, KeyTrack(
 						StepKey(2.1666667f, 0),
 						LinearKey(2.2083333f, 1),
 						StepKey(2.4583333f, 7),
@@ -407,7 +407,7 @@ public static partial class GameSprites
 					Translation = TrackFactory.Constant(new Vector3(-274.4421f, 293.8599f, 0f)),
 					Rotation = TrackFactory.Constant(new Vector3(0f, 0f, 0f)),
 					Scale = TrackFactory.Constant(new Vector2(1f, 1f)),
-					Opacity = TrackFactory.Keyframed<Keyframe<float>, float>(FloatInterpolation, Keys(
+					Opacity = TrackFactory.Keyframed<Keyframe<float>, float>(FloatInterpolation, KeyTrack(
 						LinearKey(2.125f, 1f)))
 				};
 
@@ -441,7 +441,7 @@ public static partial class GameSprites
 						{ 21, Framed(200f, 200f, new Texture(AtlasImages.AtlasPage25, new FloatRect(1447f, 677f, 126f, 166f)), 5f, 17f) },
 						{ 22, Framed(200f, 200f, new Texture(AtlasImages.AtlasPage25, new FloatRect(992f, 1508f, 124f, 162f)), 0f, 18f) }
 					},
-					Frame = TrackFactory.Keyframed<Keyframe<int>, int>(IntInterpolation, Keys(
+					Frame = TrackFactory.Keyframed<Keyframe<int>, int>(IntInterpolation, KeyTrack(
 						LinearKey(3f, 0),
 						LinearKey(3.9583333f, 23))),
 					Translation = TrackFactory.Constant(new Vector3(-325.3336f, 167.0932f, 0f)),
@@ -550,7 +550,7 @@ public static partial class GameSprites
 			/// <summary>
 			/// Every call in this file lists keys in nondecreasing time order.
 			/// </summary>
-			static KeyframeTrack2<Keyframe<T>> Keys<T> (params KeyframeNode<Keyframe<T>>[] keys)
+			static KeyframeTrack2<Keyframe<T>> KeyTrack<T> (params KeyframeNode<Keyframe<T>>[] keys)
 			{
 				return new KeyframeTrack2<Keyframe<T>>(keys);
 			}

@@ -89,6 +89,7 @@ public static partial class GameSprites
             public static class Crates { public static readonly IAnimatableType<Sprite> CrateSprite = Sprite.EmptyAnimation; }
             public static class Barrels { public static readonly IAnimatableType<Sprite> BarrelSprite = Sprite.EmptyAnimation; }
             public static class Lamps { public static readonly IAnimatableType<Sprite> LampSprite = Sprite.EmptyAnimation; }
+            public static class Keys { public static readonly IAnimatableType<Sprite> KeySprite = Sprite.EmptyAnimation; }
             public static class Magnifiers { public static readonly IAnimatableType<Sprite> MagnifierSprite = Sprite.EmptyAnimation; }
         }
     }
