@@ -38,6 +38,7 @@ public class StartTests {
         Screen title = new Screen(0.5, () => menu);
         GameContext context = new GameContext(title) { RenderOptions = new RenderOptions(1280, 768) };
         StateMachine machine = new StateMachine(context);
+        Logger.AppContext = new AppContext();
 
         machine.Update(0.3);
         machine.HandleEvent(new KeyDownEvent(Key.Escape));
