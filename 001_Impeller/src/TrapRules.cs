@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Impeller;
 
 internal static partial class TrapRules {
     /// <summary>
