@@ -8,7 +8,7 @@ using Impeller;
 /// commands posted now or after a delay, the events and maneuvers the match reports, the round
 /// and the spawn counter mission scripts count with.
 /// </summary>
-internal class BattleContext : Grid
+internal partial class BattleContext : Grid
 {
     private sealed class Pending
     {
@@ -94,6 +94,7 @@ internal class BattleContext : Grid
     public void Advance(float elapsed)
     {
         now += elapsed;
+        GetClock().Advance(elapsed);
         while (true)
         {
             Pending next = pending.Where(p => p.Due <= now).OrderBy(p => p.Due).FirstOrDefault();

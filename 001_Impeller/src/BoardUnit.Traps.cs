@@ -1,0 +1,4 @@
+partial class BoardUnit
+{
+    public ResourceHolder Cell => Holder;
+}
