@@ -467,7 +467,7 @@ internal sealed partial class Combatant : ComponentBase {
 				this.Weight = c;
 			}
 		}
-		internal sealed class WaveStep {
+		internal sealed partial class WaveStep {
 			public double Time;
 			public SceneLayout Backdrop;
 			public Unit[] Units = new Unit[0];
@@ -477,7 +477,7 @@ internal sealed partial class Combatant : ComponentBase {
 			public bool IsFinal;
 		}
 	}
-	internal sealed class Slot {
+	internal sealed partial class Slot {
 		public StoryCard Artwork = EntryCatalog.SettingEntry01;
 		public string Label = StringTable.Get(-160815760);
 		public Layout Kind;
