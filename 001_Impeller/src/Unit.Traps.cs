@@ -4,7 +4,6 @@ using Impeller;
 // (template, crew, traits), its cost as the card's indices, and the activity record's fields.
 partial class Unit
 {
-    public UnitClass Class => Category;
     internal UnitState Template => State;
     internal UnitState Crew => State;
     internal UnitState Traits => State;
