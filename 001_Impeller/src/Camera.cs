@@ -6,7 +6,7 @@ using System.Linq;
 /// at most one unit (Reference) and a trap state (the refs of its sequence). Rows 0 and Height-1
 /// can be closed (GetLimits).
 /// </summary>
-internal class Camera
+internal partial class Camera
 {
     public sealed class Limits
     {
