@@ -94,6 +94,7 @@ internal partial class BattleContext : Grid
     public void Advance(float elapsed)
     {
         now += elapsed;
+        GetClock().Advance(elapsed);
         while (true)
         {
             Pending next = pending.Where(p => p.Due <= now).OrderBy(p => p.Due).FirstOrDefault();

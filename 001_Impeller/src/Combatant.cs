@@ -457,7 +457,7 @@ internal sealed partial class Combatant : ComponentBase {
 			}
 			return true;
 		}
-		internal sealed class PathLink {
+		internal sealed partial class PathLink {
 			public readonly int From;
 			public readonly int To;
 			public readonly double Weight;
