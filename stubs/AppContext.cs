@@ -56,6 +56,8 @@ public sealed class AppContext
 
     public void DisableCommand(CommandId command) { }
 
+    public void SetDepthMask(bool enabled) { }
+
     public void SetForced(bool forced) { }
 
     public void SetResultFlags(ResultFlags flags) { }

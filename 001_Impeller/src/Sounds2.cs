@@ -1,7 +1,7 @@
 /// <summary>
 /// Shared sound effects, each created once from a string table entry when the class is first used.
 /// </summary>
-public static class Sounds2
+public static partial class Sounds2
 {
     public static readonly SoundEffect ClickSound = new SoundEffect(StringTable.Get(-160770530));
     public static readonly SoundEffect HoverSound = new SoundEffect(StringTable.Get(-160770584));
