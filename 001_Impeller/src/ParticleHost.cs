@@ -1,0 +1,2 @@
+// Effects hand their particle spawners to a battlefield layer.
+global using ParticleHost = ParticleLayer;

@@ -1,0 +1,2 @@
+// A layout's spawners go to a battlefield layer.
+global using SpawnerHost = ParticleLayer;
