@@ -87,7 +87,7 @@ internal sealed class SerializerWrapper : IValueSerializer, ITypedSerializer
     }
 }
 
-internal static class SceneBuilder2
+internal static partial class SceneBuilder2
 {
     private static Func<Scene> pointerScene;
     private static readonly int captionWidth = 170;

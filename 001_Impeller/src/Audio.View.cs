@@ -1,0 +1,6 @@
+using Impeller;
+
+public static partial class Audio
+{
+    public static Scene Render(IInputHandler widget) => Embed(widget);
+}
