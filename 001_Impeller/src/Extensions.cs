@@ -87,7 +87,7 @@ internal sealed class SerializerWrapper : IValueSerializer, ITypedSerializer
     }
 }
 
-internal static class SceneBuilder2
+internal static partial class SceneBuilder2
 {
     private static Func<Scene> pointerScene;
     private static readonly int captionWidth = 170;
@@ -358,7 +358,7 @@ internal static class SceneBuilder2
         Scene scene = SceneBuilder2.WrappedText(text, -1);
         Scene scene2 = GameSprites.Scenes.Menu.SwitchOn.Scene.AddAt(Anchor.TopRight, 5, scene);
         Scene scene3 = GameSprites.Scenes.Menu.SwitchOff.Scene.AddAt(Anchor.TopRight, 5, scene);
-        return new ToggleButtonScene(isOn, scene2, scene3, onToggle).CurrentScene();
+        return new ToggleButtonScene(isOn, scene2, scene3, onToggle).CurrentScene;
     }
     public static Scene BorderedScene(float horizontal, float vertical, Scene content)
     {

@@ -289,10 +289,10 @@ internal sealed partial class LobbyPanel : ScreenBase
         if (GameState.Session.IsOnline)
         {
             ActionScene menuButton = new ActionScene(GameSprites.Scenes.Sprites.MenuButton, GameSprites.Scenes.Sprites.MenuButton, OnMenuPressed);
-            layers.Add(menuButton.Scene.MoveTopRightTo(1280f, 0f));
+            layers.Add(menuButton.Scene().MoveTopRightTo(1280f, 0f));
         }
         // Anchored to the chat at an offset of (50, -60) from its top-left corner.
-        layers.Add(missionButton.Scene.Translate(chat.Scene.Bounds.TopLeft() + new Vector2(50f, -60f)).WithSliceEffect(SliceEffect.Fade, fade));
+        layers.Add(missionButton.Scene().Translate(chat.Scene.Bounds.TopLeft() + new Vector2(50f, -60f)).WithSliceEffect(SliceEffect.Fade, fade));
         return Scene.Group(layers);
     }
 
@@ -399,7 +399,7 @@ internal sealed partial class LobbyPanel : ScreenBase
         progressPanel.SetPrimaryContent(Scene.Space(new FloatRect(0f, -7f, 1f, 1f)).Add(BuildStars(player)));
         // SetPlan must run before ResultScene is read for the expanded content.
         results.SetPlan(player);
-        progressPanel.SetExpandedContent(results.ResultScene.WithPadding(5, 0, 0, 0));
+        progressPanel.SetExpandedContent(results.ResultScene().WithPadding(5, 0, 0, 0));
     }
 
     public void SetSearchState(SearchState state)
@@ -814,7 +814,7 @@ internal sealed partial class LobbyPanel : ScreenBase
         {
             Scene.RectangleFilled(GameState.GetCurrentCell().GetBounds(), Color4.Black().WithAlpha(0.6f)),
             GameSprites.Scenes.Sprites.IntroNotice.Scene.Translate(480f, 187f, 0f),
-            button.Scene.Translate(922f, 375f, 0f)
+            button.Scene().Translate(922f, 375f, 0f)
         });
     }
 
@@ -825,7 +825,7 @@ internal sealed partial class LobbyPanel : ScreenBase
         {
             Scene.RectangleFilled(GameState.GetCurrentCell().GetBounds(), Color4.Black().WithAlpha(0.6f)),
             GameSprites.Scenes.Sprites.FinaleNotice.Scene.Translate(472f, 172f, 0f),
-            button.Scene.Translate(464f, 290f, 0f)
+            button.Scene().Translate(464f, 290f, 0f)
         });
     }
 
@@ -922,7 +922,7 @@ internal sealed partial class LobbyPanel : ScreenBase
             host.SelectDeployRule(rule);
             // Choosing a card closes the picker.
             missionPicker = Maybe.Empty;
-        }).Scene.WithPadding(3, 0);
+        }).Scene().WithPadding(3, 0);
     }
 
     /// <summary>

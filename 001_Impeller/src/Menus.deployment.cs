@@ -135,7 +135,7 @@ internal sealed class ArmyEditor : ScreenBase
         {
             GameSprites.Scenes.Editor.Background.Scene,
             GameSprites.Scenes.Editor.Panels.Main.Scene,
-            unitList.Scene.Translate(1280f - ListSize.X, 0f, 0f),
+            unitList.Scene().Translate(1280f - ListSize.X, 0f, 0f),
             BuildFilterPanel().MoveTopLeftTo(25f, 7f),
             BuildSummaryPanel().MoveTopLeftTo(25f, 465f),
             Audio.Embed(preview)
@@ -396,12 +396,12 @@ internal sealed class ArmyEditor : ScreenBase
             SceneBuilder2.LabelText(LocalizedStrings.Translate(StringTable.Get(-160798958), null)),
             SceneBuilder2.ScaleToWidth(GameSprites.Scenes.Editor.Dividers.Long, PanelWidth),
             Scene.Space(1f, 5f),
-            sortSelector.Content,
+            sortSelector.Content(),
             Scene.Space(1f, 10f),
             SceneBuilder2.LabelText(LocalizedStrings.Translate(StringTable.Get(-160799005), null)),
             SceneBuilder2.ScaleToWidth(GameSprites.Scenes.Editor.Dividers.Long, PanelWidth),
             Scene.Space(1f, 5f),
-            filterSelector.Content
+            filterSelector.Content()
         });
     }
 
@@ -434,7 +434,7 @@ internal sealed class ArmyEditor : ScreenBase
         return Scene.Column(Alignment.Center, 0f, new Scene[]
         {
             SceneBuilder2.LabelText(LocalizedStrings.Translate(StringTable.Get(-160799063), null)),
-            nameField.Scene.WithColor(SceneBuilder2.NormalColor),
+            nameField.Scene().WithColor(SceneBuilder2.NormalColor),
             Scene.Space(1f, 7f),
             Scene.Row(RowAlignment.Top, 10f, new Scene[]
             {

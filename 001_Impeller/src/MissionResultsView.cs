@@ -1090,7 +1090,7 @@ internal sealed partial class MissionResultsView : ScreenBase
 
                     var sprite = GameSprites.Ui.UnitIcons.Default;
 
-                    switch (position.Unit.Kind)
+                    switch (position.Unit.Class)
                     {
                         case UnitClass.Action:
                             sprite = GameSprites.Ui.UnitIcons.Action;

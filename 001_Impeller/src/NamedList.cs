@@ -3,7 +3,7 @@ using System.Linq;
 /// Immutable value. WithEnabled copies it with only Enabled changed, and the copy shares the same
 /// Hits array.
 /// </summary>
-internal struct NamedList
+internal partial struct NamedList
 {
     public readonly string Name;
     public readonly ItemQueue<string> Subtitle;

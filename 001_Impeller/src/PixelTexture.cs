@@ -6,7 +6,7 @@ using System.Text;
 using System.Linq;
 using System.Collections;
 
-public sealed class PixelTexture : IUpdatable, ITextureSource
+public sealed partial class PixelTexture : IUpdatable, ITextureSource
 {
     /// <summary>
     /// These are raw OpenGL enum values passed to TexParameter: clamp-to-edge wrapping, trilinear

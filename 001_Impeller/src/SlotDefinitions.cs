@@ -1,4 +1,4 @@
-static class SlotDefinitions
+static partial class SlotDefinitions
 {
     /// <summary>
     /// Array order fixes slot numbers. Keep this field above Hits, because static initializers run

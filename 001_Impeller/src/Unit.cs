@@ -1583,7 +1583,7 @@ internal sealed partial class Unit : ComponentBase
 	/// <summary>
 	/// A Count below 1 is displayed as 1 by the activity text and the tally.
 	/// </summary>
-	internal sealed class ActionRecord
+	internal sealed partial class ActionRecord
 	{
 		public Unit Unit;
 		public int Count;

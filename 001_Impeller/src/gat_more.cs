@@ -346,7 +346,7 @@ internal sealed class PopupScreen : ISceneFactory
     }
 }
 
-internal sealed class PendingState
+internal sealed partial class PendingState
 {
     public bool IsActive;
 
@@ -358,7 +358,7 @@ internal sealed class PendingState
 
     public Dictionary<Unit, PendingState.IndexPair> slots = new Dictionary<Unit, PendingState.IndexPair>();
 
-    public struct IndexPair
+    public partial struct IndexPair
     {
         public readonly int first;
 

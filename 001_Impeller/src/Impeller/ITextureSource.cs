@@ -3,7 +3,7 @@ namespace Impeller
     /// <summary>
     /// A texture page that sprites cut regions from.
     /// </summary>
-    public interface ITextureSource : IUpdatable
+    public partial interface ITextureSource : IUpdatable
     {
         GridPoint Size { get; }
         /// <summary>Takes a normalized coordinate on the page.</summary>

@@ -7,7 +7,7 @@ namespace Impeller
     /// An immutable node of the scene tree. Builders return new scenes that wrap this one.
     /// Coordinates grow right and down; matrices act on row vectors (translation in M41/M42).
     /// </summary>
-    public abstract class Scene
+    public abstract partial class Scene
     {
         public static readonly Scene Empty = new CompositeScene(new Scene[0]);
 

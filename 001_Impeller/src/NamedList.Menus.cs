@@ -1,0 +1,4 @@
+internal partial struct NamedList
+{
+    public string Title => Name;
+}
