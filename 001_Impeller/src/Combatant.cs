@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Impeller;
 
-internal sealed class Combatant : ComponentBase {
+internal sealed partial class Combatant : ComponentBase {
 	public string Name;
 	public string Description;
 	public Vector2 Position;
@@ -402,7 +402,7 @@ internal sealed class Combatant : ComponentBase {
 	private static UnitView GetTarget(ItemBinding a) {
 		return a.target;
 	}
-	internal class BattleState {
+	internal partial class BattleState {
 		public int MaxSlots = 8;
 		public ItemQueue<int> TurnLimit = Maybe.Empty;
 		public ItemQueue<int> WinCondition = Maybe.Empty;

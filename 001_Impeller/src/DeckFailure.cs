@@ -5,7 +5,7 @@ using System;
 /// bonus set, the hero the hand gets and the game speed it is played at. izo/izp and
 /// Cards/HeroFactory are other callers' spellings of Title/Units and Units/CreateHero.
 /// </summary>
-internal sealed class DeckFailure
+internal sealed partial class DeckFailure
 {
     public string Title = string.Empty;
     public Unit[] Units = new Unit[0];

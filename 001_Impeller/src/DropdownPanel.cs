@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Impeller;
 
 /// <summary> Panel with an optional title whose extra content slides out while hovered </summary>
-internal sealed class DropdownPanel : ScreenBase
+internal sealed partial class DropdownPanel : ScreenBase
 {
 	const float SlideDuration = 0.15f;
 	

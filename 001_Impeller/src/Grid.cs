@@ -7,7 +7,7 @@ using Impeller;
 /// script, its battle state, the turn, the hands and the match's random source. The obfuscated
 /// spellings forward to the named members.
 /// </summary>
-internal class Grid : Camera
+internal partial class Grid : Camera
 {
     private readonly Combatant script;
     private readonly Combatant.BattleState rules;

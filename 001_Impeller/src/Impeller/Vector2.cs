@@ -3,7 +3,7 @@ using System;
 namespace Impeller
 {
     [ProtoBuf.ProtoContract]
-    public struct Vector2 : IEquatable<Vector2>
+    public partial struct Vector2 : IEquatable<Vector2>
     {
         [ProtoBuf.ProtoMember(1)] public float X;
         [ProtoBuf.ProtoMember(2)] public float Y;

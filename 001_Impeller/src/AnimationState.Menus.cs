@@ -1,0 +1,3 @@
+public partial struct AnimationState : ISceneState
+{
+}

@@ -1,0 +1,6 @@
+using Impeller;
+
+internal sealed partial class DropdownPanel
+{
+    public PickQuery Pin => PinQuery;
+}
