@@ -5,7 +5,7 @@ using ProtoBuf;
 /// which (Id). jav and jax are other spellings of Kind and Position.
 /// </summary>
 [ProtoContract]
-public sealed class Request
+public sealed partial class Request
 {
     [ProtoMember(1)] public RequestKind Kind;
     [ProtoMember(2)] public GridPoint Position;
