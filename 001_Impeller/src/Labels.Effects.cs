@@ -60,6 +60,19 @@ public static partial class Labels
         return new Combined<T, TState>(animation, states, untilBothEnd);
     }
 
+    // The other views' spellings of the same placements.
+    public static IAnimatableType<Sprite> FromSprite(Sprite sprite) => Animate(sprite);
+    public static IAnimatable<Sprite> ForIcon(Sprite sprite) => Static(sprite);
+    public static IAnimatable<Sprite> ForAnimator(IAnimatable<Scene> animation) => Wrap(animation);
+    public static IAnimatable<Sprite> FromAnimatable(IAnimatable<Scene> animation) => Wrap(animation);
+    public static IAnimatable<Sprite> WithHotspot(IAnimatable<Sprite> animation, HotspotKind kind) => WithOrigin(animation, kind);
+    public static IAnimatable<Scene> MoveTo(IAnimatable<Scene> animation, Vector2 point) => PlaceScene(animation, point);
+    public static IAnimatable<T> Place<T>(IAnimatable<T> animation, Animatable<T> transform) => Transform(animation, transform);
+    public static IAnimatable<T> Combine<T>(IAnimatable<T> animation, Animatable<T> transform) => Transform(animation, transform);
+    public static IAnimatable<Sprite> WithAnimation(IAnimatable<Sprite> animation, AnimationState state) => Transform(animation, state);
+    public static IAnimatable<T> Animate<T, TState>(IAnimatable<T> animation, IAnimatable<TState> states, bool untilBothEnd)
+        where TState : Animatable<T> => Combine(animation, states, untilBothEnd);
+
     sealed class TypeOf<T> : IAnimatableType<T>
     {
         readonly Func<object, IAnimatable<T>> create;
