@@ -1,7 +1,7 @@
 using Impeller;
 
 /// <summary>
-/// The art of the window icon and cursors, unit cards and tooltips, maze tiles, particle effects,
+/// The art of the window icon and cursors, unit cards and tooltips, maze tiles, the celebration,
 /// scenery and battle banners, as blank frames (GameSprites.BlankArt) sized by their callers.
 /// </summary>
 public static partial class GameSprites
@@ -12,12 +12,8 @@ public static partial class GameSprites
     // The window icon and the cursor images (hotspots 2, 1 and 6, 1), cursor-sized.
     public static readonly Sprite MainSheet = BlankArt.Frame(32f, 32f), SecondarySheet = BlankArt.Frame(32f, 32f), Cursor = BlankArt.Frame(32f, 32f);
 
-    // The small arrows turn about (7, 2).
-    public static readonly Sprite ArrowSmallA = BlankArt.Frame(14f, 10f), ArrowSmallB = BlankArt.Frame(14f, 10f);
-
     // The clouds scroll in two copies 1680 apart over the 510 high field.
     public static class Backgrounds { public static class Clouds { public static readonly Sprite Image = BlankArt.Frame(1680f, 510f); } }
-    public static class Coin { public static readonly Sprite Face = BlankArt.Frame(32f, 32f); }
 
     // A mission marker's cell highlight, its origin (Default2) at the middle of its foot.
     public static class Overlays
@@ -26,17 +22,10 @@ public static partial class GameSprites
             new HotspotSet(new Hotspot(HotspotKind.Default2, new Vector2(32f, 32f))));
     }
 
-    public static class Effects
+    // The tutorial's celebration, with the variant it plays.
+    public static partial class Effects
     {
-        public static readonly Sprite Banner = BlankArt.Frame(256f, 64f), Shard = BlankArt.Frame(16f, 16f), Streak = BlankArt.Frame(64f, 8f);
         public static readonly AnimationClip Celebration = BlankArt.Clip((new AnimationVariant(StringTable.Lookup(-160803258)), 1f));
-        public static class Blast { public static readonly Sprite[] Frames = BlankArt.Frames(8, 64f, 64f); }
-        public static class Flash { public static readonly Sprite[] Frames = BlankArt.Frames(8, 64f, 64f); }
-        public static class Glow { public static readonly Sprite[] Frames = BlankArt.Frames(8, 64f, 64f); }
-        public static class Ring { public static readonly Sprite[] Frames = BlankArt.Frames(8, 64f, 64f); }
-        public static class Smoke { public static readonly Sprite[] Frames = BlankArt.Frames(8, 64f, 64f); }
-        public static class Splash { public static readonly Sprite[] Frames = BlankArt.Frames(8, 64f, 64f); }
-        public static class Title { public static readonly Sprite[] Frames = BlankArt.Frames(8, 256f, 64f); }
     }
 
     public static class Icons
