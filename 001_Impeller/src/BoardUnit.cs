@@ -1,5 +1,5 @@
 /// <summary>A board cell with its position (also spelled adnb/adnc by some callers).</summary>
-internal sealed class BoardUnit
+internal sealed partial class BoardUnit
 {
     public readonly GridPoint Position;
     public readonly ResourceHolder Holder;

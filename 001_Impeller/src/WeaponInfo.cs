@@ -1,4 +1,4 @@
 /// <summary>The weapon a unit's stats name; nothing reads into it yet.</summary>
-internal sealed class WeaponInfo
+internal sealed partial class WeaponInfo
 {
 }
