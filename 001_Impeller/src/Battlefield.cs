@@ -7,7 +7,7 @@ using Impeller;
 /// The presentation world of a battle: its clock, the layers it draws (Stage, Effects, Actors,
 /// Sprites) and its particles, sounds and actions due later, and the unit views by id.
 /// </summary>
-internal sealed class Battlefield
+internal sealed partial class Battlefield
 {
     private sealed class Due
     {

@@ -1,7 +1,7 @@
 /// <summary>
 /// The bracket search assumes Keyframes are sorted by ascending time.
 /// </summary>
-public struct KeyframeTrack2<T0>
+public partial struct KeyframeTrack2<T0>
 {
     public readonly KeyframeNode<T0>[] Keyframes;
 

@@ -3,7 +3,7 @@
 /// Pairs a TimedSequence, whose current state is read and written as refs, with a separately
 /// assigned Reference.
 /// </summary>
-internal sealed class ResourceHolder
+internal sealed partial class ResourceHolder
 {
     public readonly TimedSequence Store;
     public ItemQueue<UnitView> Reference = (ItemQueue<UnitView>)Maybe.Empty;

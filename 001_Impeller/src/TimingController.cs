@@ -1,6 +1,10 @@
 internal sealed partial class TimingController
 {
-    public void SetStyle(Notification notification) => ApplyTiming(notification);
+    public void SetStyle(Notification notification) => Enqueue(notification);
 
-    public void ResetStyle() => ResetTiming();
+    public void ResetStyle()
+    {
+        playing = null;
+        ResetTiming();
+    }
 }

@@ -2,7 +2,7 @@ using System;
 using Impeller;
 
 // Position is the top-left corner and Size the extent; Y grows downward.
-public struct FloatRect : IEquatable<FloatRect>
+public partial struct FloatRect : IEquatable<FloatRect>
 {
     public Vector2 Position;
     public Vector2 Size;
