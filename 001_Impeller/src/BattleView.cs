@@ -83,7 +83,7 @@ internal sealed class BattleView : IBatchProcessor, ScreenBase, IFloatReceiver
                 new Vector2(29f, 86f),
                 new Vector2(12f, 55f)
             }));
-            centerPanel = endTurnButton.Content;
+            centerPanel = endTurnButton.Content();
         }
 
         // The layout is dynamic so the intro slide is recomputed every frame.
@@ -380,7 +380,7 @@ internal sealed class BattleView : IBatchProcessor, ScreenBase, IFloatReceiver
         {
             // In replays the exit button appears on the current-turn team's side.
             var exitButton = new ActionScene(GameSprites.Scenes.Banners.ExitButton, GameSprites.Scenes.Banners.ExitButton, this.returnAction);
-            items.Add(exitButton.Content);
+            items.Add(exitButton.Content());
         }
 
         // Each column aligns toward the centre of the screen.

@@ -56,7 +56,7 @@ internal sealed class Filter
         {
             var definition = new DeckDefinition
             {
-                Owner = entry.Mission.Value(),
+                Team = entry.Mission.Value(),
                 Fixed = entry.IsSpecifiedByMission2(),
                 Blocked = !entry.Deck.HasValue(),
                 Footprint = entry.Deck.MapOr(0UL, key => key.Id)

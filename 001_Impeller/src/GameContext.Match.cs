@@ -4,7 +4,7 @@ using System;
 /// The match model a participant's screen reads: the setup it was told when the match started, its
 /// seat and formation, and the pause. What it does goes to the match as packets.
 /// </summary>
-public sealed partial class GameContext
+internal sealed partial class GameContext
 {
     readonly Action<Packet> sendPacket;
     readonly MatchSetup setup;

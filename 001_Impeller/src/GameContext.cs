@@ -2,7 +2,7 @@
 /// What the window shares with the game: the screen to start from and the fixed render size. The
 /// match model's members join this class in their own part.
 /// </summary>
-public sealed partial class GameContext
+internal sealed partial class GameContext
 {
     public readonly ISceneFactory FirstScreen;
     public RenderOptions RenderOptions = RenderOptions.Default;

@@ -438,21 +438,21 @@ internal sealed class MatchScreen : ISceneFactory, IEventHandler {
         if (resultPanel.HasValue()) {
             // A mouse move far off screen clears any hover state on the board before its events
             // are blocked.
-            battleView.Content().HandleEvent(new MouseMotionEvent(new Vector2(-10000f, 0f), Vector2.Zero));
+            battleView.Content.HandleEvent(new MouseMotionEvent(new Vector2(-10000f, 0f), Vector2.Zero));
             float progress = continuing ? 0f : MathUtil.Clamp(0f, 1f, GetResultProgress());
             Scene panel = resultPanel.Value().SetOrigin(Anchor.Bottom, 0f);
             FloatRect panelBounds = resultPanel.Value().Bounds;
             return Scene.Group(new Scene[] {
-                battleView.Content().WithAllEventsBlocked(),
+                battleView.Content.WithAllEventsBlocked(),
                 Scene.RectangleFilled(options.GetBounds(), Color4.Black().WithAlpha(0.2f * progress)),
                 panel.Translate(640f, MathUtil.Lerp(0f, panelBounds.Height(), progress, Easings.EaseInOutSine), 0f)
             });
         }
         if (menuOpen || introAnimator.HasValue()) {
-            battleView.Content().HandleEvent(new MouseMotionEvent(new Vector2(-10000f, 0f), Vector2.Zero));
+            battleView.Content.HandleEvent(new MouseMotionEvent(new Vector2(-10000f, 0f), Vector2.Zero));
             return Scene.Group(new Scene[] {
                 keys,
-                battleView.Content().WithAllEventsBlocked(),
+                battleView.Content.WithAllEventsBlocked(),
                 chat.GetScene().WithAllEventsBlocked(),
                 Scene.RectangleFilled(options.GetBounds(), Color4.Black().WithAlpha(0.6f)),
                 background.HasValue() ? background.Value() : Scene.Empty,
@@ -462,17 +462,17 @@ internal sealed class MatchScreen : ISceneFactory, IEventHandler {
             });
         }
         if (banner.HasValue()) {
-            battleView.Content().HandleEvent(new MouseMotionEvent(new Vector2(-10000f, 0f), Vector2.Zero));
+            battleView.Content.HandleEvent(new MouseMotionEvent(new Vector2(-10000f, 0f), Vector2.Zero));
             return Scene.Group(new Scene[] {
                 keys,
-                battleView.Content().WithAllEventsBlocked(),
+                battleView.Content.WithAllEventsBlocked(),
                 chat.GetScene().WithAllEventsBlocked(),
                 Scene.RectangleFilled(options.GetBounds(), Color4.Black().WithAlpha(0.6f)),
                 background.HasValue() ? background.Value() : Scene.Empty,
                 banner.Value()
             });
         }
-        return Scene.Group(new Scene[] { keys, battleView.Content(), chat.GetScene() });
+        return Scene.Group(new Scene[] { keys, battleView.Content, chat.GetScene() });
     }
 
     /// <summary>Builds the pause menu.</summary>

@@ -12,7 +12,7 @@ public sealed partial class StateMachine
     private ISceneFactory screen;
     private Scene scene = Scene.Empty;
 
-    public StateMachine(GameContext context)
+    internal StateMachine(GameContext context)
     {
         this.context = context;
         Logger.StateMachine = this;

@@ -1,0 +1,173 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+/// <summary>
+/// The match as the participant's screen follows it. The context is the board (Camera) the rules
+/// read, and also serves as the match, the seats, the roster and the world it schedules on; the
+/// match's messages update it (Handle*).
+/// </summary>
+internal sealed partial class GameContext : Camera
+{
+    sealed class Due
+    {
+        public double Time;
+        public Action Action;
+    }
+
+    readonly Battlefield battlefield = new Battlefield(nameof(GameContext), new WorldOptions());
+    readonly MatchClock clock = new MatchClock();
+    readonly List<Tile> tiles = new List<Tile>();
+    readonly List<Due> due = new List<Due>();
+    readonly HashSet<long> discarded = new HashSet<long>();
+    readonly Dictionary<Team, int> lost = new Dictionary<Team, int>();
+    double now;
+    bool started;
+    Team turn = Team.LeftTeam;
+
+    public GameMode Mode => setup.Mode;
+    public Combatant Combatant => setup.Combatant;
+    /// <summary>Rounds started so far, counting from 1.</summary>
+    public int Round { get; private set; } = 1;
+    /// <summary>The key of the coin slot layout (GameConfig.SlotLayouts): the rules' slot count.</summary>
+    public int LayoutIndex => Rules().MaxSlots;
+    public int TurnCount { get; private set; }
+
+    public GameContext GetMatch() => this;
+    public GameContext hth() => GetMatch();
+    public int ayul => Round;
+    public GameContext GetBoard() => this;
+    public GameContext Board() => this;
+    public GameContext GetPlayers() => this;
+    public GameContext GetRoster() => this;
+    public GameContext GetStats() => this;
+    public GameContext GetGameState() => this;
+    public GameContext GetWorld() => this;
+    public Battlefield GetBattlefield() => battlefield;
+    /// <summary>The effects still being played; scheduled match actions wait for them.</summary>
+    public Battlefield GetPlayback() => battlefield;
+    public MatchClock GetScheduler() => clock;
+
+    public List<Tile> GetTiles() => tiles;
+    public List<Tile> Tiles() => tiles;
+    public ICollection<Tile> GetAll() => tiles;
+
+    /// <summary>The seat this participant plays.</summary>
+    public Tile GetLocalPlayer() => tiles[playerIndex];
+
+    /// <summary>The first seat of the team whose turn it is.</summary>
+    public Tile GetCurrentTurn() => tiles.FirstOrDefault(tile => tile.Category() == turn) ?? GetLocalPlayer();
+
+    public bool IsStarted() => started;
+
+    public ItemQueue<Combatant.BattleState.WaveStep> GetCurrentWave()
+    {
+        Combatant.BattleState.WaveStep[] waves = Rules().Waves;
+        return Round <= waves.Length ? (ItemQueue<Combatant.BattleState.WaveStep>)waves[Round - 1] : Maybe.Empty;
+    }
+
+    public int CountUnits(Team team) => GetBindings().Count(binding => binding.target.GetState().Team == team);
+
+    public int CountFor(Team team) => CountUnits(team);
+
+    /// <summary>Units the team has lost, which the lose condition counts.</summary>
+    public int ScoreOf(Team team) => lost.TryGetValue(team, out int count) ? count : 0;
+
+    /// <summary>Plays the record's card on the chosen keys.</summary>
+    public void Deploy(SpawnRecord record, IEntryKey[] keys)
+    {
+        sendPacket(new Packet.ListMessage { Count = record.Id, Items = keys.Select(key => key.GetHandle()).ToArray() });
+    }
+
+    public void Schedule(float delay, Action action)
+    {
+        due.Add(new Due { Time = now + delay, Action = action });
+    }
+
+    /// <summary>Runs, in time order, the scheduled actions that are due after elapsed more seconds.</summary>
+    public void Advance(double elapsed)
+    {
+        now += elapsed;
+        while (true)
+        {
+            Due next = due.Where(item => item.Time <= now).OrderBy(item => item.Time).FirstOrDefault();
+            if (next == null)
+                return;
+            due.Remove(next);
+            next.Action();
+        }
+    }
+
+    public ItemQueue<UnitView> FindView(long id) => battlefield.FindUnit(id);
+
+    /// <summary>Takes discarded units off the world once their effects have played out.</summary>
+    public void Refresh()
+    {
+        if (battlefield.State != PlaybackState.Finished)
+            return;
+        foreach (long id in discarded)
+            battlefield.Remove(id);
+        discarded.Clear();
+    }
+
+    public void HandleAction(MatchMessage.PlayerAction e)
+    {
+        started = true;
+        if (e.Data.HasValue() && e.Data.Value() != turn)
+        {
+            turn = e.Data.Value();
+            TurnCount++;
+            // A round ends when the turn comes back to the left team.
+            if (turn == Team.LeftTeam)
+                Round++;
+        }
+    }
+
+    /// <summary>The cell the match picked last.</summary>
+    public ItemQueue<GridPoint> PickedCell { get; private set; } = Maybe.Empty;
+
+    /// <summary>The last card the match refused to play.</summary>
+    public ItemQueue<int> RefusedCard { get; private set; } = Maybe.Empty;
+
+    public void HandleTrigger(MatchMessage.Trigger e)
+    {
+        PickedCell = e.Cell;
+    }
+
+    public void HandleDraw(MatchMessage.Draw e)
+    {
+        GetCellAt(e.Cell).Do(cell => cell.SetRefs(e.Options));
+    }
+
+    public void HandleHand(MatchMessage.Hand e)
+    {
+        for (int i = 0; i < e.Hands.Length && i < tiles.Count; i++)
+            tiles[i].SetOccupant(e.Hands[i]);
+    }
+
+    public void HandleDiscard(MatchMessage.Discard e)
+    {
+        foreach (BoardUnit cell in GetBoardUnits().Where(cell => cell.Holder.Reference.MapOr(false, view => view.GetId() == e.UnitId)).ToList())
+        {
+            Team team = cell.Holder.Reference.GetValue().GetState().Team;
+            lost[team] = ScoreOf(team) + 1;
+            cell.Holder.Reference = Maybe.Empty;
+        }
+        discarded.Add(e.UnitId);
+    }
+
+    public void HandleDeploy(MatchMessage.Deploy e)
+    {
+        Team team = e.Position.X < Width / 2 ? Team.LeftTeam : Team.RightTeam;
+        UnitView view = UnitView.Create2(battlefield, Maybe.Some(e.UnitId), e.Level, team, e.Kind, e.Position, false, e.Summoned, e.Animate, e.Hidden);
+        battlefield.__nf3117c5453138e857acd7915(view);
+        GetCellAt(e.Position).Do(cell => cell.Reference = view);
+    }
+
+    public void HandleCardPlayed(MatchMessage.CardPlayed e)
+    {
+        RefusedCard = e.Success ? Maybe.Empty : (ItemQueue<int>)e.CardId;
+    }
+
+    ItemQueue<ResourceHolder> GetCellAt(GridPoint point) => TileAt(point);
+}
