@@ -4,7 +4,7 @@ using System.Collections.Generic;
 /// What a bus has delivered, kept across screens: the chat lines, and whether a match started
 /// while the screen that handles it was not shown (isDirty).
 /// </summary>
-public sealed class HistoryLog
+public sealed partial class HistoryLog
 {
     public bool isDirty;
     public readonly List<ChatMessage> Chat = new List<ChatMessage>();
@@ -15,6 +15,7 @@ public sealed class HistoryLog
 
     public void Subscribe(GameEvent ev)
     {
+        owner.Track(ev);
         if (ev is GameEvent.Chat chat)
         {
             Chat.Add(chat.Message);

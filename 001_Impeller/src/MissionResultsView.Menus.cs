@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using System.Linq;
+using Impeller;
+
+internal sealed partial class MissionResultsView
+{
+    private sealed partial class RouteAnimator
+    {
+        /// <summary>
+        /// One pile per stack for the pin row, each pin 20 below the one before; the stack's top pin
+        /// is drawn last, so it lies over the pins it covers.
+        /// </summary>
+        private IEnumerable<Scene> StackScenes()
+        {
+            return stacks.Select(stack => Scene.Group(OffsetRows(stack.Reverse().Select(node => node.Scene()))));
+        }
+    }
+}
