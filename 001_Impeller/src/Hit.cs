@@ -2,7 +2,7 @@
 /// One entry of a mission's damage list: a unit and a number, the count of that unit in a lane's
 /// queue or, once resolved, the hit's id (Index).
 /// </summary>
-internal sealed class Hit
+internal sealed partial class Hit
 {
     public readonly Unit Unit;
     public readonly int Count;

@@ -8,7 +8,7 @@ using AnimationSets = GameSprites.AnimationSets;
 /// access to any of them. One failing layout, such as a Sheet with no textures, makes the whole
 /// type fail to initialize.
 /// </summary>
-internal static class HudLayout
+internal static partial class HudLayout
 {
     /// <summary>
     /// Constructor slots in order: base scene, overlay, animated layer, full-screen scrolling

@@ -7,7 +7,7 @@ using Impeller;
 /// A campaign stage: its encounters in unlock order (Members), how it is shown on the map and in
 /// the stage list, and the app that must be owned to play it (none for the base game).
 /// </summary>
-internal sealed class IDeployRule
+internal sealed partial class IDeployRule
 {
     public string Title;
     public Scene Icon;

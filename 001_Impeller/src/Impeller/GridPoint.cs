@@ -2,7 +2,7 @@ using System;
 using Impeller;
 
 [ProtoBuf.ProtoContract]
-public struct GridPoint : IEquatable<GridPoint>
+public partial struct GridPoint : IEquatable<GridPoint>
 {
     [ProtoBuf.ProtoMember(1)] public int X;
     [ProtoBuf.ProtoMember(2)] public int Y;

@@ -1,0 +1,4 @@
+public static partial class DirectionExtensions
+{
+    public static Priority[] AllDirections => allDirections;
+}

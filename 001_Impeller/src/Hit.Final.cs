@@ -1,0 +1,5 @@
+internal sealed partial class Hit
+{
+    public Unit aeyo => Unit;
+    public int aeyp => Count;
+}

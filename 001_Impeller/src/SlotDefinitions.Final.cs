@@ -1,0 +1,4 @@
+static partial class SlotDefinitions
+{
+    public static Hit[] akam => Hits;
+}
