@@ -7,4 +7,5 @@ public enum CampaignId : ushort
     Trap,
     Aura,
     Campaign,
+    Unit,
 }

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Impeller;
 
 /// <summary>The pins a unit holds, one a slot (able/abld/ablf/ablc are the callers' other spellings).</summary>
-internal sealed class Loadout
+internal sealed partial class Loadout
 {
     private readonly Dictionary<SlotKind, PinRecord> pins = new Dictionary<SlotKind, PinRecord>();
 

@@ -1,7 +1,6 @@
 /// <summary>
-/// GameState keeps one. Its callers also use Initialize (after the registries load) and
-/// Render(Unit), which builds a unit's inline card scene; those come with the scene graph.
+/// GameState keeps one. It draws a unit inline, within a line of text (MessageLog.Final).
 /// </summary>
-public sealed class MessageLog
+public sealed partial class MessageLog
 {
 }

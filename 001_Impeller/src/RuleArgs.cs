@@ -5,7 +5,7 @@ global using geq = RuleResult;
 /// What a unit's ActionRule is asked about: the targets chosen for the action (Targets, also
 /// spelled jlo).
 /// </summary>
-public sealed class RuleArgs
+public sealed partial class RuleArgs
 {
     public IEntryKey[] Targets;
 

@@ -20,7 +20,10 @@ internal sealed partial class cbb
     public int ahbj;
     public int ahbk;
     public SpawnMode SpawnMode;
-    public ItemQueue<Unit> Leader = Maybe.Empty;
+    // The unit it escorts on the board (set by encounter scripts), or only the kind of unit that
+    // leads it (set from its definition on spawning).
+    public ItemQueue<UnitView> Leader = Maybe.Empty;
+    public ItemQueue<Unit> LeaderKind = Maybe.Empty;
 
     public cbb(UnitView view, Unit unit, Team team)
     {
@@ -85,9 +88,9 @@ internal sealed partial class cbb
     public bool IsLocked() => aheb();
 
     /// <summary>Follows a leader (drawn with the escort marker).</summary>
-    public bool ahdv() => Leader.HasValue();
+    public bool ahdv() => Leader.HasValue() || LeaderKind.HasValue();
 
-    public void SetLeader(Unit leader) => Leader = (ItemQueue<Unit>)leader;
+    public void SetLeader(Unit leader) => LeaderKind = leader;
 
     /// <summary>Heavy units: the definition says so.</summary>
     public bool ahdy() => ahbg.State.IsHeavy;

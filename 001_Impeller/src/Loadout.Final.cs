@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+internal sealed partial class Loadout
+{
+    public ICollection<PinRecord> Values() => GetAll();
+}

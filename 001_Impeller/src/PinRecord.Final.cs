@@ -1,0 +1,4 @@
+partial class PinRecord
+{
+    public Unit Target => Bounds2;
+}

@@ -1,0 +1,4 @@
+internal sealed partial class cbb
+{
+    public Loadout Pins() => slots;
+}
