@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using BattleState = Combatant.BattleState;
 using Impeller;
 
 internal sealed class BattleView : IBatchProcessor, ScreenBase, IFloatReceiver

@@ -45,11 +45,9 @@ internal sealed partial class Combatant : ComponentBase {
 	private ItemQueue<IDeployRule> group = Maybe.Empty;
 	private PackedCampaignId profile;
 	public Combatant() {}
-	public PackedCampaignId get_Profile() {
-		return profile;
-	}
-	public void set_Profile(PackedCampaignId a) {
-		profile = a;
+	public PackedCampaignId Profile {
+		get { return profile; }
+		set { profile = value; }
 	}
 	/// <summary>
 	/// Only combatants with no play options, outside the default group and not eliminated count as
@@ -259,7 +257,7 @@ internal sealed partial class Combatant : ComponentBase {
 	/// the position stays below 10 and the lane value keeps 10 times it below 1000.
 	/// </summary>
 	private static int ComputeHitId(Combatant a, Lane b, int c) {
-		return 1000 * a.get_Profile().GetIndex() + 10 * (int)b + c;
+		return 1000 * a.Profile.GetIndex() + 10 * (int)b + c;
 	}
 	/// <summary>
 	/// Puzzle and grudge modes fall back to NormalRules when their rules are empty.
@@ -512,7 +510,7 @@ internal sealed partial class Combatant : ComponentBase {
 			return false;
 		}
 	}
-	internal sealed class PlayOptions {
+	internal sealed partial class PlayOptions {
 		public Unit[] Targets;
 		public ItemQueue<string> Message = Maybe.Empty;
 		public bool AllowRetreat;

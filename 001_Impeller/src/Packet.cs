@@ -13,7 +13,7 @@ using ProtoBuf;
 [PacketSubtype(103, typeof(Packet.TimedMessage))]
 [PacketSubtype(102, typeof(Packet.ListMessage))]
 [PacketSubtype(108, typeof(Packet.ReadyMessage))]
-public abstract class Packet
+public abstract partial class Packet
 {
     /// <summary>
     /// Member numbers are part of the wire form and must stay stable. Messages without members
@@ -27,7 +27,7 @@ public abstract class Packet
     }
 
     [ProtoContract]
-    internal sealed class TimedMessage : Packet
+    internal sealed partial class TimedMessage : Packet
     {
         [ProtoMember(1)]
         public long Time;

@@ -192,7 +192,7 @@ public sealed class EventRecord
     {
         using (var stream = new MemoryStream(data))
         {
-            Data = (MetricsUtil.EventData)Metrics.Serializer.Deserialize(stream, Data, typeof(MetricsUtil.EventData));
+            Data = (MetricsUtil.EventData)Metrics.Serializer.Deserialize(stream, (object)Data, typeof(MetricsUtil.EventData));
         }
     }
 }

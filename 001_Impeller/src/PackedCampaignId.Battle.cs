@@ -1,0 +1,4 @@
+partial struct PackedCampaignId
+{
+    public int Id => Packed;
+}

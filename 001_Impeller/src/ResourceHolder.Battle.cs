@@ -1,0 +1,4 @@
+partial class ResourceHolder
+{
+    public ItemQueue<UnitView> Occupant => Reference;
+}
