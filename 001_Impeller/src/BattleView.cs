@@ -5,7 +5,7 @@ using System.Linq;
 using BattleState = Combatant.BattleState;
 using Impeller;
 
-internal sealed class BattleView : IBatchProcessor, ScreenBase, IFloatReceiver
+internal sealed partial class BattleView : IBatchProcessor, ScreenBase, IFloatReceiver
 {
     private readonly GameContext context;
     private readonly Camera2 camera;

@@ -8,6 +8,12 @@ partial class Combatant
     /// <summary>Why a suspended match was suspended: the combatant whose Description says so.</summary>
     public ItemQueue<Combatant> Suspension = Maybe.Empty;
 
+    partial class Slot
+    {
+        /// <summary>Where the speech bubble sits from the figure.</summary>
+        public Impeller.Vector2 BubbleOffset => Offset;
+    }
+
     partial class PlayOptions
     {
         public bool IsVersus;

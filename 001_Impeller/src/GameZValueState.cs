@@ -22,7 +22,7 @@ sealed class PlacementOptions
     public CompassDirection Direction = CompassDirection.South;
 }
 
-sealed class ConfigItem : ComponentBase
+sealed partial class ConfigItem : ComponentBase
 {
     public string Title;
     public string Label;

@@ -4,6 +4,8 @@ using System.Globalization;
 using System.Linq;
 using Impeller;
 using Envelope = GameEvent;
+using NamedDataMessage = ServerMessage.NamedDataMessage;
+using TimedEventMessage = ServerMessage.TimedEventMessage;
 using static MetricsUtil.EventData;
 
 /// <summary>

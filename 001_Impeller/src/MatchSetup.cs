@@ -5,7 +5,7 @@ using ProtoBuf;
 /// each packet carries back.
 /// </summary>
 [ProtoContract]
-internal sealed class MatchSetup
+internal sealed partial class MatchSetup
 {
     [ProtoMember(1)] public long SessionTime;
     [ProtoMember(2)] public Combatant Combatant;

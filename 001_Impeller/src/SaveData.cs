@@ -3,7 +3,7 @@
 /// tag breaks existing data.
 /// </summary>
 [ProtoBuf.ProtoContract]
-sealed class SaveData
+sealed partial class SaveData
 {
     /// <summary>
     /// This field is private but still serialized, because ProtoMember applies regardless of

@@ -1,0 +1,9 @@
+using ProtoBuf;
+
+partial class MatchSetup
+{
+    /// <summary>The level being played, as the match report names it.</summary>
+    [ProtoMember(4)] public int LevelId;
+    /// <summary>The comic shown before the match starts.</summary>
+    [ProtoMember(5)] public ItemQueue<Player> Intro = Maybe.Empty;
+}
