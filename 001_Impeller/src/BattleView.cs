@@ -677,7 +677,7 @@ internal sealed partial class BattleView : IBatchProcessor, ScreenBase, IFloatRe
             return;
         }
 
-        if (unit.GetState().Class.Kind == UnitClass.Ironclad && kind == BuffKind.UnitDiesGenerically)
+        if (unit.GetState().Class.Category == UnitClass.Ironclad && kind == BuffKind.UnitDiesGenerically)
         {
             Vector2 center = Camera2.CellBounds(cell).Center();
             this.camera.SpawnDebris(0f, DebrisKind.Wreck, center);

@@ -1,5 +1,10 @@
 partial class Unit
 {
+    partial class UnitState
+    {
+        public ItemQueue<Subscriber> Listeners => Subscription;
+    }
+
     partial class ActionRecord
     {
         /// <summary>The progress the activity needs before it advances.</summary>

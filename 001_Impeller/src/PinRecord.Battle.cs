@@ -1,0 +1,5 @@
+partial class PinRecord
+{
+    /// <summary>The gear pinned here.</summary>
+    public Unit Item => Bounds2;
+}
