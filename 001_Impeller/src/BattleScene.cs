@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Impeller;
+using Easing = Easings;
 
 internal sealed partial class BattleScene : IBatchProcessor, ScreenBase
 {
