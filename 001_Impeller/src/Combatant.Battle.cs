@@ -8,6 +8,8 @@ partial class Combatant
     /// <summary>Why a suspended match was suspended: the combatant whose Description says so.</summary>
     public ItemQueue<Combatant> Suspension = Maybe.Empty;
 
+    public BattleState GetTheme(GameMode mode) => GetRules(mode);
+
     partial class Slot
     {
         /// <summary>Where the speech bubble sits from the figure.</summary>
@@ -24,6 +26,8 @@ partial class Combatant
     {
         /// <summary>Seconds to wait before the result of a left-team win; other results wait EndDelay.</summary>
         public float WinDelay = 1.5f;
+        /// <summary>Each team's spawn range.</summary>
+        public System.Collections.Generic.Dictionary<Team, IdRange> Ranges => SpawnRanges;
         /// <summary>A hint banner for a team.</summary>
         public ItemQueue<Tuple<Team, string>> Hint = Maybe.Empty;
         /// <summary>Reinforcements (their count) coming for a team.</summary>

@@ -48,6 +48,13 @@ internal sealed partial class GameContext : Camera
     public Battlefield GetPlayback() => battlefield;
     public MatchClock GetScheduler() => clock;
 
+    /// <summary>The combatant, whose rules (GetTheme) give each seat's spawn range (Tile.Colour).</summary>
+    public Combatant Settings() => GetCombatant();
+    public MatchSetup Session() => setup;
+
+    /// <summary>Every cell with its trap state.</summary>
+    public IEnumerable<ResourcePair> Resources() => GetBoardUnits().Select(cell => new ResourcePair(cell.Position, cell.Holder.Store));
+
     public List<Tile> GetTiles() => tiles;
     public List<Tile> Tiles() => tiles;
     public ICollection<Tile> GetAll() => tiles;

@@ -3,7 +3,7 @@ using System;
 using Impeller;
 
 [ProtoBuf.ProtoContract]
-sealed class PlacementOptions
+sealed partial class PlacementOptions
 {
     [ProtoBuf.ProtoMember(1)]
     public TextPanel Anchor;

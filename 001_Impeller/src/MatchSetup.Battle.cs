@@ -6,4 +6,7 @@ partial class MatchSetup
     [ProtoMember(4)] public int LevelId;
     /// <summary>The comic shown before the match starts.</summary>
     [ProtoMember(5)] public ItemQueue<Player> Intro = Maybe.Empty;
+
+    /// <summary>The mode, as the rules GetTheme picks are keyed.</summary>
+    public GameMode ThemeId => Mode;
 }

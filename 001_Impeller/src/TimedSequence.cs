@@ -7,7 +7,7 @@ using Impeller;
 /// Queue of sprite layers. Only the front layer is drawn, and null entries mark where a sequence
 /// ends.
 /// </summary>
-internal sealed class TimedSequence
+internal sealed partial class TimedSequence
 {
 	readonly Queue<AnimatedSprite[]> queue = new Queue<AnimatedSprite[]> ();
 	public readonly GridPoint bounds;

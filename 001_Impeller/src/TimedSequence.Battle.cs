@@ -1,0 +1,5 @@
+partial class TimedSequence
+{
+    /// <summary>The trap state the cell holds now.</summary>
+    public ItemQueue<PlacementOptions> GetRules() => GetCurrentState();
+}
