@@ -310,10 +310,10 @@ internal sealed partial class BattleView : IBatchProcessor, ScreenBase, IFloatRe
         // The objective banner appears only on the side of the team named in the objective.
         // Entry135 uses a fixed text, and any other class has its name lowercased into a format
         // string.
-        if (rules.Objective.HasValue() && team == rules.Objective.Value().Item2)
+        if (rules.Escort.HasValue() && team == rules.Escort.Value().Item2)
         {
             string text;
-            if (rules.Objective.Value().Item1 == FieldRegistry.Entry135)
+            if (rules.Escort.Value().Item1 == FieldRegistry.Entry135)
             {
                 text = LocalizedStrings.Translate(StringTable.Get(-160810521), null);
             }
@@ -321,7 +321,7 @@ internal sealed partial class BattleView : IBatchProcessor, ScreenBase, IFloatRe
             {
                 text = string.Format(
                     LocalizedStrings.Translate(StringTable.Get(-160810512), null),
-                    rules.Objective.Value().Item1.Name.ToLower(CultureInfo.CurrentCulture));
+                    rules.Escort.Value().Item1.Name.ToLower(CultureInfo.CurrentCulture));
             }
 
             items.Add(BuildBanner(text));
