@@ -17,7 +17,7 @@ internal sealed partial class GameContext : Camera
 
     readonly Battlefield battlefield = new Battlefield(nameof(GameContext), new WorldOptions());
     readonly MatchClock clock = new MatchClock();
-    readonly List<Tile> tiles = new List<Tile>();
+    List<Tile> tiles;
     readonly List<Due> due = new List<Due>();
     readonly HashSet<long> discarded = new HashSet<long>();
     readonly Dictionary<Team, int> lost = new Dictionary<Team, int>();
@@ -55,15 +55,16 @@ internal sealed partial class GameContext : Camera
     /// <summary>Every cell with its trap state.</summary>
     public IEnumerable<ResourcePair> Resources() => GetBoardUnits().Select(cell => new ResourcePair(cell.Position, cell.Holder.Store));
 
-    public List<Tile> GetTiles() => tiles;
-    public List<Tile> Tiles() => tiles;
-    public ICollection<Tile> GetAll() => tiles;
+    /// <summary>The seats, made from the setup's seat definitions on first use.</summary>
+    public List<Tile> GetTiles() => tiles ?? (tiles = setup.Seats.Select((seat, index) => new Tile(this, index, seat)).ToList());
+    public List<Tile> Tiles() => GetTiles();
+    public ICollection<Tile> GetAll() => GetTiles();
 
     /// <summary>The seat this participant plays.</summary>
-    public Tile GetLocalPlayer() => tiles[playerIndex];
+    public Tile GetLocalPlayer() => GetTiles()[playerIndex];
 
     /// <summary>The first seat of the team whose turn it is.</summary>
-    public Tile GetCurrentTurn() => tiles.FirstOrDefault(tile => tile.Category() == turn) ?? GetLocalPlayer();
+    public Tile GetCurrentTurn() => GetTiles().FirstOrDefault(tile => tile.Category() == turn) ?? GetLocalPlayer();
 
     public bool IsStarted() => started;
 
@@ -148,8 +149,8 @@ internal sealed partial class GameContext : Camera
 
     public void HandleHand(MatchMessage.Hand e)
     {
-        for (int i = 0; i < e.Hands.Length && i < tiles.Count; i++)
-            tiles[i].SetOccupant(e.Hands[i]);
+        for (int i = 0; i < e.Hands.Length && i < GetTiles().Count; i++)
+            GetTiles()[i].SetOccupant(e.Hands[i]);
     }
 
     public void HandleDiscard(MatchMessage.Discard e)
