@@ -144,7 +144,7 @@ internal sealed partial class GameContext : Camera
 
     public void HandleDraw(MatchMessage.Draw e)
     {
-        GetCellAt(e.Cell).Do(cell => cell.SetRefs(e.Options));
+        TileAt(e.Cell).Do(cell => cell.SetRefs(e.Options));
     }
 
     public void HandleHand(MatchMessage.Hand e)
@@ -166,16 +166,15 @@ internal sealed partial class GameContext : Camera
 
     public void HandleDeploy(MatchMessage.Deploy e)
     {
+        // Units come onto the board on their own team's half.
         Team team = e.Position.X < Width / 2 ? Team.LeftTeam : Team.RightTeam;
         UnitView view = UnitView.Create2(battlefield, Maybe.Some(e.UnitId), e.Level, team, e.Kind, e.Position, false, e.Summoned, e.Animate, e.Hidden);
         battlefield.__nf3117c5453138e857acd7915(view);
-        GetCellAt(e.Position).Do(cell => cell.Reference = view);
+        TileAt(e.Position).Do(cell => cell.Reference = view);
     }
 
     public void HandleCardPlayed(MatchMessage.CardPlayed e)
     {
         RefusedCard = e.Success ? Maybe.Empty : (ItemQueue<int>)e.CardId;
     }
-
-    ItemQueue<ResourceHolder> GetCellAt(GridPoint point) => TileAt(point);
 }

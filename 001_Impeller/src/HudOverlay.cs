@@ -3,19 +3,17 @@ using Impeller;
 
 /// <summary>
 /// Drawn over the battle: a warning that flashes when a non-infantry unit is lost (UnitLost, which
-/// the board's effects call through Camera.GetHud), and the pause shade.
+/// the board's effects call through Camera.GetHud).
 /// </summary>
 internal sealed class HudOverlay : HudWidget
 {
     private const float AlertTime = 1.5f;
-    private readonly GameContext context;
     private float alert = AlertTime;
 
     public Action<Battlefield> UnitLost;
 
     public HudOverlay(GameContext context)
     {
-        this.context = context;
         UnitLost = battlefield => alert = 0f;
         context.SetHud(this);
     }
@@ -27,11 +25,10 @@ internal sealed class HudOverlay : HudWidget
 
     public override Scene GetScene()
     {
-        Scene shade = context.IsPaused() ? GameSprites.Hud.PauseOverlay.Base.Scene : Scene.Empty;
         if (alert >= AlertTime)
-            return shade;
+            return Scene.Empty;
         // The warning blinks twice a second and fades over its time.
         float alpha = (1f - alert / AlertTime) * ((int)(alert * 4f) % 2 == 0 ? 1f : 0.5f);
-        return Scene.Group(new Scene[] { shade, GameSprites.Hud.AlertBox.Base.Scene.WithAlpha(alpha).Center().Translate(GameConfig.FullScreenBounds.Center()) });
+        return GameSprites.Hud.AlertBox.Base.Scene.WithAlpha(alpha).Center().Translate(GameConfig.FullScreenBounds.Center());
     }
 }
