@@ -15,7 +15,8 @@ public class ValueTypeTests {
         ItemQueue<string> empty = Maybe.Empty, none = NoneMarker.Value, nothing = (string)null, some = "a";
         Assert.False(empty.HasValue() || none.iyg() || nothing.HasValue() || default(ItemQueue<string>).HasValue());
         Assert.True(some.HasValue());
-        Assert.Throws<InvalidOperationException>(() => empty.Value());
+        // A release build reports the failed check and goes on with the default value.
+        Assert.Null(empty.Value());
         Assert.Equal("a", some.GetValue());
 
         Assert.Equal(2, ((ItemQueue<string>)"ab").Map(s => s.Length).Value());

@@ -1,8 +1,9 @@
 using System;
 
 /// <summary>
-/// Checks that hold whenever the game is correct. A failed check throws, so a broken invariant
-/// stops at its cause; Warn only reports.
+/// Checks that hold whenever the game is correct. As the game's code expects ("assertions may not
+/// stop execution"), a failed check is reported and the caller goes on; debug builds throw, so a
+/// broken invariant stops at its cause.
 /// </summary>
 public static class Assert
 {
@@ -18,7 +19,9 @@ public static class Assert
     public static void Fail() => Fail("Assertion failed.");
 
     public static void Fail(string format, params object[] args) {
-        throw new InvalidOperationException(args.Length > 0 ? string.Format(format, args) : format);
+        if (GameConfig.IsDebug)
+            throw new InvalidOperationException(args.Length > 0 ? string.Format(format, args) : format);
+        Warn(format, args);
     }
 
     public static void Unreachable() => Fail("Unreachable code was reached.");

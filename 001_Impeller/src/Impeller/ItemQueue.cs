@@ -29,7 +29,7 @@ public struct ItemQueue<T>
 
     public T Value() {
         if (!hasValue) {
-            throw new InvalidOperationException("ItemQueue<" + typeof(T).Name + "> has no value.");
+            Assert.Fail("ItemQueue<" + typeof(T).Name + "> has no value.");
         }
         return value;
     }
