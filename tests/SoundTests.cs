@@ -15,21 +15,29 @@ public class SoundTests {
 
     static NativeHaptics.Request LastRequest() => NativeHaptics.Requests.Last();
 
+    // The name the device was asked to play for a declared sound.
+    static string NameOf(Notification sound) {
+        sound.Play();
+        return LastRequest().Name;
+    }
+
     [Fact]
     public void ButtonClickReachesTheDeviceAtItsVolume() {
+        string declared = NameOf(Sounds.TokenSet24.TokenSet30.Sound1);
         Audio.Play(Sounds.TokenSet24.TokenSet30.Click);
         var request = LastRequest();
         Assert.Equal("Play", request.Call);
-        Assert.Equal(((SoundEffect)Sounds.TokenSet24.TokenSet30.Sound1).Name, request.Name);
+        Assert.Equal(declared, request.Name);
         Assert.Equal(1f, request.Volume);
     }
 
     [Fact]
     public void CuesKeepTheVolumeTheyWereRegisteredAt() {
         // A set of variants: whichever is picked plays at the group's 0.5.
+        var names = Sounds.TokenSet81.TokenSet82.All.Select(NameOf).ToList();
         Audio.Play(Sounds.TokenSet81.TokenSet82.DeflectIronclad);
         var request = LastRequest();
-        Assert.Contains(request.Name, Sounds.TokenSet81.TokenSet82.All.Select(s => ((SoundEffect)s).Name));
+        Assert.Contains(request.Name, names);
         Assert.Equal(0.5f, request.Volume);
 
         // Louder than recorded is passed on as asked.
@@ -44,11 +52,12 @@ public class SoundTests {
 
     [Fact]
     public void AmbienceLoopsOnItsOwnChannel() {
+        string declared = NameOf(Sounds.TokenSet01.Sound3);
         Audio.FadeToAmbience(2f, Sounds.TokenSet01.Theme);
         var request = LastRequest();
         Assert.Equal("Loop", request.Call);
         Assert.Equal(Audio.AmbienceChannel, request.Channel);
-        Assert.Equal(((SoundEffect)Sounds.TokenSet01.Sound3).Name, request.Name);
+        Assert.Equal(declared, request.Name);
     }
 
     [Fact]

@@ -36,6 +36,6 @@ public static partial class Audio
     /// </summary>
     public static void FadeToAmbience(float seconds, Notification loop)
     {
-        (loop as SoundEffect)?.SetParameter(AmbienceChannel, -1, (int)(seconds * 1000f));
+        (loop as NativeEffect)?.SetParameter(AmbienceChannel, -1, (int)(seconds * 1000f));
     }
 }

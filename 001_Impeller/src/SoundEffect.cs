@@ -1,34 +1,17 @@
-using System;
 using Impeller;
 
 /// <summary>
-/// A sound opened on the device by name, played at its own volume.
+/// Another version's name for a sound opened by name (Sounds2): the game's own NativeEffect at
+/// the volume it was recorded at.
 /// </summary>
 public sealed class SoundEffect : Notification
 {
-    public readonly string Name;
-    public readonly float Volume;
-    private readonly IntPtr handle;
+    private readonly NativeEffect effect;
 
-    public SoundEffect(string name, float volume = 1f)
+    public SoundEffect(string name)
     {
-        handle = NativeHaptics.Open(name);
-        if (handle == IntPtr.Zero) {
-            throw new CurveException(name);
-        }
-        Name = name;
-        Volume = volume;
-        NativeHaptics.SetIntensity(handle, FixedPoint.FromFloat(volume));
+        effect = NativeEffect.Load(name, 1f);
     }
 
-    public override void Play(Vector3 position = default(Vector3))
-    {
-        NativeHaptics.Play(-1, handle, 0);
-    }
-
-    /// <summary>Fades the sound in on a channel over ms; loops -1 repeats it until the channel fades out.</summary>
-    public void SetParameter(int channel, int loops, int ms)
-    {
-        NativeHaptics.SetParameter(channel, handle, loops, ms);
-    }
+    public override void Play(Vector3 position = default(Vector3)) => effect.Play(position);
 }
