@@ -45,7 +45,8 @@ public class DeckTests : IDisposable
     [Fact]
     public void ValidationChecksCategoriesThenCountThenCopies()
     {
-        Unit[] ofKinds = ChallengeRegistry.All<Unit>().Where(u => u.Kind != ItemKind2.None).GroupBy(u => u.Kind).Select(g => g.First()).Take(3).ToArray();
+        // The registered units carry no faction in this build's data: three units of three factions.
+        Unit[] ofKinds = new[] { ItemKind2.Faction1, ItemKind2.Faction2, ItemKind2.Faction3 }.Select(kind => new Unit { Faction = kind }).ToArray();
         Unit one = ofKinds[0];
 
         Assert.Equal(ValidationResult.TooFewUnits, Deck().ValidateDeployment(Flags.Standard));

@@ -18,6 +18,8 @@ public class MenuTests : IDisposable
     {
         Directory.CreateDirectory(home);
         Environment.SetEnvironmentVariable("HOME", home);
+        // The settings RunGame loads before the first screen.
+        GameState.Session = SessionInfo.Load(Path.Combine(home, "settings.txt"));
     }
 
     public void Dispose()
@@ -26,14 +28,23 @@ public class MenuTests : IDisposable
         Directory.Delete(home, true);
     }
 
+    /// <summary>A frame as the program runs one: update, then draw (a dynamic scene is rebuilt when drawn).</summary>
+    static void Frame(StateMachine machine, double seconds)
+    {
+        machine.Update(seconds);
+        machine.Draw(new IndexedEntry(0, new GridPoint(1280, 768)));
+    }
+
     static StateMachine Boot()
     {
         StateMachine machine = new StateMachine(new GameContext(new FadeOutScreen((a, b) => { })) { RenderOptions = new RenderOptions(1280, 768) });
+        Logger.AppContext = new global::AppContext();
         // Loading, the skipped frame, then the fade and hold.
-        for (int i = 0; i < 4 && !(machine.Current is MenuScreen); i++)
+        for (int i = 0; i < 5 && !(machine.Current is MenuScreen); i++)
         {
-            machine.Update(1.2);
+            Frame(machine, 1.2);
         }
+        Frame(machine, 0.0);
         return machine;
     }
 
@@ -54,7 +65,7 @@ public class MenuTests : IDisposable
         {
             machine.HandleEvent(new MouseDownEvent(MouseButton.Left, new Vector2(640f, y)));
             machine.HandleEvent(new MouseUpEvent(MouseButton.Left, new Vector2(640f, y)));
-            machine.Update(0.0);
+            Frame(machine, 0.0);
         }
         Assert.IsType<PopupScreen>(machine.Current);
     }
