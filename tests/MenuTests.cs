@@ -40,7 +40,7 @@ public class MenuTests : IDisposable
         StateMachine machine = new StateMachine(new GameContext(new FadeOutScreen((a, b) => { })) { RenderOptions = new RenderOptions(1280, 768) });
         Logger.AppContext = new global::AppContext();
         // Loading, the skipped frame, then the fade and hold.
-        for (int i = 0; i < 5 && !(machine.Current is MenuScreen); i++)
+        for (int i = 0; i < 4 && !(machine.Current is MenuScreen); i++)
         {
             Frame(machine, 1.2);
         }
