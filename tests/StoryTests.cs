@@ -23,9 +23,9 @@ public class StoryTests : IDisposable
         Directory.CreateDirectory(Path.Combine(home, "Comics"));
         Environment.SetEnvironmentVariable("HOME", home);
         Logger.Assets = new AssetStore(home);
-        StoryRegistry.RegisterStoryItems();
-        Serializers.RegisterCodec<Player, Codec<Player>>();
-        GameState.Level = SaveProfile.Load();
+        // The boot as the program runs it: FadeOutScreen's first frame registers everything,
+        // starts the analytics and loads the save.
+        ((ISceneFactory)new FadeOutScreen(null)).GetPose(0);
     }
 
     public void Dispose()
@@ -35,8 +35,10 @@ public class StoryTests : IDisposable
         Directory.Delete(home, true);
     }
 
+    /// <summary>One frame as the program runs it: the scene is drawn, then the event goes to what was drawn.</summary>
     static void Send(Scene scene, CullContext ev)
     {
+        scene.Render(new RenderPass(new RenderState()));
         Matrix4 transform = Matrix4.Identity;
         scene.Transform(ref transform, ev);
     }
@@ -74,8 +76,8 @@ public class StoryTests : IDisposable
         var gallery = new PagedSelectionScreen(() => { }, navigator, options);
         navigator.Load(options, gallery.Content());
         Scene scene = navigator.GetScene();
-        for (float y = 0f; y < 768f && !navigator.IsOverlayOpen(); y += 8f) {
-            for (float x = 0f; x < 1280f && !navigator.IsOverlayOpen(); x += 8f) {
+        for (float y = 0f; y < 768f && !navigator.IsOverlayOpen(); y += 16f) {
+            for (float x = 0f; x < 1280f && !navigator.IsOverlayOpen(); x += 16f) {
                 Send(scene, new MouseDownEvent(MouseButton.Left, new Vector2(x, y)));
                 Send(scene, new MouseUpEvent(MouseButton.Left, new Vector2(x, y)));
             }
@@ -88,7 +90,6 @@ public class StoryTests : IDisposable
     {
         var player = StoryRegistry.StoryItem01;
         WriteComic(player, 3);
-        Analytics.Initialize();
         bool closed = false;
         var navigator = new Navigator(Maybe.Empty);
         navigator.Load(options, Scene.Empty);

@@ -10,7 +10,7 @@ public sealed class Navigator {
     public static readonly Color4 bahd = Color4.Black().WithAlpha(0.6f);
 
     private readonly ItemQueue<KeyHandler> keys;
-    private readonly List<KeyValuePair<Scene, bool>> layers = new List<KeyValuePair<Scene, bool>>();
+    private readonly List<(Scene Scene, bool Centered, bool TakesEscape)> layers = new List<(Scene, bool, bool)>();
     private Scene content = Scene.Empty;
     private FloatRect view;
     private readonly Scene scene;
@@ -28,8 +28,11 @@ public sealed class Navigator {
     }
 
     /// <summary>Opens a layer on top, over a dimmed backdrop; centered places it mid-view.</summary>
-    public void Push(Scene layer, bool centered) {
-        layers.Add(new KeyValuePair<Scene, bool>(layer, centered));
+    public void Push(Scene layer, bool centered) { Push(layer, centered, false); }
+
+    /// <summary>A layer that takes Escape itself is not closed by it: it closes itself.</summary>
+    public void Push(Scene layer, bool centered, bool takesEscape) {
+        layers.Add((layer, centered, takesEscape));
     }
 
     public void Pop() {
@@ -61,7 +64,7 @@ public sealed class Navigator {
         parts.Add(Scene.EventHandler<KeyDownEvent>(OnKeyDown));
         parts.Add(layers.Count == 0 ? content : content.WithAllEventsBlocked());
         for (int i = 0; i < layers.Count; i++) {
-            Scene layer = layers[i].Value ? layers[i].Key.MoveToRegion(Anchor.Center, view, 0f) : layers[i].Key;
+            Scene layer = layers[i].Centered ? layers[i].Scene.MoveToRegion(Anchor.Center, view, 0f) : layers[i].Scene;
             if (i < layers.Count - 1) {
                 parts.Add(layer.WithAllEventsBlocked());
             } else {
@@ -73,6 +76,6 @@ public sealed class Navigator {
     }
 
     private void OnKeyDown(KeyDownEvent e) {
-        if (e.Key == Key.Escape && layers.Count > 0 && keys.MapOr(true, k => k.CanLeave())) Pop();
+        if (e.Key == Key.Escape && layers.Count > 0 && !layers[layers.Count - 1].TakesEscape && keys.MapOr(true, k => k.CanLeave())) Pop();
     }
 }
