@@ -18,6 +18,7 @@ internal sealed partial class AppLauncher
         Logger.LogElapsed("Starting.");
         Logger.AppContext = new AppContext();
         GameState.Session = SessionInfo.Load(Path.Combine(dataPath, "settings.txt"));
+        TextSources.LoadAll();
         GameState.Input = new TimingController();
         LocalizedStrings.Load();
         Logger.LogElapsed("Settings and translations loaded.");

@@ -4,7 +4,7 @@ using Impeller;
 /// <summary>
 /// Runs one screen at a time, starting from the context's first screen. Each frame the screen's GetPose says whether to stay (Empty) or to
 /// switch (Of(next)); the new screen's scene is built at the render size, and input and drawing go
-/// to that scene. A switch to no screen ends the run.
+/// to that scene. A switch to no screen ends the run. Each switch is noted in the general log.
 /// </summary>
 public sealed partial class StateMachine
 {
@@ -37,6 +37,9 @@ public sealed partial class StateMachine
     public void SwitchTo(ISceneFactory next, ItemQueue<gip> value)
     {
         screen = next;
+        if (Logger.Paths != null) {
+            Logger.AppendFormatted("Screen: {0}", new object[] { next == null ? "none" : next.GetType().Name });
+        }
         scene = next == null ? Scene.Empty : next.LoadScene(new SceneDescriptor(), context.RenderOptions);
     }
 
