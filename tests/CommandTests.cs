@@ -5,49 +5,33 @@ using System.IO;
 using Xunit;
 
 /// <summary>
-/// The command mode works on the app-data folder under HOME, which the test points at its own.
+/// The command mode as the program's start runs it: the built game as a process, HOME at the test's folder.
 /// </summary>
-[Collection("HOME")]
 public class CommandTests : IDisposable
 {
-    readonly string home = Path.Combine(Path.GetTempPath(), "command-tests-" + Guid.NewGuid().ToString("N"));
-    readonly string previousHome = Environment.GetEnvironmentVariable("HOME");
-
-    public CommandTests()
-    {
-        Directory.CreateDirectory(home);
-        Environment.SetEnvironmentVariable("HOME", home);
-    }
+    readonly string home = Directory.CreateTempSubdirectory("command-tests-").FullName;
 
     public void Dispose()
     {
-        Environment.SetEnvironmentVariable("HOME", previousHome);
-        Environment.ExitCode = 0;
         Directory.Delete(home, true);
     }
 
     [Fact]
     public void ANamedCommandDoesItsWorkAndAnUnknownOneIsRefused()
     {
-        string folder = PathHelper.GetAppDataPath(StringTable.Get(-160801753));
+        string folder = Path.Combine(home, "." + StringTable.Get(-160801753));
         string log = Path.Combine(folder, StringTable.jmv(-160773873));
         Directory.CreateDirectory(folder);
         File.WriteAllText(log, "an earlier run");
 
-        CommandRunner.Run("DeleteLogFile");
+        // The game would have written a fresh log; the command only deletes it.
+        StartTests.Run run = StartTests.RunProgram(home, "", StringTable.Get(-160811004), "DeleteLogFile");
+        Assert.Equal(0, run.ExitCode);
         Assert.False(File.Exists(log));
-        Assert.Equal(0, Environment.ExitCode);
 
-        TextWriter previousError = Console.Error;
-        StringWriter error = new StringWriter();
-        Console.SetError(error);
-        try {
-            CommandRunner.Run("NoSuchCommand");
-        } finally {
-            Console.SetError(previousError);
-        }
-        Assert.Contains("Unknown command 'NoSuchCommand'", error.ToString());
-        Assert.Contains("DeleteLogFile", error.ToString());
-        Assert.Equal(1, Environment.ExitCode);
+        run = StartTests.RunProgram(home, "", StringTable.Get(-160811004), "NoSuchCommand");
+        Assert.Equal(1, run.ExitCode);
+        Assert.Contains("Unknown command 'NoSuchCommand'. Commands: DeleteLogFile, ResetLogs", run.Error);
+        Assert.False(File.Exists(log));
     }
 }

@@ -1,5 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Threading.Tasks;
 using Impeller;
 using Xunit;
 
@@ -8,6 +10,23 @@ namespace Tests;
 using Assert = Xunit.Assert;
 
 public class StartTests {
+    public record Run(int ExitCode, string Output, string Error);
+
+    // The built game (Impeller.dll beside the tests) as its own process: HOME at home, input on standard input.
+    public static Run RunProgram(string home, string input, params string[] args) {
+        ProcessStartInfo info = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
+        info.ArgumentList.Add(typeof(AppLauncher).Assembly.Location);
+        foreach (string arg in args) info.ArgumentList.Add(arg);
+        info.Environment["HOME"] = home;
+        using Process process = Process.Start(info);
+        process.StandardInput.Write(input);
+        process.StandardInput.Close();
+        Task<string> output = process.StandardOutput.ReadToEndAsync();
+        string error = process.StandardError.ReadToEnd();
+        process.WaitForExit();
+        return new Run(process.ExitCode, output.Result, error);
+    }
+
     // A screen that takes key presses through its scene and asks for the next screen after a time.
     sealed class Screen : ISceneFactory {
         public readonly System.Collections.Generic.List<Key> Keys = new System.Collections.Generic.List<Key>();
@@ -88,6 +107,26 @@ public class StartTests {
             Assert.True(loaded.AllowRenderTarget);
         } finally {
             if (Directory.Exists(dir)) Directory.Delete(dir, true);
+        }
+    }
+
+    [Fact]
+    public void ACrashWritesItsReportUnderTheAppDataFolder() {
+        string home = Directory.CreateTempSubdirectory("start-tests-").FullName;
+        try {
+            // A save that can't be read stops the loading on the first screen.
+            string folder = Path.Combine(home, "." + StringTable.Get(-160801753));
+            Directory.CreateDirectory(Path.Combine(folder, "save", "1"));
+            File.WriteAllBytes(Path.Combine(folder, "save", "1", "profile.zidata"), new byte[] { 0xff, 0xff, 0xff });
+
+            Run run = RunProgram(home, "wait 1\n");
+            Assert.NotEqual(0, run.ExitCode);
+            string[] reports = Directory.GetFiles(Path.Combine(folder, StringTable.Get(-160708952)));
+            Assert.Single(reports);
+            Assert.EndsWith(StringTable.Get(-160708932), reports[0]);
+            Assert.Contains("at SaveProfile.Load()", File.ReadAllText(reports[0]));
+        } finally {
+            Directory.Delete(home, true);
         }
     }
 }
