@@ -13,8 +13,12 @@ public class StartTests {
     public record Run(int ExitCode, string Output, string Error);
 
     // The built game (Impeller.dll beside the tests) as its own process: HOME at home, input on standard input.
+    // In a session of its own, as the single-instance mutex is per session under Linux: a game running
+    // beside the tests does not hold it back.
     public static Run RunProgram(string home, string input, params string[] args) {
-        ProcessStartInfo info = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
+        ProcessStartInfo info = new ProcessStartInfo("setsid") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
+        info.ArgumentList.Add("--wait");
+        info.ArgumentList.Add("dotnet");
         info.ArgumentList.Add(typeof(AppLauncher).Assembly.Location);
         foreach (string arg in args) info.ArgumentList.Add(arg);
         info.Environment["HOME"] = home;
