@@ -29,13 +29,13 @@ public class MenuTests : IDisposable
     }
 
     /// <summary>A frame as the program runs one: update, then draw (a dynamic scene is rebuilt when drawn).</summary>
-    static void Frame(StateMachine machine, double seconds)
+    internal static void Frame(StateMachine machine, double seconds)
     {
         machine.Update(seconds);
         machine.Draw(new IndexedEntry(0, new GridPoint(1280, 768)));
     }
 
-    static StateMachine Boot()
+    internal static StateMachine Boot()
     {
         StateMachine machine = new StateMachine(new GameContext(new FadeOutScreen((a, b) => { })) { RenderOptions = new RenderOptions(1280, 768) });
         Logger.AppContext = new global::AppContext();

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using Impeller;
 using Xunit;
@@ -6,11 +8,29 @@ namespace Tests;
 
 using Assert = Xunit.Assert;
 
-public class SoundTests {
-    sealed class Track : HapticBase {
-        public int Starts, Stops;
-        public override void Start() => Starts++;
-        public override void Stop() => Stops++;
+/// <summary>The menu's boot loads the profile under HOME, which these tests point at a folder of their own.</summary>
+[Collection("HOME")]
+public class SoundTests : IDisposable {
+    readonly string home = Path.Combine(Path.GetTempPath(), "sound-tests-" + Guid.NewGuid().ToString("N"));
+    readonly string previousHome = Environment.GetEnvironmentVariable("HOME");
+    readonly DataPaths previousPaths = Logger.Paths;
+
+    public SoundTests() {
+        Directory.CreateDirectory(home);
+        Environment.SetEnvironmentVariable("HOME", home);
+    }
+
+    public void Dispose() {
+        Logger.Paths = previousPaths;
+        Environment.SetEnvironmentVariable("HOME", previousHome);
+        Directory.Delete(home, true);
+    }
+
+    // The start's settings step as RunGame takes it, with the settings file holding these lines.
+    void Start(string settings) {
+        File.WriteAllText(Path.Combine(home, "settings.txt"), settings);
+        Logger.Paths = new DataPaths(home);
+        AppLauncher.LoadSettings(home);
     }
 
     static NativeHaptics.Request LastRequest() => NativeHaptics.Requests.Last();
@@ -63,30 +83,55 @@ public class SoundTests {
     [Fact]
     public void SwitchingMusic() {
         var jukebox = new Jukebox();
-        Track theme = new Track(), victory = new Track();
+        int before = NativeHaptics.Requests.Count;
+        string[] Started() => NativeHaptics.Requests.Skip(before).Where(r => r.Call == "Music").Select(r => r.Name).ToArray();
 
-        jukebox.PlayTheme(theme, true);
-        Assert.Same(theme, jukebox.Current);
-        Assert.Equal(1, theme.Starts);
+        jukebox.PlayTheme(Music.Forest, true);
+        Assert.Same(Music.Forest, jukebox.Current);
 
         // The theme already playing carries on.
-        jukebox.PlayTheme(theme, true);
-        Assert.Equal(1, theme.Starts);
+        jukebox.PlayTheme(Music.Forest, true);
+        Assert.Equal(new[] { nameof(Music.Forest) }, Started());
 
         // A piece takes its place, once; then the theme comes back.
-        jukebox.Play(victory, false);
-        Assert.Same(victory, jukebox.Current);
+        jukebox.Play(Music.Victory, false);
+        Assert.Same(Music.Victory, jukebox.Current);
         Assert.False(jukebox.Looping);
-        jukebox.PlayTheme(theme, true);
-        Assert.Equal(2, theme.Starts);
+        jukebox.PlayTheme(Music.Forest, true);
         Assert.True(jukebox.Looping);
 
         // Play always starts from the top, even the same track.
-        jukebox.PlayMusic(theme, true);
-        Assert.Equal(3, theme.Starts);
+        jukebox.PlayMusic(Music.Forest, true);
+        Assert.Equal(new[] { nameof(Music.Forest), nameof(Music.Victory), nameof(Music.Forest), nameof(Music.Forest) }, Started());
+        Assert.Equal(nameof(Music.Forest), NativeHaptics.Music);
 
         jukebox.StopMusic();
-        Assert.Equal(1, theme.Stops);
+        Assert.Null(NativeHaptics.Music);
         Assert.Null(jukebox.Current);
+    }
+
+    [Fact]
+    public void TheMusicVolumeSettingAppliesFromTheStart() {
+        Start("MusicVolume=0.25\n");
+        GameState.Jukebox.Play(Music.Menu, true);
+        var request = LastRequest();
+        Assert.Equal(("Music", nameof(Music.Menu), 0.25f), (request.Call, request.Name, request.Volume));
+    }
+
+    [Fact]
+    public void TheMenusPlayButtonClicks() {
+        string click = NameOf(Sounds.TokenSet24.TokenSet30.Sound1);
+        Start("");
+        StateMachine machine = MenuTests.Boot();
+        int before = NativeHaptics.Requests.Count;
+        // Play is the menu's top entry: clicks down the middle until one leaves the menu.
+        for (int y = 0; y < 768 && machine.Current is MenuScreen; y += 4) {
+            machine.HandleEvent(new MouseDownEvent(MouseButton.Left, new Vector2(640f, y)));
+            machine.HandleEvent(new MouseUpEvent(MouseButton.Left, new Vector2(640f, y)));
+            MenuTests.Frame(machine, 0.0);
+        }
+        Assert.IsType<PopupScreen>(machine.Current);
+        var played = NativeHaptics.Requests.Skip(before).Where(r => r.Call == "Play").ToList();
+        Assert.Equal((click, 1f), (played.Single().Name, played.Single().Volume));
     }
 }

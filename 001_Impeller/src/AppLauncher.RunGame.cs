@@ -17,7 +17,7 @@ internal sealed partial class AppLauncher
         Logger.ResetLogs();
         Logger.LogElapsed("Starting.");
         Logger.AppContext = new AppContext();
-        GameState.Session = SessionInfo.Load(Path.Combine(dataPath, "settings.txt"));
+        AppLauncher.LoadSettings(dataPath);
         TextSources.LoadAll();
         GameState.Input = new TimingController();
         LocalizedStrings.Load();
@@ -28,5 +28,15 @@ internal sealed partial class AppLauncher
         host.RunLoop();
         host.DestroyWindow();
         Logger.AppendFormatted("Frame times: {0}; buffer swaps: {1}", new object[] { GameState.Timers.Frames, Logger.Profiler.SwapTimer });
+    }
+
+    /// <summary>
+    /// The settings file in the app-data folder (Logger.Paths set); the music volume reaches the
+    /// device before any music plays.
+    /// </summary>
+    internal static void LoadSettings(string dataPath)
+    {
+        GameState.Session = SessionInfo.Load(Path.Combine(dataPath, "settings.txt"));
+        GameState.Session.ApplyAudioSettings();
     }
 }
