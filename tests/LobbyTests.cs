@@ -1,11 +1,20 @@
 namespace Tests;
 using Assert = Xunit.Assert;
+using System;
 using System.Collections.Generic;
+using System.IO;
 using Impeller;
 using Xunit;
 
-public class LobbyTests
+/// <summary>
+/// The lobby reads the settings and the profile, which these tests keep under a HOME of their own.
+/// </summary>
+[Collection("HOME")]
+public class LobbyTests : IDisposable
 {
+    readonly string home = Path.Combine(Path.GetTempPath(), "lobby-tests-" + Guid.NewGuid().ToString("N"));
+    readonly string previousHome = Environment.GetEnvironmentVariable("HOME");
+
     sealed class Host : LobbyPanel.ILobbyHost
     {
         public readonly List<DeckStatus> Statuses = new List<DeckStatus>();
@@ -22,6 +31,21 @@ public class LobbyTests
         public void SetAutoJoin(bool enabled) { }
         public void OnInvitePressed() { }
         public void SendMessage(string message) { }
+    }
+
+    public LobbyTests()
+    {
+        Directory.CreateDirectory(home);
+        Environment.SetEnvironmentVariable("HOME", home);
+        GameState.Session = SessionInfo.Load(Path.Combine(home, "settings.txt"));
+        FadeOutScreen.InitializeRegistries();
+        GameState.Level = SaveProfile.Load();
+    }
+
+    public void Dispose()
+    {
+        Environment.SetEnvironmentVariable("HOME", previousHome);
+        Directory.Delete(home, true);
     }
 
     [Fact]

@@ -25,13 +25,14 @@ public class SessionTests
     [Fact]
     public void PickingAMissionComesBackAsMissionChanged()
     {
+        FadeOutScreen.InitializeRegistries();
         IEventBus bus = new EventQueueHandler(new bzn(Flags.afet));
         var history = new HistoryLog(bus);
         var joined = Exchange(bus, history, new ServerMessage.PingMessage());
         var seat = Assert.IsType<GameEvent.gfj>(joined[0]);
         Assert.True(seat.azai);
 
-        var opponent = new Combatant();
+        var opponent = EncounterScripts.Glade;
         var changed = Exchange(bus, history, new ServerMessage.BlockMessage { Block = opponent });
 
         var mission = Assert.IsType<GameEvent.gfg>(Assert.Single(changed));

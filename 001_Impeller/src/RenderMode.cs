@@ -1,11 +1,12 @@
-// How a unit card is drawn: as the full card, a compact or inline entry, an icon, a tooltip.
+// How a unit card is drawn: the full card, a compact entry, inline (its portrait) or a tooltip.
+// Unit.BuildCachedScene stores these four; Full, Icon and Normal are other callers' spellings.
 internal enum RenderMode
 {
-    Normal,
     Card,
-    Full,
     Compact,
     Inline,
-    Icon,
     Tooltip,
+    Full = Card,
+    Icon = Card,
+    Normal = Inline,
 }
