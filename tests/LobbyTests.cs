@@ -40,6 +40,9 @@ public class LobbyTests : IDisposable
         GameState.Session = SessionInfo.Load(Path.Combine(home, "settings.txt"));
         FadeOutScreen.InitializeRegistries();
         GameState.Level = SaveProfile.Load();
+        Logger.AppContext = new global::AppContext();
+        // The window's start sets the view to the game's 1280x768.
+        GameState.SetCurrentCell(new RenderOptions(1280, 768).Size);
     }
 
     public void Dispose()
@@ -68,6 +71,20 @@ public class LobbyTests : IDisposable
         Assert.Same(EncounterScripts.Glade, changed.azaf.bcdo);
     }
 
+    static void Send(Scene scene, CullContext e)
+    {
+        var transform = Matrix4.Identity;
+        scene.Transform(ref transform, e);
+    }
+
+    /// <summary>A frame as the game runs it: update, the tick down the scene, then the draw.</summary>
+    static void Frame(LobbyPanel lobby, double seconds)
+    {
+        lobby.Update(seconds);
+        Send(lobby.Scene, new UniformScaleTransform(seconds));
+        lobby.Scene.Render(new RenderPass(new RenderState()));
+    }
+
     [Fact]
     public void ResultsOfAWonMatchPlayThroughAndUnlockTheLobby()
     {
@@ -79,9 +96,19 @@ public class LobbyTests : IDisposable
 
         lobby.ApplyPlayerUpdate(won);
         Assert.True(lobby.isUpdating);
+        // As CampaignFlow does once seated: the mission's details open the panel the results play in.
+        lobby.SetPlayerDetails(EncounterScripts.Amber, GameMode.Unknown);
+        // The earned pins show one after another; each is clicked to fly to its place on the route.
         for (var frame = 0; frame < 600 && lobby.isUpdating; frame++)
         {
-            lobby.Update(1.0 / 60);
+            Frame(lobby, 1.0 / 60);
+            for (var y = 0; frame % 30 == 29 && y < 768; y += 40)
+            {
+                for (var x = 660; x < 1280; x += 40)
+                {
+                    Send(lobby.Scene, new MouseUpEvent(MouseButton.Left, new Vector2(x, y)));
+                }
+            }
         }
 
         Assert.False(lobby.isUpdating);
