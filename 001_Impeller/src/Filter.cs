@@ -64,6 +64,22 @@ internal sealed class Filter
             hands.Add(entry.Slot2(), new PlayerHand(this, entry.Slot2(), rules.Budget.ValueOr(GameConfig.LivesPerRound), definition, entry.Failure));
         }
         world = new BattleContext(map, rules, hands, Random, GameConfig.BoardSize.X, GameConfig.BoardSize.Y);
+        SetUpBoard();
+    }
+
+    /// <summary>The mission's traps go on their cells and its seats' units stand on theirs, as the rules for the mode place them.</summary>
+    private void SetUpBoard()
+    {
+        foreach (KeyValuePair<GridPoint, TextPanel> trap in rules.PlacedUnits)
+            world.AddTrap(trap.Key, trap.Value, 0, Maybe.Empty);
+        foreach (KeyValuePair<GridPoint, Combatant.Seat> seat in rules.Seats)
+        {
+            UnitView unit = UnitView.CreateWithId(nextUnitId++);
+            unit.SetState(new cbb(unit, seat.Value.Card, seat.Value.Side));
+            unit.GetState().SpawnMode = seat.Value.Loadout;
+            seat.Value.OptionalCard.Do(upgrade => unit.GetState().ahdm(upgrade));
+            world.PlaceUnit(seat.Key, unit, false, false, false);
+        }
     }
 
     public HandSet Hands() { return hands; }
