@@ -35,14 +35,14 @@ public class BoardRulesTests {
 
     [Fact]
     public void ARelicPaysTheSteppingHandOnceAndIsGone() {
-        TrapRules.RegisterTraps();
-        var board = Board();
-        var seat = new Seat(Team.LeftTeam, IdRange.Empty);
+        FadeOutScreen.InitializeRegistries();
+        var board = Match(EncounterScripts.Basil, GameMode.Campaign).World();
+        var hand = board.Hands().First(seat => seat.HasNoHero());
         var cell = new GridPoint(4, 1);
         board.AddTrap(cell, TrapRules.relicTrigger, 0, Maybe.Empty);
-        var trap = board.GetCell(cell).GetValue().GetRefs().GetValue();
-        trap.Anchor.Drawer(board, cell, UnitView.Default, seat, trap, true);
-        Assert.Equal(4, seat.Mana);
+        int mana = hand.Mana();
+        board.PlaceUnit(cell, board.CreateUnit(new Unit(), hand, false), true, true, true);
+        Assert.Equal(mana + 4, hand.Mana());
         Assert.False(board.GetCell(cell).GetValue().GetRefs().HasValue());
     }
 

@@ -45,6 +45,30 @@ internal partial class BattleContext : Grid
         ItemQueue<ResourceHolder> cell = GetCell(point);
         Assert.IsTrue(cell.HasValue() && !cell.GetValue().Reference.HasValue(), StringTable.Get(-160807675));
         cell.GetValue().Reference = (ItemQueue<UnitView>)unit;
+        if (triggerTraps)
+            StepOn(point, unit);
+    }
+
+    /// <summary>A unit entering a cell sets off the cell's trap for the unit's hand (a unit's level is its owner's slot).</summary>
+    private void StepOn(GridPoint point, UnitView unit)
+    {
+        ItemQueue<PlacementOptions> trap = GetCell(point).GetValue().GetRefs();
+        ItemQueue<PlayerHand> hand = Hands().ForLevel(unit.GetLevel());
+        if (trap.HasValue() && hand.HasValue())
+            trap.GetValue().Anchor.Drawer(this, point, unit, hand.GetValue(), trap.GetValue(), true);
+    }
+
+    /// <summary>Each trap on the board, with its cell.</summary>
+    private List<Tuple<GridPoint, PlacementOptions>> Traps()
+    {
+        return GetBoardUnits().Where(u => u.Holder.GetRefs().HasValue()).Select(u => Tuple.Create(u.Position, u.Holder.GetRefs().GetValue())).ToList();
+    }
+
+    /// <summary>Each round every trap goes off on what stands on its cell (what it does is posted).</summary>
+    public void TriggerTraps()
+    {
+        foreach (Tuple<GridPoint, PlacementOptions> trap in Traps())
+            trap.Item2.Anchor.Trigger(this, trap.Item1, trap.Item2);
     }
 
     /// <summary>Takes the unit off its cell; a kind of death, when given, is reported.</summary>
@@ -72,6 +96,7 @@ internal partial class BattleContext : Grid
             return false;
         GetCell(position.GetValue()).GetValue().Reference = Maybe.Empty;
         GetCell(position.GetValue() + offset).GetValue().Reference = (ItemQueue<UnitView>)unit;
+        StepOn(position.GetValue() + offset, unit);
         return true;
     }
 
@@ -90,11 +115,13 @@ internal partial class BattleContext : Grid
 
     public void Schedule(float delay, NamedCommand command) { PostAfter(delay, command); }
 
-    /// <summary>Runs, in order of due time, every posted command that is due after elapsed more seconds.</summary>
+    /// <summary>Every trap updates to what stands on its cell, then runs, in order of due time, every posted command that is due after elapsed more seconds.</summary>
     public void Advance(float elapsed)
     {
         now += elapsed;
         GetClock().Advance(elapsed);
+        foreach (Tuple<GridPoint, PlacementOptions> trap in Traps())
+            trap.Item2.Anchor.Updater(this, trap.Item1, trap.Item2);
         while (true)
         {
             Pending next = pending.Where(p => p.Due <= now).OrderBy(p => p.Due).FirstOrDefault();

@@ -7,7 +7,7 @@ using Impeller;
 /// mission script's rules for the mode and the turn clock. Start deals and opens the mulligan (and
 /// the second-deck choice in timed modes); StartRound closes both and begins turn one. A turn lasts
 /// the turn time scaled by the rules' rate, or ends as soon as every seated hand holds; then every
-/// hand gains a mana and draws. The match ends when the objective is met (its team wins) or the
+/// hand gains a mana and draws (the traps go off as the turn ends). The match ends when the objective is met (its team wins) or the
 /// turn limit passes (the mission's own team wins), and each seat is sent its result.
 /// </summary>
 internal sealed class Filter
@@ -138,6 +138,7 @@ internal sealed class Filter
     private void EndTurn()
     {
         elapsed = 0f;
+        world.TriggerTraps();
         rules.OnEnd(world);
         if (rules.Objective.HasValue() && rules.Objective.Value().Item3(this))
         {
