@@ -115,7 +115,7 @@ internal partial class BattleContext : Grid
 
     public void Schedule(float delay, NamedCommand command) { PostAfter(delay, command); }
 
-    /// <summary>Every trap updates to what stands on its cell, then runs, in order of due time, every posted command that is due after elapsed more seconds.</summary>
+    /// <summary>Every trap first follows what stands on its cell; then every posted command due after elapsed more seconds runs, in order of due time.</summary>
     public void Advance(float elapsed)
     {
         now += elapsed;
