@@ -24,10 +24,11 @@ internal sealed class InfoPanel
     }
 
     /// <summary>
-    /// While a field is typed in, the keys are the chat's, not the list's.
+    /// While a field is typed in, the list's key presses (Escape leaves) are held back; the typing
+    /// (KeyTransform, CharMarker) still reaches the list, whose rows' name fields take it when active.
     /// </summary>
     public bool FilterPick(CullContext context)
     {
-        return !(TextInputField.HasActiveEditor() && (context is KeyDownEvent || context is KeyUpEvent || context is KeyTransform || context is CharMarker));
+        return !(TextInputField.HasActiveEditor() && (context is KeyDownEvent || context is KeyUpEvent));
     }
 }
