@@ -4,6 +4,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using Impeller;
 using Xunit;
 
 /// <summary>
@@ -89,5 +90,64 @@ public class DeckTests : IDisposable
         Run(screen, "DeleteSlot", id);
         Assert.False(SaveProfile.Load().Formations().Get(id).HasValue());
         Assert.Single(SaveProfile.Load().Formations().All());
+    }
+
+    static void Frame(StateMachine machine)
+    {
+        machine.Update(0.1);
+        machine.Draw(new IndexedEntry(0, new GridPoint(1280, 768)));
+    }
+
+    static void Click(StateMachine machine, float x, float y)
+    {
+        machine.HandleEvent(new MouseDownEvent(MouseButton.Left, new Vector2(x, y)));
+        machine.HandleEvent(new MouseUpEvent(MouseButton.Left, new Vector2(x, y)));
+        Frame(machine);
+    }
+
+    [Fact]
+    public void ShareOpensTheLinkAndCopiesIt()
+    {
+        string log = Path.Combine(home, "opened.txt");
+        string stubs = typeof(DeckTests).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>().First(a => a.Key == "StubsDir").Value;
+        Environment.SetEnvironmentVariable("PATH", stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
+        Environment.SetEnvironmentVariable("OPENER_LOG", log);
+        // The rest of the start, and a valid deck of twenty owned units (the registered units carry no faction).
+        GameState.Session = SessionInfo.Load(Path.Combine(home, "settings.txt"));
+        FadeOutScreen.InitializeRegistries();
+        Logger.AppContext = new global::AppContext();
+        GameState.SetCurrentCell(new RenderOptions(1280, 768).Size);
+        var slot = GameState.Level.Formations();
+        Formation deck = Deck(SlotDefinitions.akam.Take(GameConfig.TurnTimeSeconds).Select(hit => hit.aeyo).ToArray());
+        slot.Store(slot.NextId(), deck);
+        GameState.Level.Save();
+        // The lobby's deck panel opens the deck list.
+        IEventBus bus = new EventQueueHandler(new bzn(Flags.afet));
+        var flow = new CampaignFlow(bus, new HistoryLog(bus), true, Maybe.Empty, Scene.Empty, false);
+        var machine = new StateMachine(new GameContext(flow) { RenderOptions = new RenderOptions(1280, 768) });
+        Frame(machine);
+        Frame(machine);
+        ((LobbyPanel.ILobbyHost)flow).SetAutoJoin(false);
+        Frame(machine);
+        Assert.IsType<PanelController>(machine.Current);
+
+        // The row (12 below the list's top, at 1280 - 904) has its buttons 324, 59 in, 3 apart: share is the third.
+        Vector2 button = GameSprites.Scenes.aua.ztb.Scene.Bounds.Size;
+        Action share = () => Click(machine, 376f + 324f + button.X / 2f, 12f + 59f + 2f * (button.Y + 3f) + button.Y / 2f);
+        // The dialog's buttons (open, copy, cancel; 220 wide, 10 apart) sit mid-view at its foot:
+        // the first click down the copy button's column that copies finds their row.
+        float y = 384f;
+        for (share(); SystemClipboard.GetText() != deck.BuildSignature() && y < 768f; y += 2f)
+        {
+            Click(machine, 640f, y);
+            share();
+        }
+        Click(machine, 640f - 230f, y);
+        for (int wait = 0; wait < 100 && !File.Exists(log); wait++)
+        {
+            System.Threading.Thread.Sleep(50);
+        }
+        Assert.Equal(new[] { deck.BuildSignature() }, File.ReadAllLines(log));
+        Assert.StartsWith(TextSources.LatestUri.AbsoluteUri + "?n=deck_", deck.BuildSignature());
     }
 }
