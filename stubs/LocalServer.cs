@@ -125,7 +125,8 @@ internal sealed class LocalServer
         config.entries.Add(opponent);
         MatchSession session = new MatchSession(config);
         match = session;
-        MatchSetup setup = new MatchSetup { SessionTime = session.CreatePacket().MatchId, Combatant = current.bcdo, Mode = current.bcdp };
+        MatchRecord record = session.CreatePacket();
+        MatchSetup setup = new MatchSetup { SessionTime = record.MatchId, Seats = record.Seats, Combatant = current.bcdo, Mode = current.bcdp };
         foreach (KeyValuePair<Flags, DeckChoice> seat in seats)
         {
             Send(seat.Key, new GameEvent.gff { azac = setup, azad = seat.Value.Slot2(), azae = seat.Value.Choice2().Value() });

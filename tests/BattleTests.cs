@@ -27,6 +27,11 @@ public class BattleTests : IDisposable
     {
         Directory.CreateDirectory(home);
         Environment.SetEnvironmentVariable("HOME", home);
+        // What AppLauncher.RunGame and FadeOutScreen's loading set up before the first screen.
+        Logger.AppContext = new global::AppContext();
+        GameState.Session = SessionInfo.Load(Path.Combine(home, "settings.txt"));
+        GameState.Input = new TimingController();
+        FadeOutScreen.InitializeRegistries();
         GameState.Level = SaveProfile.Load();
     }
 

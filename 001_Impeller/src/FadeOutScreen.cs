@@ -90,7 +90,7 @@ internal sealed class FadeOutScreen : ISceneFactory
         }
     }
 
-    private static void InitializeRegistries()
+    internal static void InitializeRegistries()
     {
         FieldRegistry.RegisterFields();
         EncounterScripts.BuildMissions();

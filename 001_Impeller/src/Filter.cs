@@ -210,7 +210,7 @@ internal sealed class Filter
     /// <summary>A hand's strength is the cost of the cards it holds.</summary>
     public float EvaluateHand(PlayerHand hand) { return hand.GetCards().Sum(card => card.Unit.Cost.GetValueOrDefault(0)); }
 
-    public MatchRecord CreateRecord() { return new MatchRecord(); }
+    public MatchRecord CreateRecord() { return new MatchRecord { Seats = hands.Select(hand => hand.GetDefinition()).ToArray() }; }
 
     public HandSnapshot[] CreateSnapshot() { return hands.Select(hand => hand.CreateSnapshot()).ToArray(); }
 }

@@ -1,12 +1,15 @@
+using ProtoBuf;
+
 /// <summary>
 /// A hand as a seat tile shows it: the hand's strength, its mana and how many cards it holds.
-/// Tile reads them as Value, Key and Stack.
+/// Tile reads them as Value, Key and Stack. The match sends it to the screens.
 /// </summary>
+[ProtoContract]
 internal sealed class HandSnapshot
 {
-    public float Strength;
-    public int Mana;
-    public int CardCount;
+    [ProtoMember(1)] public float Strength;
+    [ProtoMember(2)] public int Mana;
+    [ProtoMember(3)] public int CardCount;
 
     public float Value => Strength;
     public int Key => Mana;
