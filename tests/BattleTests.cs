@@ -31,6 +31,9 @@ public class BattleTests : IDisposable
         Logger.AppContext = new global::AppContext();
         GameState.Session = SessionInfo.Load(Path.Combine(home, "settings.txt"));
         GameState.Input = new TimingController();
+        // The window's cursors (GameWindowHost.Initialize), which placing a card switches between.
+        GameState.PrimaryCamera = new SpriteStrip(GameSprites.MainSheet, 2, 1);
+        GameState.SecondaryCamera = new SpriteStrip(GameSprites.SecondarySheet, 6, 1);
         FadeOutScreen.InitializeRegistries();
         GameState.Level = SaveProfile.Load();
     }
@@ -42,6 +45,8 @@ public class BattleTests : IDisposable
     }
 
     /// <summary>Picks the mission, a side and a deck in the lobby, readies, and runs the match screen it starts.</summary>
+    static readonly RenderOptions Options = new RenderOptions(1280, 768);
+
     static StateMachine StartMission(Combatant mission)
     {
         IEventBus bus = new EventQueueHandler(new bzn(Flags.afet));
@@ -60,11 +65,12 @@ public class BattleTests : IDisposable
             bus.Publish(message);
             bus.Tick(0.1, new Lobby(), history);
             bus.Tick(0.1, new Lobby(), history);
-            while (bus.TryDispatch(events.Add)) { }
+            // As the lobby does, draining stops at the match start: what follows is the match screen's.
+            while (!events.OfType<GameEvent.gff>().Any() && bus.TryDispatch(events.Add)) { }
         }
         var started = events.OfType<GameEvent.gff>().Single();
         var screen = new MatchScreen(started.azac, started.azad, started.azae, bus, history, Scene.Empty);
-        var machine = new StateMachine(new GameContext(screen) { RenderOptions = new RenderOptions(1280, 768) });
+        var machine = new StateMachine(new GameContext(screen) { RenderOptions = Options });
         // The intro runs its slots in, then a click skips it and readies the seat.
         Run(machine, 10.0);
         machine.HandleEvent(new MouseDownEvent(MouseButton.Left, new Vector2(640f, 700f)));
@@ -72,11 +78,20 @@ public class BattleTests : IDisposable
         return machine;
     }
 
+    /// <summary>The end-turn button sits in the screen's bottom-right corner; (62, 55) is inside its hit shape.</summary>
+    static Vector2 EndTurnButton()
+    {
+        FloatRect button = ((Scene)GameSprites.Scenes.Hud.EndTurnNormal).Bounds;
+        return new Vector2(1280f - button.Width() + 62f, 768f - button.Height() + 55f);
+    }
+
     static void Run(StateMachine machine, double seconds)
     {
         for (double t = 0; t < seconds && machine.IsRunning(); t += 0.1)
         {
+            // A frame as the window's loop runs it: update, then draw (which rebuilds the dynamic scenes).
             machine.Update(0.1);
+            machine.Draw(new IndexedEntry(0, Options.Size));
         }
     }
 
@@ -91,12 +106,12 @@ public class BattleTests : IDisposable
     {
         StateMachine machine = StartMission(EncounterScripts.Amber);
 
-        // Each turn: the first card by its hotkey onto the front cell of row 2, then end the turn.
+        // Each turn: the first card by its hotkey onto row 2 of the seat's spawn column (0), then end the turn.
         for (int turn = 0; turn < 20 && machine.Current is MatchScreen; turn++)
         {
             machine.HandleEvent(new KeyDownEvent(Key.Number1));
-            Click(machine, Camera2.CellBounds(new GridPoint(1, 2)).Center());
-            Click(machine, new Vector2(1210f, 713f));
+            Click(machine, Camera2.CellBounds(new GridPoint(0, 2)).Center());
+            Click(machine, EndTurnButton());
             Run(machine, 3.0);
             // The result panel's button continues once the match is over.
             Click(machine, new Vector2(640f, 740f));

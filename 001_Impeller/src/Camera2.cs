@@ -97,10 +97,15 @@ internal sealed class Camera2
         chosen.Clear();
     }
 
+    /// <summary>A unit with no target steps of its own is placed on a free cell of the seat's area.</summary>
+    private static readonly LazyQuery[] Placement = { (unit, board, actor, prior) => actor.GetArea().SelectRanges().WhereCellFree(board).AsMoveOptions() };
+
+    private static LazyQuery[] Steps(Unit unit) => unit.Frames ?? Placement;
+
     private IEnumerable<IEntryKey> Candidates()
     {
         Unit unit = placing.Value();
-        return unit.Frames[chosen.Count](unit, context, context.GetLocalPlayer(), chosen.ToArray());
+        return Steps(unit)[chosen.Count](unit, context, context.GetLocalPlayer(), chosen.ToArray());
     }
 
     private void Click(Vector2 position)
@@ -111,7 +116,7 @@ internal sealed class Camera2
         if (!hit.HasValue())
             return;
         chosen.Add(hit.Value());
-        if (chosen.Count == placing.Value().Frames.Length)
+        if (chosen.Count == Steps(placing.Value()).Length)
         {
             IEntryKey[] keys = chosen.ToArray();
             CancelPlacement();

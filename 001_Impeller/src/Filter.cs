@@ -7,8 +7,10 @@ using Impeller;
 /// mission script's rules for the mode and the turn clock. Start deals and opens the mulligan (and
 /// the second-deck choice in timed modes); StartRound closes both and begins turn one. A turn lasts
 /// the turn time scaled by the rules' rate, or ends as soon as every seated hand holds; then every
-/// hand gains a mana and draws. The match ends when the objective is met (its team wins) or the
-/// turn limit passes (the mission's own team wins), and each seat is sent its result.
+/// hand gains a mana and draws. At a turn's end every unit marches a cell toward the far side, and
+/// one that walks off scores its team a victory point. The match ends when a team's points fill
+/// the rules' coin slots (MaxSlots), the objective is met (its team wins) or the turn limit passes
+/// (the mission's own team wins), and each seat is sent its result.
 /// </summary>
 internal sealed class Filter
 {
@@ -102,6 +104,8 @@ internal sealed class Filter
         world.NextRound();
         rules.OnBegin(world);
         NeedsSync = true;
+        // The seats hear that play has begun (their intros end).
+        session.BroadcastHeartbeat();
     }
 
     public void Update(float delta)
@@ -123,6 +127,15 @@ internal sealed class Filter
     {
         elapsed = 0f;
         rules.OnEnd(world);
+        March();
+        foreach (Team team in new[] { Team.LeftTeam, Team.RightTeam })
+        {
+            if (world.GetScores().Get(team) >= rules.MaxSlots)
+            {
+                Finish(team);
+                return;
+            }
+        }
         if (rules.Objective.HasValue() && rules.Objective.Value().Item3(this))
         {
             Finish(rules.Objective.Value().Item1);
@@ -141,6 +154,37 @@ internal sealed class Filter
             hand.DrawCard();
         }
         NeedsSync = true;
+    }
+
+    /// <summary>
+    /// Units step toward the opponent's side (the left team's rightwards), the furthest first, when
+    /// the cell ahead is free; a unit that steps off the board leaves it and scores a point.
+    /// </summary>
+    private void March()
+    {
+        foreach (UnitView unit in Units().OrderByDescending(Progress).ToList())
+        {
+            Team team = unit.GetState().Team;
+            GridPoint from = GetPosition(unit).Value();
+            GridPoint step = new GridPoint(team == Team.LeftTeam ? 1 : -1, 0);
+            if (!world.IsInside(from + step))
+            {
+                world.RemoveUnit(unit, Maybe.Empty);
+                world.AwardPoints(team, 1, Maybe.Empty, Maybe.Empty, 0f);
+                session.BroadcastDestroy(unit);
+                session.BroadcastMove(GameEventType.UnitScoresVictoryPointsByWalkingOff, unit, Maybe.Empty, team);
+            }
+            else if (world.MoveUnit(unit, step, true, k.None))
+            {
+                session.BroadcastProjectile(unit, from, from + step, StepDuration, ProjectileStyle.Straight);
+            }
+        }
+    }
+
+    private int Progress(UnitView unit)
+    {
+        int x = GetPosition(unit).Value().X;
+        return unit.GetState().Team == Team.LeftTeam ? x : -x;
     }
 
     private void Finish(Team winner)

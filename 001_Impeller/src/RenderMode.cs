@@ -3,7 +3,8 @@ internal enum RenderMode
 {
     Normal,
     Card,
-    Full,
+    /// <summary>The hand's spelling of the full card.</summary>
+    Full = Card,
     Compact,
     Inline,
     Icon,

@@ -16,7 +16,6 @@ internal sealed class TeamPanel
     private readonly HashSet<int> used = new HashSet<int>();
     private ItemQueue<ISceneBuilder>[] cards = new ItemQueue<ISceneBuilder>[0];
     private int held = -1;
-    private int highlighted = -1;
     private float dealt = DealTime;
     private float dropped = DealTime;
     private float charged;
@@ -76,9 +75,13 @@ internal sealed class TeamPanel
         ActionCount++;
     }
 
+    /// <summary>A hand hotkey: picks up the card in that slot as a click on it does.</summary>
     public void Highlight(int index)
     {
-        highlighted = index;
+        if (index < cards.Length && cards[index].HasValue() && cards[index].Value().IsActive() && !used.Contains(cards[index].Value().GetPriority()))
+        {
+            Pick(index);
+        }
     }
 
     /// <summary>Drops the held card without handing anything to the owner.</summary>
@@ -137,7 +140,7 @@ internal sealed class TeamPanel
 
             int index = i;
             Scene lifted = face.Translate(0f, -12f, 0f);
-            Scene shown = i == held || i == highlighted ? lifted : face;
+            Scene shown = i == held ? lifted : face;
             items.Add(new ActionScene(shown, lifted, lifted, () => Pick(index), MathUtil.Noop, MathUtil.Noop).Content().Translate(slot));
         }
 
