@@ -85,6 +85,19 @@ public class BattleTests : IDisposable
         return new Vector2(1280f - button.Width() + 62f, 768f - button.Height() + 55f);
     }
 
+    /// <summary>
+    /// The result panel slides down from the top centre, its one button at its foot; the panel's
+    /// height follows its text, so the click goes down the middle line (all else is blocked).
+    /// </summary>
+    static void ClickResultButton(StateMachine machine)
+    {
+        for (float y = 0f; y < 768f; y += 8f)
+        {
+            Click(machine, new Vector2(640f, y));
+        }
+        Run(machine, 1.0);
+    }
+
     static void Run(StateMachine machine, double seconds)
     {
         for (double t = 0; t < seconds && machine.IsRunning(); t += 0.1)
@@ -113,9 +126,7 @@ public class BattleTests : IDisposable
             Click(machine, Camera2.CellBounds(new GridPoint(0, 2)).Center());
             Click(machine, EndTurnButton());
             Run(machine, 3.0);
-            // The result panel's button continues once the match is over.
-            Click(machine, new Vector2(640f, 740f));
-            Run(machine, 1.0);
+            ClickResultButton(machine);
         }
 
         Assert.IsType<CampaignFlow>(machine.Current);
@@ -134,8 +145,7 @@ public class BattleTests : IDisposable
         var screen = Assert.IsType<MatchScreen>(machine.Current);
         screen.MarkForfeited();
         Run(machine, 3.0);
-        Click(machine, new Vector2(640f, 740f));
-        Run(machine, 1.0);
+        ClickResultButton(machine);
 
         Assert.IsType<CampaignFlow>(machine.Current);
         Assert.DoesNotContain(new SaveProfile.SlotTarget(EncounterScripts.Amber, Lane.BeatMission), SaveProfile.Load().GetActiveSlot().Completed);
