@@ -1,11 +1,20 @@
 namespace Tests;
 using Assert = Xunit.Assert;
+using System;
 using System.Collections.Generic;
+using System.IO;
 using Impeller;
 using Xunit;
 
-public class LobbyTests
+/// <summary>
+/// The lobby reads the settings and the profile, which these tests keep under a HOME of their own.
+/// </summary>
+[Collection("HOME")]
+public class LobbyTests : IDisposable
 {
+    readonly string home = Path.Combine(Path.GetTempPath(), "lobby-tests-" + Guid.NewGuid().ToString("N"));
+    readonly string previousHome = Environment.GetEnvironmentVariable("HOME");
+
     sealed class Host : LobbyPanel.ILobbyHost
     {
         public readonly List<DeckStatus> Statuses = new List<DeckStatus>();
@@ -22,6 +31,24 @@ public class LobbyTests
         public void SetAutoJoin(bool enabled) { }
         public void OnInvitePressed() { }
         public void SendMessage(string message) { }
+    }
+
+    public LobbyTests()
+    {
+        Directory.CreateDirectory(home);
+        Environment.SetEnvironmentVariable("HOME", home);
+        GameState.Session = SessionInfo.Load(Path.Combine(home, "settings.txt"));
+        FadeOutScreen.InitializeRegistries();
+        GameState.Level = SaveProfile.Load();
+        Logger.AppContext = new global::AppContext();
+        // The window's start sets the view to the game's 1280x768.
+        GameState.SetCurrentCell(new RenderOptions(1280, 768).Size);
+    }
+
+    public void Dispose()
+    {
+        Environment.SetEnvironmentVariable("HOME", previousHome);
+        Directory.Delete(home, true);
     }
 
     [Fact]
@@ -44,6 +71,20 @@ public class LobbyTests
         Assert.Same(EncounterScripts.Glade, changed.azaf.bcdo);
     }
 
+    static void Send(Scene scene, CullContext e)
+    {
+        var transform = Matrix4.Identity;
+        scene.Transform(ref transform, e);
+    }
+
+    /// <summary>A frame as the game runs it: update, the tick down the scene, then the draw.</summary>
+    static void Frame(LobbyPanel lobby, double seconds)
+    {
+        lobby.Update(seconds);
+        Send(lobby.Scene, new UniformScaleTransform(seconds));
+        lobby.Scene.Render(new RenderPass(new RenderState()));
+    }
+
     [Fact]
     public void ResultsOfAWonMatchPlayThroughAndUnlockTheLobby()
     {
@@ -55,9 +96,19 @@ public class LobbyTests
 
         lobby.ApplyPlayerUpdate(won);
         Assert.True(lobby.isUpdating);
+        // As CampaignFlow does once seated: the mission's details open the panel the results play in.
+        lobby.SetPlayerDetails(EncounterScripts.Amber, GameMode.Unknown);
+        // The earned pins show one after another; each is clicked to fly to its place on the route.
         for (var frame = 0; frame < 600 && lobby.isUpdating; frame++)
         {
-            lobby.Update(1.0 / 60);
+            Frame(lobby, 1.0 / 60);
+            for (var y = 0; frame % 30 == 29 && y < 768; y += 40)
+            {
+                for (var x = 660; x < 1280; x += 40)
+                {
+                    Send(lobby.Scene, new MouseUpEvent(MouseButton.Left, new Vector2(x, y)));
+                }
+            }
         }
 
         Assert.False(lobby.isUpdating);

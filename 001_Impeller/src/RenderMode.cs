@@ -1,6 +1,5 @@
-// How a unit card is drawn: as the full card, a compact or inline entry, a tooltip. Callers spell
-// the full card three ways (Card, Full for the hand, Icon for the card that shrinks into a map
-// pin) and the compact one two (Normal for the pin it becomes).
+// How a unit card is drawn: the full card, a compact entry, inline (its portrait) or a tooltip.
+// Unit.BuildCachedScene stores these four; Full, Icon and Normal are other callers' spellings.
 internal enum RenderMode
 {
     Card,
@@ -9,5 +8,5 @@ internal enum RenderMode
     Tooltip,
     Full = Card,
     Icon = Card,
-    Normal = Compact,
+    Normal = Inline,
 }
