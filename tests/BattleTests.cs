@@ -47,12 +47,12 @@ public class BattleTests : IDisposable
     /// <summary>Picks the mission, a side and a deck in the lobby, readies, and runs the match screen it starts.</summary>
     static readonly RenderOptions Options = new RenderOptions(1280, 768);
 
-    static StateMachine StartMission(Combatant mission)
+    static StateMachine StartMission(Combatant mission, params Unit[] cards)
     {
         IEventBus bus = new EventQueueHandler(new bzn(Flags.afet));
         var history = new HistoryLog(bus);
         var deck = new Formation { Name = "deck" };
-        deck.Units.AddRange(new[] { FieldRegistry.Entry118, FieldRegistry.Entry120, FieldRegistry.Entry118, FieldRegistry.Entry120, FieldRegistry.Entry118 });
+        deck.Units.AddRange(cards);
         var events = new List<GameEvent>();
         foreach (ServerMessage message in new ServerMessage[] {
             new ServerMessage.PingMessage(),
@@ -117,7 +117,8 @@ public class BattleTests : IDisposable
     [Fact]
     public void AShortMissionWonIsSavedAndGoesBackToTheCampaignMap()
     {
-        StateMachine machine = StartMission(EncounterScripts.Amber);
+        // Sorrel's objective (its team, the left, wins) is met once its marked card has been played.
+        StateMachine machine = StartMission(EncounterScripts.Sorrel, Enumerable.Repeat(FieldRegistry.Entry192, 5).ToArray());
 
         // Each turn: the first card by its hotkey onto row 2 of the seat's spawn column (0), then end the turn.
         for (int turn = 0; turn < 20 && machine.Current is MatchScreen; turn++)
@@ -131,13 +132,13 @@ public class BattleTests : IDisposable
 
         Assert.IsType<CampaignFlow>(machine.Current);
         SaveProfile saved = SaveProfile.Load();
-        Assert.Contains(new SaveProfile.SlotTarget(EncounterScripts.Amber, Lane.BeatMission), saved.GetActiveSlot().Completed);
+        Assert.Contains(new SaveProfile.SlotTarget(EncounterScripts.Sorrel, Lane.BeatMission), saved.GetActiveSlot().Completed);
     }
 
     [Fact]
     public void AForfeitedMissionEndsWithoutCompletingIt()
     {
-        StateMachine machine = StartMission(EncounterScripts.Amber);
+        StateMachine machine = StartMission(EncounterScripts.Amber, FieldRegistry.Entry118, FieldRegistry.Entry120, FieldRegistry.Entry118, FieldRegistry.Entry120, FieldRegistry.Entry118);
 
         // Escape opens the pause menu, whose first entry forfeits.
         machine.HandleEvent(new KeyDownEvent(Key.Escape));

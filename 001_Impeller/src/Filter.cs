@@ -216,7 +216,8 @@ internal sealed class Filter
 
     /// <summary>
     /// A card is played only in a running round, when the hand can pay its cost and its first
-    /// target is a free cell; the unit is then placed there for the hand's team.
+    /// target is a free cell; a unit with a body (infantry, ironclad) is then placed there for the
+    /// hand's team, an action card puts nothing on the board.
     /// </summary>
     public void PlayCard(PlayerHand hand, SpawnRecord card, IEntryKey[] targets)
     {
@@ -230,6 +231,11 @@ internal sealed class Filter
         hand.SpendMana(cost);
         hand.PlayCard(card);
         Tags.Add(card.Unit);
+        if (card.Unit.Category != UnitClass.Infantry && card.Unit.Category != UnitClass.Ironclad)
+        {
+            session.SendFailure(hand, card.Id, true);
+            return;
+        }
         UnitView unit = UnitView.CreateWithId(nextUnitId++);
         unit.SetState(new cbb(unit, card.Unit, hand.Player()));
         unit.SetLevel(hand.Energy());
