@@ -91,11 +91,18 @@ public class BattleTests : IDisposable
     /// </summary>
     static void ClickResultButton(StateMachine machine)
     {
-        for (float y = 0f; y < 768f; y += 8f)
+        ClickDownTheMiddle(machine, 768f);
+        Run(machine, 1.0);
+    }
+
+    /// <summary>Clicks down the screen's middle line to the given height, a frame after each click.</summary>
+    static void ClickDownTheMiddle(StateMachine machine, float bottom)
+    {
+        for (float y = 0f; y < bottom && machine.Current is MatchScreen; y += 8f)
         {
             Click(machine, new Vector2(640f, y));
+            Run(machine, 0.1);
         }
-        Run(machine, 1.0);
     }
 
     static void Run(StateMachine machine, double seconds)
@@ -140,11 +147,15 @@ public class BattleTests : IDisposable
     {
         StateMachine machine = StartMission(EncounterScripts.Amber, FieldRegistry.Entry118, FieldRegistry.Entry120, FieldRegistry.Entry118, FieldRegistry.Entry120, FieldRegistry.Entry118);
 
-        // Escape opens the pause menu, whose first entry forfeits.
+        // Escape opens the pause menu in the middle of the HUD: its title, then Forfeit, then Close.
+        // A click outside it closes it, so the clicks go up from its centre to the first entry.
         machine.HandleEvent(new KeyDownEvent(Key.Escape));
         Run(machine, 0.2);
-        var screen = Assert.IsType<MatchScreen>(machine.Current);
-        screen.MarkForfeited();
+        for (float y = GameConfig.HudBounds.Center().Y; y > 0f && machine.Current is MatchScreen; y -= 8f)
+        {
+            Click(machine, new Vector2(640f, y));
+            Run(machine, 0.1);
+        }
         Run(machine, 3.0);
         ClickResultButton(machine);
 
