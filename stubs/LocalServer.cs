@@ -44,6 +44,7 @@ internal sealed class LocalServer
         MathUtil.IfType<ServerMessage.SingleValueMessage>(message, m => { seat.Status = m.Value; SeatChanged(seat); });
         MathUtil.IfType<ServerMessage.RequestMessage>(message, m => {
             if (m.Replies.HasValue()) seat.ChooseDeck(m.Replies.Value()); else seat.ClearChoice();
+            MissionDeck().Do(seat.ChooseMission);
             SeatChanged(seat);
         });
         MathUtil.IfType<ServerMessage.OptionalPayloadMessage>(message, m => {
@@ -72,6 +73,7 @@ internal sealed class LocalServer
             seats[key] = DeckChoice.CreateFromDeck(seats.Count, key, false);
         }
         Send(key, new GameEvent.gfj { azah = seats[key].Slot2(), azai = key == host });
+        Send(key, new GameEvent.gfk { azaj = SearchState.Idle });
         foreach (DeckChoice seat in seats.Values)
         {
             Send(key, SeatEvent(seat));
@@ -94,8 +96,28 @@ internal sealed class LocalServer
         foreach (DeckChoice seat in seats.Values)
         {
             seat.IsSpecified = false;
+            if (seat.IsSpecifiedByMission2()) seat.ClearChoice();
+            MissionDeck().Do(seat.ChooseMission);
         }
         Broadcast(new GameEvent.gfg { azaf = next });
+        foreach (DeckChoice seat in seats.Values)
+        {
+            SeatChanged(seat);
+        }
+    }
+
+    /// <summary>The deck the mission fixes for its players, as the lobby shows it: the mission's own
+    /// units in its default mode, the puzzle's start cards, or its deck in Nemesis.</summary>
+    ItemQueue<Formation> MissionDeck()
+    {
+        if (!mission.HasValue()) return Maybe.Empty;
+        Combatant combatant = mission.Value().bcdo;
+        GameMode mode = mission.Value().bcdp;
+        ItemQueue<Unit[]> units = Maybe.Empty;
+        if (mode == GameMode.Unknown) units = combatant.Options.Map(options => options.Targets);
+        if (mode == GameMode.Puzzle) units = combatant.PuzzleRules.Map(puzzle => puzzle.StartCards);
+        if (mode == GameMode.Nemesis) units = combatant.Deck.izt.iym(combatant.Deck.izp);
+        return units.Map(each => new Formation { Name = combatant.Name, Units = each.ToList() });
     }
 
     void Ready(Flags key, DeckChoice seat)

@@ -10,6 +10,8 @@ internal sealed class ChatPanel
 {
     const int ShownLines = 6;
     const int Width = 300;
+    // The map's bottom left, beside the lobby's sidebar; the missions button sits above it.
+    static readonly FloatRect Area = new FloatRect(356f, 598f, Width, 160f);
 
     readonly HistoryLog history;
     readonly Action<string> send;
@@ -44,6 +46,7 @@ internal sealed class ChatPanel
             .OfType<ChatMessage.TextMessage>()
             .Select(line => Scene.Text(line.Text, SpriteSheet.Frame29, TextAlign.Left, Width))
             .ToArray();
-        return Scene.Column(Alignment.Left, 2f, lines.Concat(new[] { input.Scene() }).ToArray());
+        Scene column = Scene.Column(Alignment.Left, 2f, lines.Concat(new[] { input.Scene() }).ToArray());
+        return Scene.Space(Area).AddAt(Anchor.Inside | Anchor.BottomLeft, 0f, column);
     }
 }
