@@ -35,7 +35,8 @@ public class SessionTests
         var opponent = EncounterScripts.Glade;
         var changed = Exchange(bus, history, new ServerMessage.BlockMessage { Block = opponent });
 
-        var mission = Assert.IsType<GameEvent.gfg>(Assert.Single(changed));
+        // The seats come again after it: a new mission clears their ready and sets the deck it fixes.
+        var mission = Assert.IsType<GameEvent.gfg>(Assert.Single(changed, e => e is GameEvent.gfg));
         Assert.Same(opponent, mission.azaf.bcdo);
         Assert.Equal(GameMode.Unknown, mission.azaf.bcdp);
     }
