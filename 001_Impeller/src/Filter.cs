@@ -7,8 +7,10 @@ using Impeller;
 /// mission script's rules for the mode and the turn clock. Start deals and opens the mulligan (and
 /// the second-deck choice in timed modes); StartRound closes both and begins turn one. A turn lasts
 /// the turn time scaled by the rules' rate, or ends as soon as every seated hand holds; then every
-/// hand gains a mana and draws (the traps go off as the turn ends). The match ends when the objective is met (its team wins) or the
-/// turn limit passes (the mission's own team wins), and each seat is sent its result.
+/// hand gains a mana and draws, and the traps go off. At a turn's end every unit marches a cell toward the far side, and
+/// one that walks off scores its team a victory point. The match ends when a team's points fill
+/// the rules' coin slots (MaxSlots), the objective is met (its team wins) or the turn limit passes
+/// (the mission's own team wins), and each seat is sent its result.
 /// </summary>
 internal sealed class Filter
 {
@@ -118,6 +120,8 @@ internal sealed class Filter
         world.NextRound();
         rules.OnBegin(world);
         NeedsSync = true;
+        // The seats hear that play has begun (their intros end).
+        session.BroadcastHeartbeat();
     }
 
     public void Update(float delta)
@@ -140,6 +144,15 @@ internal sealed class Filter
         elapsed = 0f;
         world.TriggerTraps();
         rules.OnEnd(world);
+        March();
+        foreach (Team team in new[] { Team.LeftTeam, Team.RightTeam })
+        {
+            if (world.GetScores().Get(team) >= rules.MaxSlots)
+            {
+                Finish(team);
+                return;
+            }
+        }
         if (rules.Objective.HasValue() && rules.Objective.Value().Item3(this))
         {
             Finish(rules.Objective.Value().Item1);
@@ -158,6 +171,37 @@ internal sealed class Filter
             hand.DrawCard();
         }
         NeedsSync = true;
+    }
+
+    /// <summary>
+    /// Units step toward the opponent's side (the left team's rightwards), the furthest first, when
+    /// the cell ahead is free; a unit that steps off the board leaves it and scores a point.
+    /// </summary>
+    private void March()
+    {
+        foreach (UnitView unit in Units().OrderByDescending(Progress).ToList())
+        {
+            Team team = unit.GetState().Team;
+            GridPoint from = GetPosition(unit).Value();
+            GridPoint step = new GridPoint(team == Team.LeftTeam ? 1 : -1, 0);
+            if (!world.IsInside(from + step))
+            {
+                world.RemoveUnit(unit, Maybe.Empty);
+                world.AwardPoints(team, 1, Maybe.Empty, Maybe.Empty, 0f);
+                session.BroadcastDestroy(unit);
+                session.BroadcastMove(GameEventType.UnitScoresVictoryPointsByWalkingOff, unit, Maybe.Empty, team);
+            }
+            else if (world.MoveUnit(unit, step, true, k.None))
+            {
+                session.BroadcastProjectile(unit, from, from + step, StepDuration, ProjectileStyle.Straight);
+            }
+        }
+    }
+
+    private int Progress(UnitView unit)
+    {
+        int x = GetPosition(unit).Value().X;
+        return unit.GetState().Team == Team.LeftTeam ? x : -x;
     }
 
     private void Finish(Team winner)
@@ -227,7 +271,7 @@ internal sealed class Filter
     /// <summary>A hand's strength is the cost of the cards it holds.</summary>
     public float EvaluateHand(PlayerHand hand) { return hand.GetCards().Sum(card => card.Unit.Cost.GetValueOrDefault(0)); }
 
-    public MatchRecord CreateRecord() { return new MatchRecord(); }
+    public MatchRecord CreateRecord() { return new MatchRecord { Seats = hands.Select(hand => hand.GetDefinition()).ToArray() }; }
 
     public HandSnapshot[] CreateSnapshot() { return hands.Select(hand => hand.CreateSnapshot()).ToArray(); }
 }
