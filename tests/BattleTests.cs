@@ -47,7 +47,7 @@ public class BattleTests : IDisposable
     /// <summary>Picks the mission, a side and a deck in the lobby, readies, and runs the match screen it starts.</summary>
     static readonly RenderOptions Options = new RenderOptions(1280, 768);
 
-    static StateMachine StartMission(Combatant mission, params Unit[] cards)
+    static StateMachine StartMission(Combatant mission, GameMode mode, params Unit[] cards)
     {
         IEventBus bus = new EventQueueHandler(new bzn(Flags.afet));
         var history = new HistoryLog(bus);
@@ -57,7 +57,7 @@ public class BattleTests : IDisposable
         foreach (ServerMessage message in new ServerMessage[] {
             new ServerMessage.PingMessage(),
             new ServerMessage.BlockMessage { Block = mission },
-            new ServerMessage.ValueMessage { Content = GameMode.Mission },
+            new ServerMessage.ValueMessage { Content = mode },
             new ServerMessage.ItemsMessage { Items = Team.LeftTeam },
             new ServerMessage.RequestMessage { Replies = deck },
             new ServerMessage.EmptyMessage() })
@@ -125,7 +125,9 @@ public class BattleTests : IDisposable
     public void AShortMissionWonIsSavedAndGoesBackToTheCampaignMap()
     {
         // Sorrel's objective (its team, the left, wins) is met once its marked card has been played.
-        StateMachine machine = StartMission(EncounterScripts.Sorrel, Enumerable.Repeat(FieldRegistry.Entry192, 5).ToArray());
+        // A grudge match plays the deck the player picks (a campaign match deals the mission's own
+        // cards); Sorrel has no grudge rules of its own, so its mission rules apply.
+        StateMachine machine = StartMission(EncounterScripts.Sorrel, GameMode.GrudgeMatch, Enumerable.Repeat(FieldRegistry.Entry192, 5).ToArray());
 
         // Each turn: the first card by its hotkey onto row 2 of the seat's spawn column (0), then end the turn.
         for (int turn = 0; turn < 20 && machine.Current is MatchScreen; turn++)
@@ -139,13 +141,13 @@ public class BattleTests : IDisposable
 
         Assert.IsType<CampaignFlow>(machine.Current);
         SaveProfile saved = SaveProfile.Load();
-        Assert.Contains(new SaveProfile.SlotTarget(EncounterScripts.Sorrel, Lane.BeatMission), saved.GetActiveSlot().Completed);
+        Assert.Contains(new SaveProfile.SlotTarget(EncounterScripts.Sorrel, Lane.BeatGrudgeMatch), saved.GetActiveSlot().Completed);
     }
 
     [Fact]
     public void AForfeitedMissionEndsWithoutCompletingIt()
     {
-        StateMachine machine = StartMission(EncounterScripts.Amber, FieldRegistry.Entry118, FieldRegistry.Entry120, FieldRegistry.Entry118, FieldRegistry.Entry120, FieldRegistry.Entry118);
+        StateMachine machine = StartMission(EncounterScripts.Amber, GameMode.Mission);
 
         // Escape opens the pause menu in the middle of the HUD: its title, then Forfeit, then Close.
         // A click outside it closes it, so the clicks go up from its centre to the first entry.
