@@ -44,9 +44,9 @@ public class BattleTests : IDisposable
         Directory.Delete(home, true);
     }
 
-    /// <summary>Picks the mission, a side and a deck in the lobby, readies, and runs the match screen it starts.</summary>
     static readonly RenderOptions Options = new RenderOptions(1280, 768);
 
+    /// <summary>Picks the mission and mode, a side and a deck in the lobby, readies, and runs the match screen it starts.</summary>
     static StateMachine StartMission(Combatant mission, GameMode mode, params Unit[] cards)
     {
         IEventBus bus = new EventQueueHandler(new bzn(Flags.afet));
