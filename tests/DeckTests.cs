@@ -20,14 +20,7 @@ public class DeckTests : IDisposable
     {
         Directory.CreateDirectory(home);
         Environment.SetEnvironmentVariable("HOME", home);
-        // The save's part of FadeOutScreen.InitializeRegistries.
-        Serializers.RegisterCodec<Unit, Codec<Unit>>();
-        Serializers.RegisterCodec<Combatant, Codec<Combatant>>();
-        Serializers.RegisterCodec<Player, Codec<Player>>();
-        Serializers.RegisterType<long>();
-        Serializers.RegisterType<Formation>();
-        Serializers.RegisterType<ConfigData>();
-        Serializers.RegisterType<SaveProfile.SaveSlot>();
+        FadeOutScreen.InitializeRegistries();
         GameState.Level = SaveProfile.Load();
     }
 
