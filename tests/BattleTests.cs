@@ -2,7 +2,6 @@ namespace Tests;
 using Assert = Xunit.Assert;
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using Impeller;
 using Xunit;
@@ -12,11 +11,8 @@ using Xunit;
 /// StateMachine runs; the profile is written under a HOME of the test's own.
 /// </summary>
 [Collection("HOME")]
-public class BattleTests : IDisposable
+public class BattleTests : OwnHome
 {
-    readonly string home = Path.Combine(Path.GetTempPath(), "battle-tests-" + Guid.NewGuid().ToString("N"));
-    readonly string previousHome = Environment.GetEnvironmentVariable("HOME");
-
     sealed class Lobby : IEventHandler
     {
         public void Reset() { }
@@ -25,15 +21,7 @@ public class BattleTests : IDisposable
 
     public BattleTests()
     {
-        Directory.CreateDirectory(home);
-        Environment.SetEnvironmentVariable("HOME", home);
         GameState.Level = SaveProfile.Load();
-    }
-
-    public void Dispose()
-    {
-        Environment.SetEnvironmentVariable("HOME", previousHome);
-        Directory.Delete(home, true);
     }
 
     /// <summary>Picks the mission, a side and a deck in the lobby, readies, and runs the match screen it starts.</summary>

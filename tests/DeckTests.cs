@@ -1,7 +1,5 @@
 namespace Tests;
 using Assert = Xunit.Assert;
-using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using Xunit;
@@ -11,23 +9,12 @@ using Xunit;
 /// written under HOME, which these tests point at a folder of their own.
 /// </summary>
 [Collection("HOME")]
-public class DeckTests : IDisposable
+public class DeckTests : OwnHome
 {
-    readonly string home = Path.Combine(Path.GetTempPath(), "deck-tests-" + Guid.NewGuid().ToString("N"));
-    readonly string previousHome = Environment.GetEnvironmentVariable("HOME");
-
     public DeckTests()
     {
-        Directory.CreateDirectory(home);
-        Environment.SetEnvironmentVariable("HOME", home);
         FadeOutScreen.InitializeRegistries();
         GameState.Level = SaveProfile.Load();
-    }
-
-    public void Dispose()
-    {
-        Environment.SetEnvironmentVariable("HOME", previousHome);
-        Directory.Delete(home, true);
     }
 
     static Formation Deck(params Unit[] units)

@@ -1,6 +1,5 @@
 namespace Tests;
 using Assert = Xunit.Assert;
-using System;
 using System.Collections.Generic;
 using System.IO;
 using Impeller;
@@ -10,11 +9,8 @@ using Xunit;
 /// The lobby reads the settings and the profile, which these tests keep under a HOME of their own.
 /// </summary>
 [Collection("HOME")]
-public class LobbyTests : IDisposable
+public class LobbyTests : OwnHome
 {
-    readonly string home = Path.Combine(Path.GetTempPath(), "lobby-tests-" + Guid.NewGuid().ToString("N"));
-    readonly string previousHome = Environment.GetEnvironmentVariable("HOME");
-
     sealed class Host : LobbyPanel.ILobbyHost
     {
         public readonly List<DeckStatus> Statuses = new List<DeckStatus>();
@@ -35,20 +31,12 @@ public class LobbyTests : IDisposable
 
     public LobbyTests()
     {
-        Directory.CreateDirectory(home);
-        Environment.SetEnvironmentVariable("HOME", home);
         GameState.Session = SessionInfo.Load(Path.Combine(home, "settings.txt"));
         FadeOutScreen.InitializeRegistries();
         GameState.Level = SaveProfile.Load();
         Logger.AppContext = new global::AppContext();
         // The window's start sets the view to the game's 1280x768.
         GameState.SetCurrentCell(new RenderOptions(1280, 768).Size);
-    }
-
-    public void Dispose()
-    {
-        Environment.SetEnvironmentVariable("HOME", previousHome);
-        Directory.Delete(home, true);
     }
 
     [Fact]

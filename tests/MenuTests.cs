@@ -1,6 +1,5 @@
 namespace Tests;
 using Assert = Xunit.Assert;
-using System;
 using System.IO;
 using Impeller;
 using Xunit;
@@ -9,23 +8,12 @@ using Xunit;
 /// The boot loads the profile under HOME, which these tests point at a folder of their own.
 /// </summary>
 [Collection("HOME")]
-public class MenuTests : IDisposable
+public class MenuTests : OwnHome
 {
-    readonly string home = Path.Combine(Path.GetTempPath(), "menu-tests-" + Guid.NewGuid().ToString("N"));
-    readonly string previousHome = Environment.GetEnvironmentVariable("HOME");
-
     public MenuTests()
     {
-        Directory.CreateDirectory(home);
-        Environment.SetEnvironmentVariable("HOME", home);
         // The settings RunGame loads before the first screen.
         GameState.Session = SessionInfo.Load(Path.Combine(home, "settings.txt"));
-    }
-
-    public void Dispose()
-    {
-        Environment.SetEnvironmentVariable("HOME", previousHome);
-        Directory.Delete(home, true);
     }
 
     /// <summary>A frame as the program runs one: update, then draw (a dynamic scene is rebuilt when drawn).</summary>

@@ -1,6 +1,5 @@
 namespace Tests;
 using Assert = Xunit.Assert;
-using System;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -9,23 +8,13 @@ using Xunit;
 /// The profile is written under HOME, which these tests point at a folder of their own.
 /// </summary>
 [Collection("HOME")]
-public class SaveTests : IDisposable
+public class SaveTests : OwnHome
 {
-    readonly string home = Path.Combine(Path.GetTempPath(), "save-tests-" + Guid.NewGuid().ToString("N"));
-    readonly string previousHome = Environment.GetEnvironmentVariable("HOME");
     readonly string uid = Flags.afet.afeu.ToString();
 
     public SaveTests()
     {
-        Directory.CreateDirectory(home);
-        Environment.SetEnvironmentVariable("HOME", home);
         FadeOutScreen.InitializeRegistries();
-    }
-
-    public void Dispose()
-    {
-        Environment.SetEnvironmentVariable("HOME", previousHome);
-        Directory.Delete(home, true);
     }
 
     [Fact]

@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Linq;
 using Impeller;
@@ -10,20 +9,12 @@ using Assert = Xunit.Assert;
 
 /// <summary>The menu's boot loads the profile under HOME, which these tests point at a folder of their own.</summary>
 [Collection("HOME")]
-public class SoundTests : IDisposable {
-    readonly string home = Path.Combine(Path.GetTempPath(), "sound-tests-" + Guid.NewGuid().ToString("N"));
-    readonly string previousHome = Environment.GetEnvironmentVariable("HOME");
+public class SoundTests : OwnHome {
     readonly DataPaths previousPaths = Logger.Paths;
 
-    public SoundTests() {
-        Directory.CreateDirectory(home);
-        Environment.SetEnvironmentVariable("HOME", home);
-    }
-
-    public void Dispose() {
+    public override void Dispose() {
         Logger.Paths = previousPaths;
-        Environment.SetEnvironmentVariable("HOME", previousHome);
-        Directory.Delete(home, true);
+        base.Dispose();
     }
 
     // The start's settings step as RunGame takes it, with the settings file holding these lines.

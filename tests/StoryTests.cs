@@ -1,6 +1,5 @@
 namespace Tests;
 using Assert = Xunit.Assert;
-using System;
 using System.IO;
 using System.Linq;
 using Impeller;
@@ -11,28 +10,24 @@ using Xunit;
 /// The save is written under HOME and the comic read from an asset folder, both of the test's own.
 /// </summary>
 [Collection("HOME")]
-public class StoryTests : IDisposable
+public class StoryTests : OwnHome
 {
-    readonly string home = Path.Combine(Path.GetTempPath(), "story-tests-" + Guid.NewGuid().ToString("N"));
-    readonly string previousHome = Environment.GetEnvironmentVariable("HOME");
     readonly AssetStore previousAssets = Logger.Assets;
     readonly RenderOptions options = new RenderOptions(1280, 768);
 
     public StoryTests()
     {
         Directory.CreateDirectory(Path.Combine(home, "Comics"));
-        Environment.SetEnvironmentVariable("HOME", home);
         Logger.Assets = new AssetStore(home);
         // The boot as the program runs it: FadeOutScreen's first frame registers everything,
         // starts the analytics and loads the save.
         ((ISceneFactory)new FadeOutScreen(null)).GetPose(0);
     }
 
-    public void Dispose()
+    public override void Dispose()
     {
         Logger.Assets = previousAssets;
-        Environment.SetEnvironmentVariable("HOME", previousHome);
-        Directory.Delete(home, true);
+        base.Dispose();
     }
 
     /// <summary>One frame as the program runs it: the scene is drawn, then the event goes to what was drawn.</summary>
