@@ -27,16 +27,7 @@ internal sealed class DeckController
     {
         pile.AddRange(units.Select(CreateCard));
         if (shuffle)
-        {
-            // Fisher-Yates over the whole pile.
-            for (int i = pile.Count - 1; i > 0; i--)
-            {
-                int j = game.Random.Next(i + 1);
-                SpawnRecord swap = pile[i];
-                pile[i] = pile[j];
-                pile[j] = swap;
-            }
-        }
+            game.Random.Shuffle(pile);
     }
 
     public int Count() { return pile.Count; }
