@@ -15,9 +15,6 @@ public sealed class Brush
         Name = name;
     }
 
-    /// <summary>Line height: the strip is one line of glyphs.</summary>
-    public float LineHeight => hvt().baim.bajd;
-
     /// <summary>The font's glyph metrics.</summary>
     public gpu hvt()
     {

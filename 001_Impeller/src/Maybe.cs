@@ -25,17 +25,6 @@ public struct Maybe
 	}
 
 	/// <summary>
-	/// Nothing runs when the queue is empty.
-	/// </summary>
-	public static void IfPresent<T>(ItemQueue<T> queue, Action<T> action1)
-	{
-		if (queue.iyg())
-		{
-			action1(queue.iyi());
-		}
-	}
-
-	/// <summary>
 	/// func0 is called only when the queue is empty, so a costly fallback is never computed when a
 	/// value is present.
 	/// </summary>

@@ -19,7 +19,6 @@ namespace Impeller
         }
 
         public RenderState State => states.Peek();
-        public Texture CurrentTexture => texture;
         public int QuadCount { get; private set; }
 
         /// <summary>Copies the current state, lets setup change the copy and makes it current.</summary>
