@@ -13,7 +13,6 @@ using Impeller;
 internal sealed class Camera2
 {
     private readonly GameContext context;
-    private readonly Func<Scene> hud;
     private Vector2 mouse;
     private float shakeTime;
     private float flashAlpha;
@@ -30,7 +29,6 @@ internal sealed class Camera2
     public Camera2(GameContext context, Func<Scene> hud)
     {
         this.context = context;
-        this.hud = hud;
         Content = Scene.Group(new Scene[]
         {
             Scene.EventHandler<MouseMotionEvent>(e => mouse = e.Position),

@@ -9,14 +9,12 @@ using System.Linq;
 internal sealed class DeckController
 {
     private readonly Filter game;
-    private readonly PlayerHand hand;
     private readonly List<SpawnRecord> pile = new List<SpawnRecord>();
     private bool shuffle;
 
     public DeckController(Filter game, PlayerHand hand)
     {
         this.game = game;
-        this.hand = hand;
     }
 
     public void SetShuffle(bool value) { shuffle = value; }

@@ -9,7 +9,6 @@ internal sealed partial class GameContext
     readonly Action<Packet> sendPacket;
     readonly MatchSetup setup;
     readonly int playerIndex;
-    readonly Formation formation;
     bool paused;
     bool ready;
 
@@ -18,7 +17,6 @@ internal sealed partial class GameContext
         this.sendPacket = sendPacket;
         this.setup = setup;
         this.playerIndex = playerIndex;
-        this.formation = formation;
     }
 
     internal MatchSetup GetSetup()

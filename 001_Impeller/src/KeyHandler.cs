@@ -5,11 +5,9 @@ using System;
 /// Escape in an active text field cancels the edit instead of closing its dialog.
 /// </summary>
 public sealed class KeyHandler {
-    private readonly HistoryLog history;
     private readonly Func<bool> canLeave;
 
     public KeyHandler(HistoryLog history, Func<bool> canLeave) {
-        this.history = history;
         this.canLeave = canLeave;
     }
 

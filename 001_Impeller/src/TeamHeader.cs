@@ -9,13 +9,11 @@ using Impeller;
 internal sealed class TeamHeader : HudWidget
 {
     private readonly GameContext context;
-    private readonly Team team;
     private readonly Func<int> landed;
 
     public TeamHeader(GameContext context, Team team, Func<int> landed)
     {
         this.context = context;
-        this.team = team;
         this.landed = landed;
     }
 

@@ -4,13 +4,11 @@ using Impeller;
 /// <summary>A free team's count of units on the board, under its header.</summary>
 internal sealed class UnitCounter : HudWidget
 {
-    private readonly GameContext context;
     private readonly Team team;
     private readonly Func<int> count;
 
     public UnitCounter(GameContext context, Team team, Func<int> count)
     {
-        this.context = context;
         this.team = team;
         this.count = count;
     }

@@ -9,7 +9,6 @@ using Impeller;
 /// </summary>
 internal sealed partial class cbb
 {
-    private readonly UnitView view;
     private readonly Loadout slots = new Loadout();
     private readonly List<MapData> auras = new List<MapData>();
     private HashSet<CollectibleId> collected = new HashSet<CollectibleId>();
@@ -27,7 +26,6 @@ internal sealed partial class cbb
 
     public cbb(UnitView view, Unit unit, Team team)
     {
-        this.view = view;
         ahbg = unit;
         ahbh = team;
         ahbk = aheg();
