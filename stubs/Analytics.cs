@@ -1,5 +1,5 @@
 // Stands in for the telemetry service: records the events locally, sends nothing. Runs and tests
-// can read what the game reported from Recorded and Counts.
+// can read what the game reported from Recorded.
 using System.Collections.Generic;
 using MetricsUtil;
 
@@ -13,13 +13,11 @@ public static class Analytics
     }
 
     public static readonly List<Record> Recorded = new List<Record>();
-    public static readonly Dictionary<ProfileEvent, int> Counts = new Dictionary<ProfileEvent, int>();
 
     /// <summary>Opens a fresh session: what an earlier session recorded is dropped.</summary>
     public static void Initialize()
     {
         Recorded.Clear();
-        Counts.Clear();
     }
 
     /// <summary>Reports an event; immediate would send it without batching, and nothing is sent here.</summary>
@@ -30,11 +28,6 @@ public static class Analytics
 
     public static void aaje(ProfileEvent ev, EventData data, bool immediate) { Track(ev, data, immediate); }
 
-    /// <summary>Counts an occurrence without data.</summary>
-    public static void Count(ProfileEvent ev)
-    {
-        int n;
-        Counts.TryGetValue(ev, out n);
-        Counts[ev] = n + 1;
-    }
+    /// <summary>Counts an occurrence without data; nothing is sent here.</summary>
+    public static void Count(ProfileEvent ev) { }
 }
