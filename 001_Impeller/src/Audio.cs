@@ -1,5 +1,3 @@
-using System;
-
 /// <summary>
 /// Plays sound cues, one cue or one picked from a set of variants.
 /// </summary>
@@ -8,7 +6,7 @@ public static partial class Audio
     /// <summary>The channel kept for the looping ambience.</summary>
     public const int AmbienceChannel = 0;
 
-    private static readonly Random random = new Random();
+    private static readonly RandomSource random = new RandomSource();
 
     public static void Play(Notification sound)
     {
@@ -25,7 +23,7 @@ public static partial class Audio
     /// <summary>One of the variants, each as likely; an empty set is silent.</summary>
     public static Notification Pick(Notification[] sounds)
     {
-        return sounds.Length == 0 ? SoundCues.Silence : sounds[random.Next(sounds.Length)];
+        return sounds.Length == 0 ? SoundCues.Silence : random.Pick(sounds);
     }
 
     public static Notification ioj(Notification[] sounds) => Pick(sounds);
