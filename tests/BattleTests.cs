@@ -12,11 +12,8 @@ using Xunit;
 /// StateMachine runs; the profile is written under a HOME of the test's own.
 /// </summary>
 [Collection("HOME")]
-public class BattleTests : IDisposable
+public class BattleTests : OwnHome
 {
-    readonly string home = Path.Combine(Path.GetTempPath(), "battle-tests-" + Guid.NewGuid().ToString("N"));
-    readonly string previousHome = Environment.GetEnvironmentVariable("HOME");
-
     sealed class Lobby : IEventHandler
     {
         public void Reset() { }
@@ -25,8 +22,6 @@ public class BattleTests : IDisposable
 
     public BattleTests()
     {
-        Directory.CreateDirectory(home);
-        Environment.SetEnvironmentVariable("HOME", home);
         // What AppLauncher.RunGame and FadeOutScreen's loading set up before the first screen.
         Logger.AppContext = new global::AppContext();
         GameState.Session = SessionInfo.Load(Path.Combine(home, "settings.txt"));
@@ -36,12 +31,6 @@ public class BattleTests : IDisposable
         GameState.SecondaryCamera = new SpriteStrip(GameSprites.SecondarySheet, 6, 1);
         FadeOutScreen.InitializeRegistries();
         GameState.Level = SaveProfile.Load();
-    }
-
-    public void Dispose()
-    {
-        Environment.SetEnvironmentVariable("HOME", previousHome);
-        Directory.Delete(home, true);
     }
 
     static readonly RenderOptions Options = new RenderOptions(1280, 768);
