@@ -12,11 +12,8 @@ using Xunit;
 /// StateMachine runs; the profile is written under a HOME of the test's own.
 /// </summary>
 [Collection("HOME")]
-public class BattleTests : IDisposable
+public class BattleTests : OwnHome
 {
-    readonly string home = Path.Combine(Path.GetTempPath(), "battle-tests-" + Guid.NewGuid().ToString("N"));
-    readonly string previousHome = Environment.GetEnvironmentVariable("HOME");
-
     sealed class Lobby : IEventHandler
     {
         public void Reset() { }
@@ -25,29 +22,31 @@ public class BattleTests : IDisposable
 
     public BattleTests()
     {
-        Directory.CreateDirectory(home);
-        Environment.SetEnvironmentVariable("HOME", home);
+        // What AppLauncher.RunGame and FadeOutScreen's loading set up before the first screen.
+        Logger.AppContext = new global::AppContext();
+        GameState.Session = SessionInfo.Load(Path.Combine(home, "settings.txt"));
+        GameState.Input = new TimingController();
+        // The window's cursors (GameWindowHost.Initialize), which placing a card switches between.
+        GameState.PrimaryCamera = new SpriteStrip(GameSprites.MainSheet, 2, 1);
+        GameState.SecondaryCamera = new SpriteStrip(GameSprites.SecondarySheet, 6, 1);
+        FadeOutScreen.InitializeRegistries();
         GameState.Level = SaveProfile.Load();
     }
 
-    public void Dispose()
-    {
-        Environment.SetEnvironmentVariable("HOME", previousHome);
-        Directory.Delete(home, true);
-    }
+    static readonly RenderOptions Options = new RenderOptions(1280, 768);
 
-    /// <summary>Picks the mission, a side and a deck in the lobby, readies, and runs the match screen it starts.</summary>
-    static StateMachine StartMission(Combatant mission)
+    /// <summary>Picks the mission and mode, a side and a deck in the lobby, readies, and runs the match screen it starts.</summary>
+    static StateMachine StartMission(Combatant mission, GameMode mode, params Unit[] cards)
     {
         IEventBus bus = new EventQueueHandler(new bzn(Flags.afet));
         var history = new HistoryLog(bus);
         var deck = new Formation { Name = "deck" };
-        deck.Units.AddRange(new[] { FieldRegistry.Entry118, FieldRegistry.Entry120, FieldRegistry.Entry118, FieldRegistry.Entry120, FieldRegistry.Entry118 });
+        deck.Units.AddRange(cards);
         var events = new List<GameEvent>();
         foreach (ServerMessage message in new ServerMessage[] {
             new ServerMessage.PingMessage(),
             new ServerMessage.BlockMessage { Block = mission },
-            new ServerMessage.ValueMessage { Content = GameMode.Mission },
+            new ServerMessage.ValueMessage { Content = mode },
             new ServerMessage.ItemsMessage { Items = Team.LeftTeam },
             new ServerMessage.RequestMessage { Replies = deck },
             new ServerMessage.EmptyMessage() })
@@ -55,11 +54,12 @@ public class BattleTests : IDisposable
             bus.Publish(message);
             bus.Tick(0.1, new Lobby(), history);
             bus.Tick(0.1, new Lobby(), history);
-            while (bus.TryDispatch(events.Add)) { }
+            // As the lobby does, draining stops at the match start: what follows is the match screen's.
+            while (!events.OfType<GameEvent.gff>().Any() && bus.TryDispatch(events.Add)) { }
         }
         var started = events.OfType<GameEvent.gff>().Single();
         var screen = new MatchScreen(started.azac, started.azad, started.azae, bus, history, Scene.Empty);
-        var machine = new StateMachine(new GameContext(screen) { RenderOptions = new RenderOptions(1280, 768) });
+        var machine = new StateMachine(new GameContext(screen) { RenderOptions = Options });
         // The intro runs its slots in, then a click skips it and readies the seat.
         Run(machine, 10.0);
         machine.HandleEvent(new MouseDownEvent(MouseButton.Left, new Vector2(640f, 700f)));
@@ -67,11 +67,40 @@ public class BattleTests : IDisposable
         return machine;
     }
 
+    /// <summary>The end-turn button sits in the screen's bottom-right corner; (62, 55) is inside its hit shape.</summary>
+    static Vector2 EndTurnButton()
+    {
+        FloatRect button = ((Scene)GameSprites.Scenes.Hud.EndTurnNormal).Bounds;
+        return new Vector2(1280f - button.Width() + 62f, 768f - button.Height() + 55f);
+    }
+
+    /// <summary>
+    /// The result panel slides down from the top centre, its one button at its foot; the panel's
+    /// height follows its text, so the click goes down the middle line (all else is blocked).
+    /// </summary>
+    static void ClickResultButton(StateMachine machine)
+    {
+        ClickDownTheMiddle(machine, 768f);
+        Run(machine, 1.0);
+    }
+
+    /// <summary>Clicks down the screen's middle line to the given height, a frame after each click.</summary>
+    static void ClickDownTheMiddle(StateMachine machine, float bottom)
+    {
+        for (float y = 0f; y < bottom && machine.Current is MatchScreen; y += 8f)
+        {
+            Click(machine, new Vector2(640f, y));
+            Run(machine, 0.1);
+        }
+    }
+
     static void Run(StateMachine machine, double seconds)
     {
         for (double t = 0; t < seconds && machine.IsRunning(); t += 0.1)
         {
+            // A frame as the window's loop runs it: update, then draw (which rebuilds the dynamic scenes).
             machine.Update(0.1);
+            machine.Draw(new IndexedEntry(0, Options.Size));
         }
     }
 
@@ -84,38 +113,42 @@ public class BattleTests : IDisposable
     [Fact]
     public void AShortMissionWonIsSavedAndGoesBackToTheCampaignMap()
     {
-        StateMachine machine = StartMission(EncounterScripts.Amber);
+        // Sorrel's objective (its team, the left, wins) is met once its marked card has been played.
+        // A grudge match plays the deck the player picks (a campaign match deals the mission's own
+        // cards); Sorrel has no grudge rules of its own, so its mission rules apply.
+        StateMachine machine = StartMission(EncounterScripts.Sorrel, GameMode.GrudgeMatch, Enumerable.Repeat(FieldRegistry.Entry192, 5).ToArray());
 
-        // Each turn: the first card by its hotkey onto the front cell of row 2, then end the turn.
+        // Each turn: the first card by its hotkey onto row 2 of the seat's spawn column (0), then end the turn.
         for (int turn = 0; turn < 20 && machine.Current is MatchScreen; turn++)
         {
             machine.HandleEvent(new KeyDownEvent(Key.Number1));
-            Click(machine, Camera2.CellBounds(new GridPoint(1, 2)).Center());
-            Click(machine, new Vector2(1210f, 713f));
+            Click(machine, Camera2.CellBounds(new GridPoint(0, 2)).Center());
+            Click(machine, EndTurnButton());
             Run(machine, 3.0);
-            // The result panel's button continues once the match is over.
-            Click(machine, new Vector2(640f, 740f));
-            Run(machine, 1.0);
+            ClickResultButton(machine);
         }
 
         Assert.IsType<CampaignFlow>(machine.Current);
         SaveProfile saved = SaveProfile.Load();
-        Assert.Contains(new SaveProfile.SlotTarget(EncounterScripts.Amber, Lane.BeatMission), saved.GetActiveSlot().Completed);
+        Assert.Contains(new SaveProfile.SlotTarget(EncounterScripts.Sorrel, Lane.BeatGrudgeMatch), saved.GetActiveSlot().Completed);
     }
 
     [Fact]
     public void AForfeitedMissionEndsWithoutCompletingIt()
     {
-        StateMachine machine = StartMission(EncounterScripts.Amber);
+        StateMachine machine = StartMission(EncounterScripts.Amber, GameMode.Mission);
 
-        // Escape opens the pause menu, whose first entry forfeits.
+        // Escape opens the pause menu in the middle of the HUD: its title, then Forfeit, then Close.
+        // A click outside it closes it, so the clicks go up from its centre to the first entry.
         machine.HandleEvent(new KeyDownEvent(Key.Escape));
         Run(machine, 0.2);
-        var screen = Assert.IsType<MatchScreen>(machine.Current);
-        screen.MarkForfeited();
+        for (float y = GameConfig.HudBounds.Center().Y; y > 0f && machine.Current is MatchScreen; y -= 8f)
+        {
+            Click(machine, new Vector2(640f, y));
+            Run(machine, 0.1);
+        }
         Run(machine, 3.0);
-        Click(machine, new Vector2(640f, 740f));
-        Run(machine, 1.0);
+        ClickResultButton(machine);
 
         Assert.IsType<CampaignFlow>(machine.Current);
         Assert.DoesNotContain(new SaveProfile.SlotTarget(EncounterScripts.Amber, Lane.BeatMission), SaveProfile.Load().GetActiveSlot().Completed);

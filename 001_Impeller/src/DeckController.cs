@@ -9,14 +9,12 @@ using System.Linq;
 internal sealed class DeckController
 {
     private readonly Filter game;
-    private readonly PlayerHand hand;
     private readonly List<SpawnRecord> pile = new List<SpawnRecord>();
     private bool shuffle;
 
     public DeckController(Filter game, PlayerHand hand)
     {
         this.game = game;
-        this.hand = hand;
     }
 
     public void SetShuffle(bool value) { shuffle = value; }
@@ -27,16 +25,7 @@ internal sealed class DeckController
     {
         pile.AddRange(units.Select(CreateCard));
         if (shuffle)
-        {
-            // Fisher-Yates over the whole pile.
-            for (int i = pile.Count - 1; i > 0; i--)
-            {
-                int j = game.Random.Next(i + 1);
-                SpawnRecord swap = pile[i];
-                pile[i] = pile[j];
-                pile[j] = swap;
-            }
-        }
+            game.Random.Shuffle(pile);
     }
 
     public int Count() { return pile.Count; }
