@@ -1,5 +1,7 @@
 namespace Tests;
 using Assert = Xunit.Assert;
+using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using Impeller;
@@ -94,7 +96,6 @@ public class DeckTests : OwnHome
         Environment.SetEnvironmentVariable("OPENER_LOG", log);
         // The rest of the start, and a valid deck of twenty owned units (the registered units carry no faction).
         GameState.Session = SessionInfo.Load(Path.Combine(home, "settings.txt"));
-        FadeOutScreen.InitializeRegistries();
         Logger.AppContext = new global::AppContext();
         GameState.SetCurrentCell(new RenderOptions(1280, 768).Size);
         var slot = GameState.Level.Formations();
@@ -117,12 +118,13 @@ public class DeckTests : OwnHome
         // The dialog's buttons (open, copy, cancel; 220 wide, 10 apart) sit mid-view at its foot:
         // the first click down the copy button's column that copies finds their row.
         float y = 384f;
-        for (share(); SystemClipboard.GetText() != deck.BuildSignature() && y < 768f; y += 2f)
+        for (; y < 768f && SystemClipboard.GetText() != deck.BuildSignature(); y += 2f)
         {
-            Click(machine, 640f, y);
             share();
+            Click(machine, 640f, y);
         }
-        Click(machine, 640f - 230f, y);
+        share();
+        Click(machine, 640f - 230f, y - 2f);
         for (int wait = 0; wait < 100 && !File.Exists(log); wait++)
         {
             System.Threading.Thread.Sleep(50);
