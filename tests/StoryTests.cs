@@ -13,6 +13,7 @@ using Xunit;
 public class StoryTests : OwnHome
 {
     readonly AssetStore previousAssets = Logger.Assets;
+    readonly DataPaths previousPaths = Logger.Paths;
     readonly RenderOptions options = new RenderOptions(1280, 768);
 
     public StoryTests()
@@ -27,6 +28,7 @@ public class StoryTests : OwnHome
     public override void Dispose()
     {
         Logger.Assets = previousAssets;
+        Logger.Paths = previousPaths;
         base.Dispose();
     }
 
@@ -115,5 +117,45 @@ public class StoryTests : OwnHome
         Send(scene, new UniformScaleTransform(0.1));
         Assert.True(closed);
         Assert.Contains(player, SaveProfile.Load().akwg().GetRecords());
+    }
+
+    [Fact]
+    public void HistoryRowPlaysTheScriptedBattleWithDraggedCardsAndRestoresTheMusicVolume()
+    {
+        File.WriteAllText(Path.Combine(home, "settings.txt"), "MusicVolume=0.25\n");
+        Logger.Paths = new DataPaths(home);
+        AppLauncher.LoadSettings(home);
+        // Beating the stage through its boss unlocks the History row, the last of the list.
+        foreach (var mission in CampaignSetup.StageTwo.Members) GameState.Level.GetProfile().Targets.Add(new SaveProfile.SlotTarget(mission, Lane.BeatMission));
+        var navigator = new Navigator(Maybe.Empty);
+        navigator.Load(options, new PagedSelectionScreen(() => { }, navigator, options).Content());
+        Scene scene = navigator.GetScene();
+        for (float y = 767f; y >= 0f && !navigator.IsOverlayOpen(); y -= 16f) {
+            for (float x = 1279f; x >= 0f && !navigator.IsOverlayOpen(); x -= 16f) {
+                Send(scene, new MouseDownEvent(MouseButton.Left, new Vector2(x, y)));
+                Send(scene, new MouseUpEvent(MouseButton.Left, new Vector2(x, y)));
+            }
+        }
+        Assert.Equal(nameof(Music.Tutorial), NativeHaptics.Music);
+
+        // The cards are dealt after four seconds; each is picked from the row and dropped on a figure.
+        for (int i = 0; i < 50; i++) Send(scene, new UniformScaleTransform(0.1));
+        int[] columns = { 2, 3, 5, 6 };
+        for (int i = 0; i < 4; i++) {
+            var card = GameConfig.StartPosition + new Vector2(i * 112f + 20f, 100f);
+            Send(scene, new MouseDownEvent(MouseButton.Left, card));
+            Send(scene, new MouseUpEvent(MouseButton.Left, card));
+            var figure = Camera2.GridToScreen(new GridPoint(columns[i], 1)) + new Vector2(i < 2 ? 10f : -10f, -20f);
+            Send(scene, new MouseMotionEvent(figure, Vector2.Zero));
+            Send(scene, new MouseDownEvent(MouseButton.Left, figure));
+        }
+        // The cards spent the 5 points: the finale raises the music to 60 %.
+        Assert.Equal(0.6f, GameState.Session.MusicVolume);
+
+        // The script ends at 181 seconds, leaves the scene and puts the player's volume back.
+        for (int i = 0; i < 185; i++) Send(scene, new UniformScaleTransform(1.0));
+        Assert.False(navigator.IsOverlayOpen());
+        Assert.Equal(0.25f, SessionInfo.Load(Path.Combine(home, "settings.txt")).MusicVolume);
+        Assert.Equal(nameof(Music.Menu), NativeHaptics.Music);
     }
 }

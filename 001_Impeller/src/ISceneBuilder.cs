@@ -1,7 +1,7 @@
 using Impeller;
 
 /// <summary>
-/// A card as the hand and the battle HUD see it: what it binds, whether it is playable or locked,
+/// A card as the hand and the battle HUD see it: what it binds, its two display flags,
 /// its order, and the scene drawn for a team.
 /// </summary>
 internal interface ISceneBuilder

@@ -15,6 +15,8 @@ internal sealed class TeamPanel
     private readonly Team team;
     private readonly HashSet<int> used = new HashSet<int>();
     private ItemQueue<ISceneBuilder>[] cards = new ItemQueue<ISceneBuilder>[0];
+    // One button a slot for the whole hand, so a press held across frames still ends in a click.
+    private ActionScene[] buttons = new ActionScene[0];
     private int held = -1;
     private float dealt = DealTime;
     private float dropped = DealTime;
@@ -38,6 +40,7 @@ internal sealed class TeamPanel
     public void SetCards(ItemQueue<ISceneBuilder>[] cards, bool animate)
     {
         this.cards = cards;
+        buttons = cards.Select((card, index) => new ActionScene(Scene.Empty, Scene.Empty, Scene.Empty, () => Pick(index), MathUtil.Noop, MathUtil.Noop)).ToArray();
         used.Clear();
         held = -1;
         dealt = animate ? 0f : DealTime;
@@ -78,7 +81,7 @@ internal sealed class TeamPanel
     /// <summary>A hand hotkey: picks up the card in that slot as a click on it does.</summary>
     public void Highlight(int index)
     {
-        if (index < cards.Length && cards[index].HasValue() && cards[index].Value().IsActive() && !used.Contains(cards[index].Value().GetPriority()))
+        if (index < cards.Length && cards[index].HasValue() && !used.Contains(cards[index].Value().GetPriority()))
         {
             Pick(index);
         }
@@ -132,16 +135,15 @@ internal sealed class TeamPanel
 
             ISceneBuilder card = cards[i].Value();
             Scene face = card.BuildScene(team);
-            if (used.Contains(card.GetPriority()) || !card.IsActive())
+            if (used.Contains(card.GetPriority()))
             {
                 items.Add(face.WithAlpha(0.4f).Translate(slot));
                 continue;
             }
 
-            int index = i;
             Scene lifted = face.Translate(0f, -12f, 0f);
-            Scene shown = i == held ? lifted : face;
-            items.Add(new ActionScene(shown, lifted, lifted, () => Pick(index), MathUtil.Noop, MathUtil.Noop).Content().Translate(slot));
+            buttons[i].SetScenes(i == held ? lifted : face, lifted);
+            items.Add(buttons[i].Content().Translate(slot));
         }
 
         // A card that fell off the end of the hand fades out past the last slot.
