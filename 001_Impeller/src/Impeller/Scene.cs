@@ -242,21 +242,24 @@ namespace Impeller
         public Scene AddAt(Anchor anchor, float margin, Scene other) { return Add(other.MoveToRegion(anchor, Bounds, margin)); }
         public Scene AddAtCenter(Scene other) { return AddAt(Anchor.Center, 0f, other); }
 
-        /// <summary>Multiplies the colour of everything drawn below.</summary>
         public Sprite AsSprite() { return Sprite.FromScene(this); }
 
-        public Scene WithColor(Color4 color) { return new TintedScene(this, color); }
+        /// <summary>Multiplies the colour (alpha included) of everything drawn below.</summary>
+        public Scene WithColor(Color4 color)
+        {
+            return new StateScene(this, state => state.Color = new Color4(state.Color.R * color.R, state.Color.G * color.G, state.Color.B * color.B, state.Color.A * color.A));
+        }
         public Scene WithAlpha(float alpha) { return WithColor(Color4.White().WithAlpha(alpha)); }
 
-        public Scene WithBlending(BlendMode mode) { return new BlendedScene(this, mode); }
+        public Scene WithBlending(BlendMode mode) { return new StateScene(this, state => state.Blend = mode); }
 
         /// <summary>false draws the subtree opaque, replacing what is below.</summary>
-        public Scene WithBlending(bool enabled) { return new BlendedScene(this, enabled ? BlendMode.Alpha : BlendMode.Opaque); }
+        public Scene WithBlending(bool enabled) { return WithBlending(enabled ? BlendMode.Alpha : BlendMode.Opaque); }
+
+        /// <summary>Whether the subtree's vertices snap to whole pixels (the default) or keep fractions.</summary>
+        public Scene WithFlooredVertexPositions(bool floored) { return new StateScene(this, state => state.FloorVertices = floored); }
 
         /// <summary>Only events the filter accepts reach the subtree.</summary>
-        /// <summary>Whether the subtree's vertices snap to whole pixels (the default) or keep fractions.</summary>
-        public Scene WithFlooredVertexPositions(bool floored) { return new FlooredScene(this, floored); }
-
         public Scene WithEventFilter(Func<CullContext, bool> filter) { return new FilteredSceneNode(this, filter); }
         public Scene WithAllEventsBlocked() { return WithEventFilter(context => false); }
 
