@@ -2,7 +2,8 @@ using Impeller;
 
 /// <summary>
 /// The page holding the fonts' glyph strips (SpriteSheet). Font art can't be had, so it is a blank
-/// 2048 by 2048 alpha page, made when it is uploaded.
+/// 2048 by 2048 alpha page, made when it is uploaded; the other missing art is cut from it too
+/// (GameSprites.BlankArt).
 /// </summary>
 public static class AtlasImage
 {

@@ -6,15 +6,13 @@ public static partial class GameSprites
 {
     /// <summary>
     /// The art files of the screens, cards, effects and cursors can't be had, so their sprites are
-    /// blank frames of the size the callers' layouts give them, cut from one blank page. The page
+    /// blank frames of the size the callers' layouts give them, cut from the fonts' blank page. The page
     /// has no opacity mask, so every point of a blank button still takes a click. Clips are blank
     /// too, with the variants their callers pick, one after the other on the timeline.
     /// </summary>
     internal static class BlankArt
     {
-        static readonly GridPoint PageSize = new GridPoint(2048, 1024);
-        static readonly PixelTexture Page = new PixelTexture(PageSize, PixelFormat.Alpha,
-            () => new FrameData(PixelFormat.Alpha, new MipLevel[] { new MipLevel(PageSize, new byte[PageSize.X * PageSize.Y]) }, Maybe.Empty));
+        static readonly PixelTexture Page = AtlasImage.Default;
 
         public static Sprite Frame(float width, float height) => new Sprite(new Texture(Page, new FloatRect(0f, 0f, width, height)), HotspotSet.Empty);
 

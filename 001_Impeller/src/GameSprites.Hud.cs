@@ -12,11 +12,7 @@ public static partial class GameSprites
 {
     public static class Hud
     {
-        static readonly GridPoint PageSize = new GridPoint(2048, 2048);
-        static readonly PixelTexture Page = new PixelTexture(PageSize, PixelFormat.Alpha,
-            () => new FrameData(PixelFormat.Alpha, new MipLevel[] { new MipLevel(PageSize, new byte[PageSize.X * PageSize.Y]) }, Maybe.Empty));
-
-        static Sprite Blank(float width, float height) => new Sprite(new Texture(Page, new FloatRect(0f, 0f, width, height)), HotspotSet.Empty);
+        static Sprite Blank(float width, float height) => BlankArt.Frame(width, height);
         static Sprite Screen() => Blank(1280f, 510f);
         static Sprite Piece() => Blank(128f, 128f);
         static Sprite Drift() => Blank(1680f, 510f);
