@@ -10,14 +10,7 @@ using Impeller;
 /// </summary>
 internal partial class BattleContext : Grid
 {
-    private sealed class Pending
-    {
-        public float Due;
-        public NamedCommand Command;
-    }
-
-    private readonly List<Pending> pending = new List<Pending>();
-    private float now;
+    private readonly DueActions pending = new DueActions();
     private int spawnCounter;
 
     public readonly List<Tuple<GameEventType, ItemQueue<UnitView>, ItemQueue<UnitView>, ItemQueue<Team>>> Events = new List<Tuple<GameEventType, ItemQueue<UnitView>, ItemQueue<UnitView>, ItemQueue<Team>>>();
@@ -111,25 +104,17 @@ internal partial class BattleContext : Grid
 
     public void Post(NamedCommand command) { PostAfter(0f, command); }
 
-    public void PostAfter(float delay, NamedCommand command) { pending.Add(new Pending() { Due = now + delay, Command = command }); }
+    public void PostAfter(float delay, NamedCommand command) { pending.Schedule(delay, command.action); }
 
     public void Schedule(float delay, NamedCommand command) { PostAfter(delay, command); }
 
     /// <summary>Every trap first follows what stands on its cell; then every posted command due after elapsed more seconds runs, in order of due time.</summary>
     public void Advance(float elapsed)
     {
-        now += elapsed;
         GetClock().Advance(elapsed);
         foreach (Tuple<GridPoint, PlacementOptions> trap in Traps())
             trap.Item2.Anchor.Updater(this, trap.Item1, trap.Item2);
-        while (true)
-        {
-            Pending next = pending.Where(p => p.Due <= now).OrderBy(p => p.Due).FirstOrDefault();
-            if (next == null)
-                return;
-            pending.Remove(next);
-            next.Command.action();
-        }
+        pending.Advance(elapsed);
     }
 
     public void RaiseEvent(GameEventType type, ItemQueue<UnitView> source, ItemQueue<UnitView> target, ItemQueue<Team> team)

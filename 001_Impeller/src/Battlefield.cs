@@ -9,15 +9,8 @@ using Impeller;
 /// </summary>
 internal sealed partial class Battlefield
 {
-    private sealed class Due
-    {
-        public float Time;
-        public Action Action;
-    }
-
-    private readonly List<Due> due = new List<Due>();
+    private readonly DueActions due = new DueActions();
     private readonly Dictionary<long, UnitView> units = new Dictionary<long, UnitView>();
-    private float time;
 
     public readonly string Name;
     public readonly WorldOptions Options;
@@ -40,13 +33,13 @@ internal sealed partial class Battlefield
     }
 
     /// <summary>Seconds since the battlefield started.</summary>
-    public float bate() => time;
+    public float bate() => (float)due.Now;
 
     public void __nf3117c5453138e857acd7915(UnitView view) => units[view.GetId()] = view;
 
     public ItemQueue<UnitView> FindUnit(long id) => units.TryGetValue(id, out UnitView view) ? (ItemQueue<UnitView>)view : Maybe.Empty;
 
-    public void Schedule(float delay, Action action) => due.Add(new Due { Time = time + delay, Action = action });
+    public void Schedule(float delay, Action action) => due.Schedule(delay, action);
 
     public void ScheduleAction(float delay, Action action) => Schedule(delay, action);
 
@@ -63,14 +56,7 @@ internal sealed partial class Battlefield
     /// <summary>Advances the clock, runs the actions now due in time order, then steps the layers.</summary>
     public void Update(float elapsed)
     {
-        time += elapsed;
-        while (true) {
-            Due next = due.Where(item => item.Time <= time).OrderBy(item => item.Time).FirstOrDefault();
-            if (next == null)
-                break;
-            due.Remove(next);
-            next.Action();
-        }
+        due.Advance(elapsed);
         foreach (ParticleLayer layer in new[] { Stage, Effects, Actors, Sprites, Particles })
             layer.Update(elapsed);
     }

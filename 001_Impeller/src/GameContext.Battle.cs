@@ -9,19 +9,12 @@ using System.Linq;
 /// </summary>
 internal sealed partial class GameContext : Camera
 {
-    sealed class Due
-    {
-        public double Time;
-        public Action Action;
-    }
-
     readonly Battlefield battlefield = new Battlefield(nameof(GameContext), new WorldOptions());
     readonly MatchClock clock = new MatchClock();
     List<Tile> tiles;
-    readonly List<Due> due = new List<Due>();
+    readonly DueActions due = new DueActions();
     readonly HashSet<long> discarded = new HashSet<long>();
     readonly Dictionary<Team, int> lost = new Dictionary<Team, int>();
-    double now;
     bool started;
     Team turn = Team.LeftTeam;
 
@@ -89,21 +82,13 @@ internal sealed partial class GameContext : Camera
 
     public void Schedule(float delay, Action action)
     {
-        due.Add(new Due { Time = now + delay, Action = action });
+        due.Schedule(delay, action);
     }
 
     /// <summary>Runs, in time order, the scheduled actions that are due after elapsed more seconds.</summary>
     public void Advance(double elapsed)
     {
-        now += elapsed;
-        while (true)
-        {
-            Due next = due.Where(item => item.Time <= now).OrderBy(item => item.Time).FirstOrDefault();
-            if (next == null)
-                return;
-            due.Remove(next);
-            next.Action();
-        }
+        due.Advance(elapsed);
     }
 
     public ItemQueue<UnitView> FindView(long id) => battlefield.FindUnit(id);
