@@ -62,12 +62,12 @@ internal partial class BattleContext
     public void PostAfter(float delay, WaveConfig wave)
     {
         PostAfter(delay, new NamedCommand(wave.Title, () => {
-            foreach (BoardUnit cell in GetBoardUnits().Where(c => c.Holder.Reference.HasValue()).ToList())
+            foreach (ItemBinding binding in GetBindings().ToList())
             {
-                GridPoint d = cell.Position - wave.Spawner;
+                GridPoint d = binding.source - wave.Spawner;
                 if (Math.Max(Math.Abs(d.X), Math.Abs(d.Y)) > wave.WaveNumber)
                     continue;
-                UnitView unit = cell.Holder.Reference.GetValue();
+                UnitView unit = binding.target;
                 foreach (MapData aura in wave.Entries)
                     unit.GetState().ahdp(aura);
                 UpdateUnit(unit);

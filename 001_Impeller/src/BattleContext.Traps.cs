@@ -52,11 +52,11 @@ partial class BattleContext
     /// <summary>The boss may enter only while none is on the board.</summary>
     public bool IsSpawnAllowed()
     {
-        return !GetBoardUnits().Any(u => u.Holder.Reference.HasValue() && u.Holder.Reference.GetValue().GetState().Descriptor == FieldRegistry.Entry135);
+        return !GetBindings().Any(binding => binding.target.GetState().Descriptor == FieldRegistry.Entry135);
     }
 
     public ItemQueue<UnitView> FindUnit(long id)
     {
-        return MathUtil.First(GetBoardUnits().Where(u => u.Holder.Reference.HasValue() && u.Holder.Reference.GetValue().GetId() == id).Select(u => u.Holder.Reference.GetValue()));
+        return MathUtil.First(GetBindings().Where(binding => binding.target.GetId() == id).Select(binding => binding.target));
     }
 }

@@ -35,9 +35,8 @@ internal partial class BattleContext : Grid
 
     public void PlaceUnit(GridPoint point, UnitView unit, bool animate, bool announce, bool triggerTraps)
     {
-        ItemQueue<ResourceHolder> cell = GetCell(point);
-        Assert.IsTrue(cell.HasValue() && !cell.GetValue().Reference.HasValue(), StringTable.Get(-160807675));
-        cell.GetValue().Reference = (ItemQueue<UnitView>)unit;
+        Assert.IsTrue(IsCellFree(point), StringTable.Get(-160807675));
+        GetCell(point).GetValue().Reference = (ItemQueue<UnitView>)unit;
         if (triggerTraps)
             StepOn(point, unit);
     }

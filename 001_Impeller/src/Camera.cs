@@ -17,6 +17,7 @@ internal partial class Camera
     public readonly int Width;
     public readonly int Height;
     private readonly Dictionary<GridPoint, ResourceHolder> cells = new Dictionary<GridPoint, ResourceHolder>();
+    private readonly List<BoardUnit> board = new List<BoardUnit>();
     private readonly Limits limits = new Limits();
 
     public Camera(int width, int height)
@@ -25,7 +26,10 @@ internal partial class Camera
         Height = height;
         for (int y = 0; y < height; y++)
             for (int x = 0; x < width; x++)
+            {
                 cells[new GridPoint(x, y)] = new ResourceHolder(new GridPoint(x, y));
+                board.Add(new BoardUnit(new GridPoint(x, y), cells[new GridPoint(x, y)]));
+            }
     }
 
     public Limits GetLimits() { return limits; }
@@ -46,7 +50,7 @@ internal partial class Camera
     /// <summary>Every cell, row by row.</summary>
     public IEnumerable<BoardUnit> GetBoardUnits()
     {
-        return cells.OrderBy(c => c.Key.Y).ThenBy(c => c.Key.X).Select(c => new BoardUnit(c.Key, c.Value));
+        return board;
     }
 
     /// <summary>Every unit on the board with its cell.</summary>

@@ -23,9 +23,8 @@ internal static class CommandRunner
             Environment.ExitCode = 1;
             return;
         }
-        // The folder RunGame logs to (the app-data folder of AppLauncher.AppName, whose string
-        // this is); the commands do nothing when it does not exist yet.
-        Logger.Paths = new DataPaths(PathHelper.GetAppDataPath(StringTable.Get(-160801753)));
+        // The folder RunGame logs to; the commands do nothing when it does not exist yet.
+        Logger.Paths = new DataPaths(PathHelper.GetAppDataPath(AppLauncher.AppName));
         command.action();
     }
 }

@@ -30,8 +30,8 @@ internal static class Events
     public static void FailMission(BattleContext context)
     {
         Team team = context.GetScript().Team;
-        foreach (BoardUnit cell in context.GetBoardUnits().Where(c => c.Holder.Reference.MapOr(false, unit => unit.GetState().Team == team)).ToList())
-            context.RemoveUnit(cell.Holder.Reference.GetValue(), Maybe.Empty);
+        foreach (ItemBinding binding in context.GetBindings().Where(binding => binding.target.GetState().Team == team).ToList())
+            context.RemoveUnit(binding.target, Maybe.Empty);
     }
 
     /// <summary>The objective was not held in time: its trap cells are cleared.</summary>
