@@ -14,7 +14,7 @@ internal sealed partial class GameContext : Camera
     List<Tile> tiles;
     readonly DueActions due = new DueActions();
     readonly HashSet<long> discarded = new HashSet<long>();
-    readonly Dictionary<Team, int> lost = new Dictionary<Team, int>();
+    readonly BattleContext.TeamScores lost = new BattleContext.TeamScores();
     bool started;
     Team turn = Team.LeftTeam;
 
@@ -72,7 +72,7 @@ internal sealed partial class GameContext : Camera
     public int CountFor(Team team) => CountUnits(team);
 
     /// <summary>Units the team has lost, which the lose condition counts.</summary>
-    public int ScoreOf(Team team) => lost.TryGetValue(team, out int count) ? count : 0;
+    public int ScoreOf(Team team) => lost.Get(team);
 
     /// <summary>Plays the record's card on the chosen keys.</summary>
     public void Deploy(SpawnRecord record, IEntryKey[] keys)
@@ -143,7 +143,7 @@ internal sealed partial class GameContext : Camera
         foreach (BoardUnit cell in GetBoardUnits().Where(cell => cell.Holder.Reference.MapOr(false, view => view.GetId() == e.UnitId)).ToList())
         {
             Team team = cell.Holder.Reference.GetValue().GetState().Team;
-            lost[team] = ScoreOf(team) + 1;
+            lost.Add(team, 1);
             cell.Holder.Reference = Maybe.Empty;
         }
         discarded.Add(e.UnitId);

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Impeller;
 
 /// <summary>
@@ -17,13 +16,7 @@ public static partial class GameSprites
         static Sprite Piece() => Blank(128f, 128f);
         static Sprite Drift() => Blank(1680f, 510f);
 
-        static Sprite[] Frames(float period)
-        {
-            var frames = new Sprite[(int)System.Math.Round(period * 24f)];
-            for (int i = 0; i < frames.Length; i++)
-                frames[i] = Piece();
-            return frames;
-        }
+        static Sprite[] Frames(float period) => BlankArt.Frames((int)System.Math.Round(period * 24f), 128f, 128f);
 
         public static class AlertBox { public static readonly Sprite Base = Screen(), Sheet = Screen(); }
         public static class ArrowLeft { public static readonly Sprite Base = Screen(), Edge = Piece(), Sheet = Screen(); }
@@ -40,8 +33,7 @@ public static partial class GameSprites
         public static class GoalMarker
         {
             public static readonly Sprite Base = Screen(), Left = Piece(), Right = Piece(), Sheet = Screen();
-            public static readonly AnimationClip Pulse = new AnimationClip(new IndexedValue<TrackTarget>[0],
-                new Dictionary<AnimationVariant, Span>(), new Dictionary<VariantKey, Scene>());
+            public static readonly AnimationClip Pulse = BlankArt.Clip();
         }
 
         public static class HeaderStrip { public static readonly Sprite Base = Screen(), Corner = Piece(), Edge = Piece(), Sheet = Screen(); }

@@ -9,9 +9,6 @@ using ProtoBuf;
 /// </summary>
 public static class SaveStorage
 {
-    // The app's name, as AppLauncher.AppName.
-    const int AppNameId = -160801753;
-
     /// <summary>
     /// The path of the file, whether it exists or not.
     /// </summary>
@@ -57,7 +54,7 @@ public static class SaveStorage
     {
         switch (location) {
             case StorageLocation.Default:
-                return PathHelper.GetAppDataPath(StringTable.Get(AppNameId));
+                return PathHelper.GetAppDataPath(AppLauncher.AppName);
             default:
                 throw new ArgumentOutOfRangeException(nameof(location));
         }

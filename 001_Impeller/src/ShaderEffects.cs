@@ -1,5 +1,5 @@
 /// <summary>
-/// The colour-tint parameter under the name Extensions uses. It takes a colour (TintParameters),
+/// The colour-tint parameter under the name Extensions uses. It takes a colour (ColorState),
 /// unlike the amount SliceEffect.Tint, so it is the Highlight key.
 /// </summary>
 public static class ShaderEffects

@@ -18,6 +18,6 @@ public static class SliceEffects
     public static readonly baa Tint = new baa(nameof(Tint));
     public static readonly baa Saturation = new baa(nameof(Saturation));
 
-    /// <summary>A colour (TintParameters) multiplied into what is drawn.</summary>
+    /// <summary>A colour (ColorState) multiplied into what is drawn.</summary>
     public static readonly baa Highlight = new baa(nameof(Highlight));
 }
