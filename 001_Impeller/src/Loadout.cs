@@ -8,7 +8,7 @@ internal sealed partial class Loadout
 
     public bool Has(SlotKind slot) => pins.ContainsKey(slot);
     public PinRecord Get(SlotKind slot) => pins[slot];
-    public ItemQueue<PinRecord> Find(SlotKind slot) => Has(slot) ? (ItemQueue<PinRecord>)pins[slot] : Maybe.Empty;
+    public ItemQueue<PinRecord> Find(SlotKind slot) => MathUtil.Lookup(pins, slot);
     public ICollection<PinRecord> GetAll() => pins.Values;
     public ICollection<PinRecord> Entries() => pins.Values;
     public void Set(SlotKind slot, PinRecord pin) => pins[slot] = pin;

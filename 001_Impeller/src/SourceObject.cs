@@ -291,9 +291,7 @@ internal sealed class SourceObject
     /// </summary>
     public void EmitBasicWrite(string name, SerializationState valueFrom)
     {
-        LoadValue(valueFrom);
-        LoadReaderWriter();
-        EmitCall(FindStatic(typeof(ProtoWriter), name, 2, typeof(ProtoWriter)));
+        EmitHelperWrite(typeof(ProtoWriter), name, valueFrom);
     }
 
     public void acrk(string name, SerializationState valueFrom) { EmitBasicWrite(name, valueFrom); }

@@ -44,11 +44,14 @@ public sealed partial class StateMachine
     }
 
     /// <summary>
-    /// Advances the game clock (StateMachine.Clock.cs), then asks the screen whether to switch.
+    /// The game clock moves by the frame's seconds (a fixed step while frames are recorded), so
+    /// scenes animated from GameState.Elapsed move with the frames drawn; the scene's tick
+    /// handlers get the same seconds. Then the screen is asked whether to switch.
     /// </summary>
     public void Update(double elapsed)
     {
-        AdvanceClock(elapsed);
+        GameState.Elapsed += TimeSpan.FromSeconds(elapsed);
+        HandleEvent(new UniformScaleTransform(elapsed));
         if (screen == null) {
             return;
         }
@@ -58,15 +61,12 @@ public sealed partial class StateMachine
         }
     }
 
-    partial void AdvanceClock(double elapsed);
-
     /// <summary>
     /// Sends an input event down the current scene from the root's space.
     /// </summary>
     public void HandleEvent(CullContext ev)
     {
-        Matrix4 transform = Matrix4.Identity;
-        scene.Transform(ref transform, ev);
+        scene.HandleEvent(ev);
     }
 
     /// <summary>
@@ -76,8 +76,6 @@ public sealed partial class StateMachine
     public void Draw(IndexedEntry target)
     {
         Logger.Updater.UpdatePending();
-        RenderState root = new RenderState();
-        root.View = Matrix4.CreateOrthographic(0f, target.Position.X, target.Position.Y, 0f, -1f, 1f);
-        scene.Render(new RenderPass(root));
+        scene.RenderTo(target);
     }
 }

@@ -14,7 +14,6 @@ public sealed class TweenQueue<T> : IAnimatable<T>
     ItemQueue<IAnimatable<T>> current = Maybe.Empty;
     float currentStart;
     int started;
-    int enqueued;
     T last;
 
     public TweenQueue(T initial)
@@ -32,13 +31,12 @@ public sealed class TweenQueue<T> : IAnimatable<T>
     public void Enqueue(IAnimatable<T> animation)
     {
         pending.Enqueue(animation);
-        enqueued++;
     }
 
     /// <summary>Runs the action once every animation enqueued so far has finished.</summary>
     public void Then(Action action)
     {
-        actions.Enqueue(new KeyValuePair<int, Action>(enqueued, action));
+        actions.Enqueue(new KeyValuePair<int, Action>(started + pending.Count, action));
     }
 
     public T GetAt(float time)

@@ -27,8 +27,6 @@ sealed class CrossfadeSequence<T> : ScreenBase
     return output;
   }
 
-  public Impeller.Scene GetScene() => Output();
-
   private void SetOutput(Impeller.Scene a)
   {
     output = a;

@@ -89,7 +89,7 @@ public static partial class MathUtil
     public static int adeh(int[] hashes) => CombineHashes(hashes);
     public static int HashSeq(int[] hashes) => CombineHashes(hashes);
 
-    public static Vector2 ToVector2(GridPoint point) => new Vector2(point.X, point.Y);
+    public static Vector2 ToVector2(GridPoint point) => point.ToVector2();
     public static Vector2 ToVector(GridPoint point) => ToVector2(point);
 
     // Local time, safe to use in file names.

@@ -56,8 +56,7 @@ namespace Impeller
         /// <summary>The value the subtree being drawn has for a shader parameter, if any.</summary>
         public ItemQueue<ICommand> GetParameter(baa key)
         {
-            ICommand value;
-            return parameters.TryGetValue(key, out value) ? ItemQueue<ICommand>.iyl(value) : Maybe.Empty;
+            return MathUtil.Lookup(parameters, key);
         }
 
         /// <summary>Sets a shader parameter and returns the value it replaced, for RestoreParameter.</summary>

@@ -17,10 +17,8 @@ namespace Impeller
         /// <summary>Moved the least distance that puts its bounds inside area (top-left first when too big).</summary>
         public Scene MovedWithin(FloatRect area)
         {
-            FloatRect b = Bounds;
-            float dx = Math.Max(area.Left() - b.Left(), Math.Min(0f, area.Right() - b.Right()));
-            float dy = Math.Max(area.Top() - b.Top(), Math.Min(0f, area.Bottom() - b.Bottom()));
-            return dx == 0f && dy == 0f ? this : Translate(new Vector2(dx, dy));
+            Vector2 offset = Bounds.OffsetToFit(area, 0f);
+            return offset == Vector2.Zero ? this : Translate(offset);
         }
     }
 }

@@ -125,12 +125,6 @@ namespace Impeller
             return Group(tiles).Transform(ref m, ref i);
         }
 
-        /// <summary>Point of rect picked by anchor, moved inward by margin on each anchored side.</summary>
-        static Vector2 AnchorPoint(FloatRect rect, Anchor anchor, float margin)
-        {
-            return rect.PointAt(anchor, margin);
-        }
-
         /// <summary>m must map this scene's space to its parent's and inverse back.</summary>
         public Scene Transform(ref Matrix4 m, ref Matrix4 inverse) { return new TransformedScene(ref m, ref inverse, this); }
 
@@ -175,17 +169,17 @@ namespace Impeller
         public Scene MoveTopLeftTo(float x, float y) { return MoveTopLeftTo(new Vector2(x, y)); }
 
         /// <summary>Moves the scene so the anchored point of its bounds is at the origin.</summary>
-        public Scene SetOrigin(Anchor anchor, float margin) { return Translate(-AnchorPoint(Bounds, anchor, margin)); }
+        public Scene SetOrigin(Anchor anchor, float margin) { return Translate(-Bounds.PointAt(anchor, margin)); }
         public Scene Center() { return SetOrigin(Anchor.Center, 0f); }
 
         /// <summary>Places the scene in region so their anchored points meet.</summary>
         public Scene MoveToRegion(Anchor anchor, FloatRect region, float margin)
         {
-            return Translate(AnchorPoint(region, anchor, margin) - AnchorPoint(Bounds, anchor, 0f));
+            return Translate(region.PointAt(anchor, margin) - Bounds.PointAt(anchor, 0f));
         }
 
         /// <summary>Moves the scene so the anchored point of its bounds (margin inward) is at point.</summary>
-        public Scene MoveBoundRegionTo(Anchor anchor, Vector2 point, float margin) { return Translate(point - AnchorPoint(Bounds, anchor, margin)); }
+        public Scene MoveBoundRegionTo(Anchor anchor, Vector2 point, float margin) { return Translate(point - Bounds.PointAt(anchor, margin)); }
         public Scene MoveTopRightTo(Vector2 point) { return MoveBoundRegionTo(Anchor.TopRight, point, 0f); }
         public Scene MoveTopRightTo(float x, float y) { return MoveTopRightTo(new Vector2(x, y)); }
         public Scene MoveBottomLeftTo(Vector2 point) { return MoveBoundRegionTo(Anchor.BottomLeft, point, 0f); }
@@ -267,12 +261,17 @@ namespace Impeller
         public abstract BoundingBox Bounds3 { get; }
 
         /// <summary>
-        /// Draws this scene into target, cleared to clear first, through program; the view is
-        /// target's pixels with y growing downward, as StateMachine.Draw sets it.
+        /// Draws this scene into target, cleared to clear first, through program.
         /// </summary>
         public void DrawTo(IndexedEntry target, Color4 clear, ClickEvent program)
         {
             Logger.Graphics.BeginDraw(target.Index, clear, program);
+            RenderTo(target);
+        }
+
+        /// <summary>Draws this scene with target's pixels as units, y growing downward.</summary>
+        internal void RenderTo(IndexedEntry target)
+        {
             RenderState root = new RenderState();
             root.View = Matrix4.CreateOrthographic(0f, target.Position.X, target.Position.Y, 0f, -1f, 1f);
             Render(new RenderPass(root));
