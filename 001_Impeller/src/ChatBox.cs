@@ -16,7 +16,9 @@ internal sealed class ChatBox
     readonly Action<string, Severity> send;
     readonly Severity severity;
     readonly TextInputField input = new TextInputField(SpriteSheet.Frame29, 400);
+    // Each line with the clock's time when it came.
     readonly List<KeyValuePair<string, float>> lines = new List<KeyValuePair<string, float>>();
+    float clock;
     int seen;
 
     public ChatBox(HistoryLog history, Action<string, Severity> send, Severity severity)
@@ -30,7 +32,7 @@ internal sealed class ChatBox
 
     public void AddLine(string text)
     {
-        lines.Add(new KeyValuePair<string, float>(text, 0f));
+        lines.Add(new KeyValuePair<string, float>(text, clock));
     }
 
     public bool IsOpen()
@@ -52,7 +54,7 @@ internal sealed class ChatBox
         }
     }
 
-    /// <summary>Takes in the chat lines the session logged since the last frame and ages every line.</summary>
+    /// <summary>Takes in the chat lines the session logged since the last frame and moves the clock on.</summary>
     public void Update(float elapsed)
     {
         foreach (ChatMessage.TextMessage message in history.Chat.Skip(seen).OfType<ChatMessage.TextMessage>())
@@ -60,19 +62,16 @@ internal sealed class ChatBox
             AddLine(message.Text);
         }
         seen = history.Chat.Count;
-        for (int i = 0; i < lines.Count; i++)
-        {
-            lines[i] = new KeyValuePair<string, float>(lines[i].Key, lines[i].Value + elapsed);
-        }
+        clock += elapsed;
     }
 
     /// <summary>The last lines above the field; while closed, only lines younger than LineTime, fading in their last second.</summary>
     public Scene GetScene()
     {
         bool open = IsOpen();
-        Scene[] shown = lines.Where(line => open || line.Value < LineTime).Reverse().Take(ShownLines).Reverse()
+        Scene[] shown = lines.Where(line => open || clock - line.Value < LineTime).Reverse().Take(ShownLines).Reverse()
             .Select(line => Scene.Text(line.Key, SpriteSheet.Frame29, TextAlign.Left, 400).WithColor(SceneBuilder2.TextColor)
-                .WithAlpha(open ? 1f : MathUtil.Clamp(0f, 1f, LineTime - line.Value)))
+                .WithAlpha(open ? 1f : MathUtil.Clamp(0f, 1f, LineTime - (clock - line.Value))))
             .ToArray();
         Scene column = Scene.Column(Alignment.Start, 2f, shown);
         if (open)

@@ -8,6 +8,7 @@ public sealed class OffscreenTarget
 {
     private readonly PixelTexture texture;
     private readonly IndexedEntry target;
+    private readonly Scene scene;
 
     public OffscreenTarget(GridPoint size)
     {
@@ -16,6 +17,7 @@ public sealed class OffscreenTarget
         int framebuffer;
         Logger.AppContext.GenFramebuffer(texture.Handle, out framebuffer);
         target = new IndexedEntry(framebuffer, size);
+        scene = Scene.FromTexture(texture.ToTexture());
     }
 
     public IndexedEntry GetTarget()
@@ -25,6 +27,6 @@ public sealed class OffscreenTarget
 
     public Scene AsScene()
     {
-        return Scene.FromTexture(new Texture(texture, texture.GetBounds()));
+        return scene;
     }
 }

@@ -11,18 +11,20 @@ public sealed class gpu
     public readonly LineMetrics baim;
     readonly int advance;
     readonly int cells;
+    readonly gpz[] glyphs;
 
     public gpu(Texture strip)
     {
         baim = new LineMetrics((int)strip.Size.Y);
         advance = System.Math.Max(1, baim.bajd / 2);
         cells = System.Math.Max(1, (int)strip.Size.X / advance);
+        glyphs = new gpz[cells];
     }
 
-    /// <summary>The metrics of glyph c.</summary>
+    /// <summary>The metrics of glyph c, made on first use.</summary>
     public gpz baip(char c)
     {
-        return new gpz(advance, new FloatRect(c % cells * advance, 0f, advance, baim.bajd), Vector2.Zero);
+        return glyphs[c % cells] ??= new gpz(advance, new FloatRect(c % cells * advance, 0f, advance, baim.bajd), Vector2.Zero);
     }
 
     /// <summary>Extra advance between previous and c (kerning).</summary>

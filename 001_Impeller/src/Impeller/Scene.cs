@@ -29,7 +29,7 @@ namespace Impeller
         public static Scene RectangleFilled(float width, float height, Color4 color) { return RectangleFilled(new Vector2(width, height), color); }
 
         /// <summary>text in font, wrapped to maxWidth and aligned within its widest line.</summary>
-        public static Scene Text(string text, Brush font, TextAlign align, int maxWidth) { return new TextScene(text, font, align, maxWidth); }
+        public static Scene Text(string text, Brush font, TextAlign align, int maxWidth) { return TextScene.Create(text, font, align, maxWidth); }
 
         /// <summary>Rebuilt by factory on every frame.</summary>
         public static Scene Dynamic(Func<Scene> factory) { return new LazyScene(factory); }

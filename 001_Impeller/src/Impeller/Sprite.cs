@@ -40,8 +40,8 @@ namespace Impeller
         }
 
         /// <summary>
-        /// The texture drawn at its place in the frame. The bounds are the whole frame; only the
-        /// texture's own pixels are hit.
+        /// The texture drawn at its place in the frame, built on first read. The bounds are the
+        /// whole frame; only the texture's own pixels are hit.
         /// </summary>
         public Scene Scene
         {
@@ -50,10 +50,10 @@ namespace Impeller
                 if (content != null)
                     return content;
                 if (Textures.Length == 0)
-                    return Scene.Space(Frame);
+                    return content = Scene.Space(Frame);
                 Texture texture = Textures[0];
                 Scene image = new TextureSprite(new FloatRect(Frame.Position + Offset, texture.Size), texture);
-                return Offset == Vector2.Zero && Frame.Size == texture.Size ? image : Scene.Group(Scene.Space(Frame), image);
+                return content = Offset == Vector2.Zero && Frame.Size == texture.Size ? image : Scene.Group(Scene.Space(Frame), image);
             }
         }
 

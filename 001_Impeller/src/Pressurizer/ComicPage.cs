@@ -27,7 +27,7 @@ namespace Pressurizer
             get {
                 if (art == null) {
                     var size = new GridPoint((int)SizeOfComicPage.X, (int)SizeOfComicPage.Y);
-                    art = new Texture(PixelTexture.FromFile(size, false, artPath, true, false), new FloatRect(Vector2.Zero, SizeOfComicPage));
+                    art = PixelTexture.FromFile(size, false, artPath, true, false).ToTexture();
                 }
                 return art;
             }
@@ -55,6 +55,7 @@ namespace Pressurizer
         {
             private readonly ComicPage page;
             private readonly Scene scene;
+            private readonly float duration;
             private float time;
 
             public PageWidget()
@@ -66,10 +67,11 @@ namespace Pressurizer
             {
                 this.page = page;
                 scene = Scene.Dynamic(Build);
+                duration = page.panels.Length == 0 ? 0f : page.panels.Max(p => p.AppearsAt) + FadeTime;
             }
 
             /// <summary>The time at which the last panel is fully shown.</summary>
-            public float Duration => page == null || page.panels.Length == 0 ? 0f : page.panels.Max(p => p.AppearsAt) + FadeTime;
+            public float Duration => duration;
 
             public float Time { get => time; set => time = Math.Max(0f, value); }
 
