@@ -93,11 +93,12 @@ internal sealed class LocalServer
             return;
         }
         mission = next;
+        ItemQueue<Formation> deck = MissionDeck();
         foreach (DeckChoice seat in seats.Values)
         {
             seat.IsSpecified = false;
             if (seat.IsSpecifiedByMission2()) seat.ClearChoice();
-            MissionDeck().Do(seat.ChooseMission);
+            deck.Do(seat.ChooseMission);
         }
         Broadcast(new GameEvent.gfg { azaf = next });
         foreach (DeckChoice seat in seats.Values)
@@ -128,7 +129,7 @@ internal sealed class LocalServer
         {
             return;
         }
-        bool needsSecondDeck = mission.Value().bcdo.GetRules(mission.Value().bcdp).IsTimed;
+        bool needsSecondDeck = NeedsSecondDeck();
         if (seats.Values.All(each => each.CanUse(needsSecondDeck) && each.Mission.HasValue()))
         {
             StartMatch(needsSecondDeck);
@@ -157,10 +158,12 @@ internal sealed class LocalServer
         }
     }
 
+    /// <summary>A timed mission takes a second deck from each player.</summary>
+    bool NeedsSecondDeck() => mission.HasValue() && mission.Value().bcdo.GetRules(mission.Value().bcdp).IsTimed;
+
     GameEvent SeatEvent(DeckChoice seat)
     {
-        bool needsSecondDeck = mission.HasValue() && mission.Value().bcdo.GetRules(mission.Value().bcdp).IsTimed;
-        return new GameEvent.gfl { azak = seat.Slot2(), azal = seat.ToSnapshot(needsSecondDeck) };
+        return new GameEvent.gfl { azak = seat.Slot2(), azal = seat.ToSnapshot(NeedsSecondDeck()) };
     }
 
     void SeatChanged(DeckChoice seat)

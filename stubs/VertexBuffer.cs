@@ -1,15 +1,12 @@
-// Stands in for a GL vertex buffer: it lays out its attributes on the program once and keeps how
-// an item becomes a vertex, as the renderer stand-in uploads and draws nothing.
+// Stands in for a GL vertex buffer: it lays out its attributes on the program once, as the renderer
+// stand-in uploads and draws nothing.
 using System;
 using Impeller;
 
 public sealed class VertexBuffer<T> : IVertexBuffer
 {
-    public readonly Func<T, Rect> ToVertex;
-
     public VertexBuffer(ClickEvent program, Action<ClickEvent> configure, Func<T, Rect> toVertex)
     {
-        ToVertex = toVertex;
         configure(program);
     }
 }

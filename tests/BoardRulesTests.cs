@@ -21,7 +21,7 @@ public class BoardRulesTests {
 
     static BattleContext Board() {
         var script = EncounterScripts.Amber;
-        return new BattleContext(script, script.GetRules(GameMode.Campaign), new PlayerHand[0], new RandomSource(), 9, 4);
+        return new BattleContext(script, script.GetRules(GameMode.Campaign), new HandSet(), new RandomSource(), 9, 4);
     }
 
     [Fact]

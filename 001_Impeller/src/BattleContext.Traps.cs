@@ -33,15 +33,6 @@ partial class BattleContext
 
     public void SlowDown(float factor) { Speed *= factor; }
 
-    public HandSet Hands()
-    {
-        HandSet set = new HandSet();
-        foreach (PlayerHand hand in GetHands())
-            if (!set.Contains(hand.GetLevel()))
-                set.Add(hand.GetLevel(), hand);
-        return set;
-    }
-
     /// <summary>An attachment (a plow) goes into its slot on the unit.</summary>
     public void AttachUnit(UnitView unit, Unit attachment)
     {

@@ -16,7 +16,7 @@ internal partial class BattleContext : Grid
     public readonly List<Tuple<GameEventType, ItemQueue<UnitView>, ItemQueue<UnitView>, ItemQueue<Team>>> Events = new List<Tuple<GameEventType, ItemQueue<UnitView>, ItemQueue<UnitView>, ItemQueue<Team>>>();
     public readonly List<ManeuverKind> Maneuvers = new List<ManeuverKind>();
 
-    public BattleContext(Combatant script, Combatant.BattleState rules, IEnumerable<PlayerHand> hands, RandomSource random, int width, int height)
+    public BattleContext(Combatant script, Combatant.BattleState rules, HandSet hands, RandomSource random, int width, int height)
         : base(script, rules, hands, random, width, height)
     {
     }

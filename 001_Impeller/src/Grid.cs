@@ -11,15 +11,15 @@ internal partial class Grid : Camera
 {
     private readonly Combatant script;
     private readonly Combatant.BattleState rules;
-    private readonly List<PlayerHand> hands;
+    private readonly HandSet hands;
     private readonly RandomSource random;
     protected int turn;
 
-    public Grid(Combatant script, Combatant.BattleState rules, IEnumerable<PlayerHand> hands, RandomSource random, int width, int height) : base(width, height)
+    public Grid(Combatant script, Combatant.BattleState rules, HandSet hands, RandomSource random, int width, int height) : base(width, height)
     {
         this.script = script;
         this.rules = rules;
-        this.hands = hands.ToList();
+        this.hands = hands;
         this.random = random;
     }
 
@@ -32,6 +32,9 @@ internal partial class Grid : Camera
     public RandomSource GetRandom() { return random; }
 
     public IEnumerable<PlayerHand> GetHands() { return hands; }
+
+    /// <summary>The hands by seat slot, which is also the level of the units they play.</summary>
+    public HandSet Hands() { return hands; }
 
     public Grid GetPlayers() { return this; }
 

@@ -18,16 +18,12 @@ internal static class SceneBuilder
 
     /// <summary>
     /// From one state to another over duration seconds, the location following a curve pulled
-    /// toward the start plus control (a quadratic bezier); rotation, scale and alpha blend evenly.
+    /// toward the start plus control (a quadratic bezier, which is the parabola leaving with twice
+    /// control per duration); rotation, scale and alpha blend evenly.
     /// </summary>
     public static IAnimatable<AnimationState> Arc(AnimationState from, AnimationState to, Vector2 control, float duration)
     {
-        Vector2 pull = from.Location + control;
-        return new Timed<AnimationState>(duration, amount => {
-            float rest = 1f - amount;
-            Vector2 location = rest * rest * from.Location + 2f * rest * amount * pull + amount * amount * to.Location;
-            return from.Lerp(to, amount, Easings.Linear).SetLocation(location);
-        });
+        return new ParabolicAnimation(from, to, control * (2f / duration), duration);
     }
 
     private sealed class Timed<T> : IAnimatable<T>
