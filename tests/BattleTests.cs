@@ -14,12 +14,6 @@ using Xunit;
 [Collection("HOME")]
 public class BattleTests : OwnHome
 {
-    sealed class Lobby : IEventHandler
-    {
-        public void Reset() { }
-        public void Update(UpdateArgs args) { }
-    }
-
     public BattleTests()
     {
         // What AppLauncher.RunGame and FadeOutScreen's loading set up before the first screen.
@@ -52,8 +46,8 @@ public class BattleTests : OwnHome
             new ServerMessage.EmptyMessage() })
         {
             bus.Publish(message);
-            bus.Tick(0.1, new Lobby(), history);
-            bus.Tick(0.1, new Lobby(), history);
+            bus.Tick(0.1, new SessionTests.Screen(), history);
+            bus.Tick(0.1, new SessionTests.Screen(), history);
             // As the lobby does, draining stops at the match start: what follows is the match screen's.
             while (!events.OfType<GameEvent.gff>().Any() && bus.TryDispatch(events.Add)) { }
         }

@@ -74,26 +74,17 @@ public class DeckTests : OwnHome
         Assert.Single(SaveProfile.Load().Formations().All());
     }
 
-    static void Frame(StateMachine machine)
-    {
-        machine.Update(0.1);
-        machine.Draw(new IndexedEntry(0, new GridPoint(1280, 768)));
-    }
-
     static void Click(StateMachine machine, float x, float y)
     {
         machine.HandleEvent(new MouseDownEvent(MouseButton.Left, new Vector2(x, y)));
         machine.HandleEvent(new MouseUpEvent(MouseButton.Left, new Vector2(x, y)));
-        Frame(machine);
+        MenuTests.Frame(machine, 0.1);
     }
 
     [Fact]
     public void ShareOpensTheLinkAndCopiesIt()
     {
-        string log = Path.Combine(home, "opened.txt");
-        string stubs = typeof(DeckTests).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>().First(a => a.Key == "StubsDir").Value;
-        Environment.SetEnvironmentVariable("PATH", stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
-        Environment.SetEnvironmentVariable("OPENER_LOG", log);
+        string log = UseOpener(home);
         // The rest of the start, and a valid deck of twenty owned units (the registered units carry no faction).
         GameState.Session = SessionInfo.Load(Path.Combine(home, "settings.txt"));
         Logger.AppContext = new global::AppContext();
@@ -106,10 +97,10 @@ public class DeckTests : OwnHome
         IEventBus bus = new EventQueueHandler(new bzn(Flags.afet));
         var flow = new CampaignFlow(bus, new HistoryLog(bus), true, Maybe.Empty, Scene.Empty, false);
         var machine = new StateMachine(new GameContext(flow) { RenderOptions = new RenderOptions(1280, 768) });
-        Frame(machine);
-        Frame(machine);
+        MenuTests.Frame(machine, 0.1);
+        MenuTests.Frame(machine, 0.1);
         ((LobbyPanel.ILobbyHost)flow).SetAutoJoin(false);
-        Frame(machine);
+        MenuTests.Frame(machine, 0.1);
         Assert.IsType<PanelController>(machine.Current);
 
         // The row (12 below the list's top, at 1280 - 904) has its buttons 324, 59 in, 3 apart: share is the third.
@@ -125,11 +116,7 @@ public class DeckTests : OwnHome
         }
         share();
         Click(machine, 640f - 230f, y - 2f);
-        for (int wait = 0; wait < 100 && !File.Exists(log); wait++)
-        {
-            System.Threading.Thread.Sleep(50);
-        }
-        Assert.Equal(new[] { deck.BuildSignature() }, File.ReadAllLines(log));
+        Assert.Equal(new[] { deck.BuildSignature() }, Opened(log, 1));
         Assert.StartsWith(TextSources.LatestUri.AbsoluteUri + "?n=deck_", deck.BuildSignature());
     }
 }

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using Xunit;
 
@@ -12,20 +11,17 @@ namespace Tests;
 using Assert = Xunit.Assert;
 
 public class InfoGathererTests {
-    static string Setting(string key) =>
-        typeof(InfoGathererTests).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>().First(a => a.Key == key).Value;
-
     // Runs the tool with HOME and TMPDIR in root; the save folder it looks up is read from its output.
     static (string output, string save, string home, string tmp) RunTool(string root) {
         var home = Directory.CreateDirectory(Path.Combine(root, "home")).FullName;
         var tmp = Directory.CreateDirectory(Path.Combine(root, "tmp")).FullName;
-        var info = new ProcessStartInfo("mono", "\"" + Setting("InfoGathererExe") + "\"") {
+        var info = new ProcessStartInfo("mono", "\"" + OwnHome.Setting("InfoGathererExe") + "\"") {
             UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true,
             WorkingDirectory = root,
         };
         info.Environment["HOME"] = home;
         info.Environment["TMPDIR"] = tmp;
-        info.Environment["PATH"] = Setting("StubsDir") + ":" + Environment.GetEnvironmentVariable("PATH");
+        info.Environment["PATH"] = OwnHome.Setting("StubsDir") + ":" + Environment.GetEnvironmentVariable("PATH");
         info.Environment.Remove("OPENER_LOG");
         using var process = Process.Start(info);
         process.StandardInput.WriteLine();
@@ -47,7 +43,7 @@ public class InfoGathererTests {
         File.WriteAllText(Path.Combine(save, "crash", "crash-001.txt"), "NullReferenceException at Battle.Update");
         var (output, _, home, tmp) = RunTool(root);
         // The zip library is not beside the exe: Program.Main's resolver loads the embedded copy.
-        Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(Setting("InfoGathererExe")), "DotNetZip.dll")));
+        Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(OwnHome.Setting("InfoGathererExe")), "DotNetZip.dll")));
         var cache = Directory.GetDirectories(tmp).Single();
 
         Assert.False(File.Exists(Path.Combine(cache, "report.txt")));

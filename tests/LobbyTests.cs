@@ -63,19 +63,13 @@ public class LobbyTests : OwnHome
     public void PlayOnTheMenuOpensTheCampaignMap()
     {
         // The program's start: the title's fade, then the menu.
-        var machine = new StateMachine(new GameContext(new FadeOutScreen((a, b) => { })) { RenderOptions = new RenderOptions(1280, 768) });
-        for (var i = 0; i < 5 && !(machine.Current is MenuScreen); i++)
-        {
-            machine.Update(1.2);
-            machine.Draw(new IndexedEntry(0, new GridPoint(1280, 768)));
-        }
+        StateMachine machine = MenuTests.Boot();
         // Play is the sprite button under the page's top rule; the popup connects and hands over.
         machine.HandleEvent(new MouseDownEvent(MouseButton.Left, new Vector2(640f, 340f)));
         machine.HandleEvent(new MouseUpEvent(MouseButton.Left, new Vector2(640f, 340f)));
         for (var i = 0; i < 5 && !(machine.Current is CampaignFlow); i++)
         {
-            machine.Update(0.1);
-            machine.Draw(new IndexedEntry(0, new GridPoint(1280, 768)));
+            MenuTests.Frame(machine, 0.1);
         }
         Assert.IsType<CampaignFlow>(machine.Current);
     }

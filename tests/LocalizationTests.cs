@@ -32,10 +32,8 @@ public class LocalizationTests {
             Assert.Equal("|NOTRAN|Options", LocalizedStrings.Translate("Options", null));
         } finally {
             // Translations are process-wide: later tests read keys unchanged again.
-            typeof(LocalizedStrings).GetField("translations", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
-                .SetValue(null, Activator.CreateInstance(typeof(ItemQueue<>).MakeGenericType(
-                    typeof(System.Collections.Generic.Dictionary<,>).MakeGenericType(
-                        typeof(LocalizedStrings).GetNestedType("TextKey", System.Reflection.BindingFlags.NonPublic), typeof(string)))));
+            var translations = typeof(LocalizedStrings).GetField("translations", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            translations.SetValue(null, Activator.CreateInstance(translations.FieldType));
             GameState.Session = previousSession;
             System.Threading.Thread.CurrentThread.CurrentUICulture = previousCulture;
             Directory.SetCurrentDirectory(previousDirectory);

@@ -36,6 +36,17 @@ public class MenuTests : OwnHome
         return machine;
     }
 
+    /// <summary>Play is the menu's top entry: clicks down the middle of the view until one leaves the menu.</summary>
+    internal static void ClickPlay(StateMachine machine)
+    {
+        for (int y = 0; y < 768 && machine.Current is MenuScreen; y += 4)
+        {
+            machine.HandleEvent(new MouseDownEvent(MouseButton.Left, new Vector2(640f, y)));
+            machine.HandleEvent(new MouseUpEvent(MouseButton.Left, new Vector2(640f, y)));
+            Frame(machine, 0.0);
+        }
+    }
+
     [Fact]
     public void TheBootEndsOnTheMainMenu()
     {
@@ -47,14 +58,7 @@ public class MenuTests : OwnHome
     public void ClickingPlayOpensTheLobbyPopup()
     {
         StateMachine machine = Boot();
-        // Play is the menu's top entry: the first click down the middle of the view that does
-        // anything leaves for the popup.
-        for (int y = 0; y < 768 && machine.Current is MenuScreen; y += 4)
-        {
-            machine.HandleEvent(new MouseDownEvent(MouseButton.Left, new Vector2(640f, y)));
-            machine.HandleEvent(new MouseUpEvent(MouseButton.Left, new Vector2(640f, y)));
-            Frame(machine, 0.0);
-        }
+        ClickPlay(machine);
         Assert.IsType<PopupScreen>(machine.Current);
     }
 }

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -38,9 +37,7 @@ public class NewsTests
     public void TheMenusNewsEntryShowsTheFeedPagesItAndOpensLinks()
     {
         string dir = Directory.CreateTempSubdirectory("news-tests-").FullName;
-        string log = Path.Combine(dir, "opened.txt");
-        Environment.SetEnvironmentVariable("PATH", Setting("StubsDir") + ":" + Environment.GetEnvironmentVariable("PATH"));
-        Environment.SetEnvironmentVariable("OPENER_LOG", log);
+        string log = OwnHome.UseOpener(dir);
         var server = StartServer(dir, Feed.Replace("\"First\", ", "\"First\", \"link\": { \"title\": \"Old\", \"uri\": \"https://example.org/1\" }, "));
         NewsLines().SetFailed();
         TextSources.LoadAll();
@@ -54,24 +51,17 @@ public class NewsTests
         // The panel (420 by 260) opens mid-view; its buttons <<, link, >> (90, 196, 90 wide, 6 apart,
         // 28 high) sit centered 4 above its bottom edge at 384 + 130.
         float y = 384f + 130f - 4f - 14f;
-        string[] Opened(int count) {
-            WaitWhile(() => !File.Exists(log) || File.ReadAllLines(log).Length < count);
-            return File.Exists(log) ? File.ReadAllLines(log) : new string[0];
-        }
         // It opens on the feed's first entry; << goes to the one after, >> comes back. Each shown
         // entry's link is opened to tell them apart.
         Click(menu, 640f, y);
-        Assert.Equal(new[] { "https://example.org/2" }, Opened(1));
+        Assert.Equal(new[] { "https://example.org/2" }, OwnHome.Opened(log, 1));
         Click(menu, 640f - 149f, y);
         Click(menu, 640f, y);
-        Assert.Equal("https://example.org/1", Opened(2)[1]);
+        Assert.Equal("https://example.org/1", OwnHome.Opened(log, 2)[1]);
         Click(menu, 640f + 149f, y);
         Click(menu, 640f, y);
-        Assert.Equal("https://example.org/2", Opened(3)[2]);
+        Assert.Equal("https://example.org/2", OwnHome.Opened(log, 3)[2]);
     }
-
-    static string Setting(string key) =>
-        typeof(NewsTests).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>().First(a => a.Key == key).Value;
 
     [Fact]
     public void CacheFallback()

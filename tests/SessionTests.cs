@@ -5,7 +5,7 @@ using Xunit;
 
 public class SessionTests
 {
-    sealed class Screen : IEventHandler
+    internal sealed class Screen : IEventHandler
     {
         public void Reset() { }
         public void Update(UpdateArgs args) { }

@@ -115,12 +115,7 @@ public class SoundTests : OwnHome {
         Start("");
         StateMachine machine = MenuTests.Boot();
         int before = NativeHaptics.Requests.Count;
-        // Play is the menu's top entry: clicks down the middle until one leaves the menu.
-        for (int y = 0; y < 768 && machine.Current is MenuScreen; y += 4) {
-            machine.HandleEvent(new MouseDownEvent(MouseButton.Left, new Vector2(640f, y)));
-            machine.HandleEvent(new MouseUpEvent(MouseButton.Left, new Vector2(640f, y)));
-            MenuTests.Frame(machine, 0.0);
-        }
+        MenuTests.ClickPlay(machine);
         Assert.IsType<PopupScreen>(machine.Current);
         var played = NativeHaptics.Requests.Skip(before).Where(r => r.Call == "Play").ToList();
         Assert.Equal((click, 1f), (played.Single().Name, played.Single().Volume));
