@@ -25,11 +25,11 @@ internal sealed partial class Battlefield
     {
         Name = name;
         Options = options;
-        Stage = new ParticleLayer(Random);
-        Effects = new ParticleLayer(Random);
-        Actors = new ParticleLayer(Random);
-        Sprites = new ParticleLayer(Random);
-        Particles = new ParticleLayer(Random);
+        Stage = new ParticleLayer();
+        Effects = new ParticleLayer();
+        Actors = new ParticleLayer();
+        Sprites = new ParticleLayer();
+        Particles = new ParticleLayer();
     }
 
     /// <summary>Seconds since the battlefield started.</summary>
