@@ -32,8 +32,7 @@ public static class Layouts {
 
     /// <summary>A message with a row of buttons; each button runs its action, then onDismiss.</summary>
     public static Scene Dialog(string message, Action onDismiss, params DialogButton[] buttons) {
-        Scene row = Scene.Row(RowAlignment.Center, 10f, buttons.Select(b => Button(b, onDismiss)).ToArray());
-        return Framed(Scene.Column(Alignment.Center, 16f, Body(message), row), onDismiss);
+        return Framed(Scene.Column(Alignment.Center, 16f, Body(message), Buttons(buttons, onDismiss)), onDismiss);
     }
 
     public static Scene Dialog(string title, Scene content, Action onDismiss) {
@@ -42,15 +41,21 @@ public static class Layouts {
 
     /// <summary>A dialog with an icon beside its title, closed only by what its body offers.</summary>
     public static Scene Dialog(string title, Scene icon, Scene body) {
-        Scene heading = Scene.Row(RowAlignment.Center, 8f, icon, Title(title));
-        return adnd.Frame(Scene.Column(Alignment.Center, 10f, heading, body));
+        return adnd.Frame(Scene.Column(Alignment.Center, 10f, Heading(title, icon), body));
     }
 
     /// <summary>A notice: icon and title, a message, and its buttons; a click outside dismisses it.</summary>
     public static Scene adnj(string title, Scene icon, string message, Action onDismiss, params li[] buttons) {
-        Scene heading = Scene.Row(RowAlignment.Center, 8f, icon, Title(title));
-        Scene row = Scene.Row(RowAlignment.Center, 10f, buttons.Select(b => Button(b.ToButton(), onDismiss)).ToArray());
-        return Framed(Scene.Column(Alignment.Center, 16f, heading, Body(message), row), onDismiss);
+        Scene row = Buttons(buttons.Select(b => b.ToButton()).ToArray(), onDismiss);
+        return Framed(Scene.Column(Alignment.Center, 16f, Heading(title, icon), Body(message), row), onDismiss);
+    }
+
+    private static Scene Heading(string title, Scene icon) {
+        return Scene.Row(RowAlignment.Center, 8f, icon, Title(title));
+    }
+
+    private static Scene Buttons(DialogButton[] buttons, Action onDismiss) {
+        return Scene.Row(RowAlignment.Center, 10f, buttons.Select(b => Button(b, onDismiss)).ToArray());
     }
 
     public static Scene Menu(string title, Scene items, Action onClose) { return Dialog(title, items, onClose); }

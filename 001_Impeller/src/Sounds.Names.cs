@@ -18,14 +18,11 @@ public static partial class Sounds
     public static Notification FlagReturned => Sound7;
     public static Notification HealInfantry => Sound8;
 
-    /// <summary>Where the listener stands; cues are heard relative to it.</summary>
+    /// <summary>Where the listener stands. Cues play without a position here, so it is not kept.</summary>
     public static class Listener
     {
-        public static Vector3 Position;
-
         public static void SetPosition(Vector3 position)
         {
-            Position = position;
         }
     }
 

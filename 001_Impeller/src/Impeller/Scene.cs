@@ -107,7 +107,7 @@ namespace Impeller
         public static Scene RepeatedBetween(Vector2 from, Vector2 to, Texture texture)
         {
             Vector2 line = to - from;
-            float length = (float)Math.Sqrt(line.X * line.X + line.Y * line.Y);
+            float length = line.Length;
             var tiles = new List<Scene>();
             for (float x = 0f; x < length; x += texture.Size.X)
             {
@@ -117,12 +117,7 @@ namespace Impeller
             if (length == 0f)
                 return Group(tiles);
             // Turns x toward the line's direction and moves the start to from.
-            float cos = line.X / length, sin = line.Y / length;
-            Matrix4 m = Matrix4.Identity, i = Matrix4.Identity;
-            m.M11 = cos; m.M12 = sin; m.M21 = -sin; m.M22 = cos; m.M41 = from.X; m.M42 = from.Y;
-            i.M11 = cos; i.M12 = -sin; i.M21 = sin; i.M22 = cos;
-            i.M41 = -(from.X * cos + from.Y * sin); i.M42 = from.X * sin - from.Y * cos;
-            return Group(tiles).Transform(ref m, ref i);
+            return Group(tiles).Rotate(line.X / length, line.Y / length).Translate(from);
         }
 
         /// <summary>m must map this scene's space to its parent's and inverse back.</summary>
@@ -158,7 +153,11 @@ namespace Impeller
         public Scene Rotate(Angle angle)
         {
             double radians = angle.Degrees * Math.PI / 180.0;
-            float cos = (float)Math.Cos(radians), sin = (float)Math.Sin(radians);
+            return Rotate((float)Math.Cos(radians), (float)Math.Sin(radians));
+        }
+
+        Scene Rotate(float cos, float sin)
+        {
             Matrix4 m = Matrix4.Identity, i = Matrix4.Identity;
             m.M11 = cos; m.M12 = sin; m.M21 = -sin; m.M22 = cos;
             i.M11 = cos; i.M12 = -sin; i.M21 = sin; i.M22 = cos;
