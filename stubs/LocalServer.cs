@@ -13,6 +13,7 @@ internal sealed class LocalServer
     ItemQueue<glb> mission = Maybe.Empty;
     ItemQueue<MatchSession> match = Maybe.Empty;
     readonly Dictionary<Flags, ClientConnection> connections = new Dictionary<Flags, ClientConnection>();
+    readonly Dictionary<Flags, DeckStatus> pendingStatus = new Dictionary<Flags, DeckStatus>();
 
     public LocalServer(Flags host)
     {
@@ -29,6 +30,12 @@ internal sealed class LocalServer
         if (message is ServerMessage.PingMessage)
         {
             Seat(key);
+            return;
+        }
+        // A client sends its status before the ping that seats it; the seat takes it on.
+        if (message is ServerMessage.SingleValueMessage && !seats.ContainsKey(key))
+        {
+            pendingStatus[key] = ((ServerMessage.SingleValueMessage)message).Value;
             return;
         }
         // Everything else needs a seat.
@@ -71,6 +78,8 @@ internal sealed class LocalServer
         if (!seats.ContainsKey(key))
         {
             seats[key] = DeckChoice.CreateFromDeck(seats.Count, key, false);
+            DeckStatus status;
+            if (pendingStatus.TryGetValue(key, out status)) seats[key].Status = status;
         }
         Send(key, new GameEvent.gfj { azah = seats[key].Slot2(), azai = key == host });
         Send(key, new GameEvent.gfk { azaj = SearchState.Idle });

@@ -2,6 +2,7 @@ namespace Tests;
 using Assert = Xunit.Assert;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Impeller;
 using Xunit;
 
@@ -72,6 +73,101 @@ public class LobbyTests : OwnHome
             MenuTests.Frame(machine, 0.1);
         }
         Assert.IsType<CampaignFlow>(machine.Current);
+    }
+
+    /// <summary>The local session, keeping what passes through it for the test to read.</summary>
+    sealed class Watched : ISession
+    {
+        readonly bzn session = new bzn(Flags.afet);
+        public readonly List<object> Seen = new List<object>();
+        public void Attach(SessionChannel channel) => session.Attach(new SessionChannel(channel.Id, e => { Seen.Add(e); channel.Deliver(e); }));
+        public void Receive(SessionChannel channel, ServerMessage message) { Seen.Add(message); session.Receive(channel, message); }
+        public SessionStatus Update(float dt) => session.Update(dt);
+    }
+
+    /// <summary>The campaign map as the menu's Play popup starts it, on a StateMachine.</summary>
+    static StateMachine OpenMap(Watched session)
+    {
+        IEventBus bus = new EventQueueHandler(session);
+        bus.__nec51239c070a3e2320fabf0f();
+        var flow = new CampaignFlow(bus, new HistoryLog(bus), true, Maybe.Empty, Scene.Empty, false);
+        var machine = new StateMachine(new GameContext(flow) { RenderOptions = new RenderOptions(1280, 768) });
+        Frames(machine);
+        return machine;
+    }
+
+    static void Frames(StateMachine machine)
+    {
+        for (var i = 0; i < 5; i++) MenuTests.Frame(machine, 0.1);
+    }
+
+    static void Move(StateMachine machine, float x, float y)
+    {
+        machine.HandleEvent(new MouseMotionEvent(new Vector2(x, y), Vector2.Zero));
+        Frames(machine);
+    }
+
+    static void Click(StateMachine machine, float x, float y)
+    {
+        machine.HandleEvent(new MouseDownEvent(MouseButton.Left, new Vector2(x, y)));
+        machine.HandleEvent(new MouseUpEvent(MouseButton.Left, new Vector2(x, y)));
+        Frames(machine);
+    }
+
+    static glb Picked(Watched session) => session.Seen.OfType<GameEvent.gfg>().Last().azaf;
+
+    [Fact]
+    public void EveryStageCardOfThePickerOpensItsMissionsAndEachCanBePicked()
+    {
+        var session = new Watched();
+        StateMachine machine = OpenMap(session);
+        var host = (LobbyPanel.ILobbyHost)machine.Current;
+        // The missions button sits above the chat; the picker holds stages two and four, then three and
+        // six. Stage four goes last: it opens a notice over the map.
+        var cards = new[] { (440f, 84f, CampaignSetup.StageTwo), (440f, 180f, CampaignSetup.StageThree), (540f, 180f, CampaignSetup.StageSix), (540f, 84f, CampaignSetup.StageFour) };
+        foreach (var (x, y, stage) in cards)
+        {
+            Click(machine, 400f, 525f);
+            Click(machine, x, y);
+            Assert.Same(stage.Members.Last(), Picked(session).bcdo);
+            // Each mission as its pin on the map picks it.
+            foreach (Combatant mission in stage.Members)
+            {
+                host.SelectPlayer(mission);
+                Frames(machine);
+                Assert.Same(mission, Picked(session).bcdo);
+            }
+        }
+    }
+
+    [Fact]
+    public void AMissionWithGrudgeRulesOffersItsGrudgeMatchAndReadyingStartsIt()
+    {
+        // The player's deck, as the army editor saves it.
+        SaveProfile.SaveSlot slot = GameState.Level.GetActiveSlot();
+        long id = slot.CreateEntry();
+        var deck = new Formation { Name = "deck" };
+        deck.Units.Add(FieldRegistry.Entry192);
+        slot.SetProfile(id, deck);
+        slot.PrimaryProfileId = id;
+        GameState.Input = new TimingController();
+        var session = new Watched();
+        StateMachine machine = OpenMap(session);
+        // Stage six's card picks its last mission, which has grudge rules.
+        Click(machine, 400f, 525f);
+        Click(machine, 540f, 180f);
+        Assert.True(Picked(session).bcdo.GrudgeRules.HasValue());
+
+        // Hovering the mode panel slides out its list: the mission's default mode, then its grudge match.
+        Move(machine, 100f, 120f);
+        Move(machine, 370f, 160f);
+        Click(machine, 370f, 160f);
+        Assert.Equal(GameMode.GrudgeMatch, Picked(session).bcdp);
+        // The left team's button, then ready.
+        Move(machine, 700f, 400f);
+        Click(machine, 16f, 488f);
+        Click(machine, 200f, 720f);
+        Assert.Equal(GameMode.GrudgeMatch, session.Seen.OfType<GameEvent.gff>().Single().azac.Mode);
     }
 
     static void Send(Scene scene, CullContext e)

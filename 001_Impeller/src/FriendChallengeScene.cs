@@ -752,17 +752,17 @@ internal sealed class CampaignFlow : ISceneFactory, IEventHandler, LobbyPanel.IL
 
 		if (combatant.GrudgeRules.iyg())
 		{
-			modes.Add(GameMode.DevRip);
+			modes.Add(GameMode.GrudgeMatch);
 		}
 
 		if (combatant.CanRetreat)
 		{
-			modes.Add(GameMode.GrudgeMatch);
+			modes.Add(GameMode.Nemesis);
 		}
 
 		if (combatant.IsAvailable())
 		{
-			modes.Add(GameMode.Nemesis);
+			modes.Add(GameMode.Skirmish);
 		}
 
 		return modes;

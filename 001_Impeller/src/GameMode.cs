@@ -7,7 +7,6 @@ public enum GameMode
     Nemesis,
     Puzzle,
     GrudgeMatch,
-    DevRip,
     Mission = Campaign,
     Tutorial = Campaign,
     Unknown = Campaign,

@@ -50,7 +50,7 @@ public static partial class GameSprites
             public static readonly Sprite
                 MissionsHover = BlankArt.Frame(68f, 68f), MissionsIdle = BlankArt.Frame(68f, 68f),
                 PreviewFrame1 = BlankArt.Frame(200f, 120f), PreviewFrame2 = BlankArt.Frame(200f, 120f), PreviewFrame3 = BlankArt.Frame(200f, 120f),
-                TeamsFull = BlankArt.Frame(330f, 200f), TeamsOneLeft = BlankArt.Frame(330f, 200f), TeamsOneRight = BlankArt.Frame(330f, 200f),
+                TeamsFull = BlankArt.Frame(330f, 108f), TeamsOneLeft = BlankArt.Frame(330f, 108f), TeamsOneRight = BlankArt.Frame(330f, 108f),
                 TooltipFrame = BlankArt.Frame(14f, 14f);
         }
 
