@@ -81,6 +81,12 @@ internal sealed class LocalServer
             DeckStatus status;
             if (pendingStatus.TryGetValue(key, out status)) seats[key].Status = status;
         }
+        else
+        {
+            // A client back in the lobby (from a match or the deck editor) finds its seat kept,
+            // and the seat says so: the lobby then clears the screen it left.
+            seats[key].IsLocked = true;
+        }
         Send(key, new GameEvent.gfj { azah = seats[key].Slot2(), azai = key == host });
         Send(key, new GameEvent.gfk { azaj = SearchState.Idle });
         foreach (DeckChoice seat in seats.Values)

@@ -128,6 +128,26 @@ public class BattleTests : OwnHome
     }
 
     [Fact]
+    public void ACampaignMissionIsWonByPlacedCardsThatMarchAndScore()
+    {
+        // Amber deals its own card; one that walks off the far side scores the point its rules need.
+        StateMachine machine = StartMission(EncounterScripts.Amber, GameMode.Mission);
+        for (int turn = 0; turn < 20 && machine.Current is MatchScreen; turn++)
+        {
+            machine.HandleEvent(new KeyDownEvent(Key.Number1));
+            Click(machine, Camera2.CellBounds(new GridPoint(0, 2)).Center());
+            Click(machine, EndTurnButton());
+            Run(machine, 3.0);
+            ClickResultButton(machine);
+        }
+
+        Assert.IsType<CampaignFlow>(machine.Current);
+        SaveProfile.SaveSlot saved = SaveProfile.Load().GetActiveSlot();
+        Assert.Contains(new SaveProfile.SlotTarget(EncounterScripts.Amber, Lane.BeatMission), saved.Completed);
+        Assert.Contains(FieldRegistry.Entry001, saved.OrderedItems);
+    }
+
+    [Fact]
     public void AForfeitedMissionEndsWithoutCompletingIt()
     {
         StateMachine machine = StartMission(EncounterScripts.Amber, GameMode.Mission);
