@@ -32,7 +32,12 @@ public class BattleTests : OwnHome
     /// <summary>Picks the mission and mode, a side and a deck in the lobby, readies, and runs the match screen it starts.</summary>
     static StateMachine StartMission(Combatant mission, GameMode mode, params Unit[] cards)
     {
-        IEventBus bus = new EventQueueHandler(new bzn(Flags.afet));
+        return StartMission(new LobbyTests.Watched(), mission, mode, cards);
+    }
+
+    static StateMachine StartMission(LobbyTests.Watched session, Combatant mission, GameMode mode, params Unit[] cards)
+    {
+        IEventBus bus = new EventQueueHandler(session);
         var history = new HistoryLog(bus);
         var deck = new Formation { Name = "deck" };
         deck.Units.AddRange(cards);
@@ -134,10 +139,7 @@ public class BattleTests : OwnHome
         StateMachine machine = StartMission(EncounterScripts.Amber, GameMode.Mission);
         for (int turn = 0; turn < 20 && machine.Current is MatchScreen; turn++)
         {
-            machine.HandleEvent(new KeyDownEvent(Key.Number1));
-            Click(machine, Camera2.CellBounds(new GridPoint(0, 2)).Center());
-            Click(machine, EndTurnButton());
-            Run(machine, 3.0);
+            PlaceAndEndTurn(machine, new GridPoint(0, 2));
             ClickResultButton(machine);
         }
 
@@ -147,13 +149,19 @@ public class BattleTests : OwnHome
         Assert.Contains(FieldRegistry.Entry001, saved.OrderedItems);
     }
 
-    [Fact]
-    public void AForfeitedMissionEndsWithoutCompletingIt()
+    /// <summary>The first card by its hotkey onto the cell, then the turn ends.</summary>
+    static void PlaceAndEndTurn(StateMachine machine, GridPoint cell)
     {
-        StateMachine machine = StartMission(EncounterScripts.Amber, GameMode.Mission);
+        machine.HandleEvent(new KeyDownEvent(Key.Number1));
+        Click(machine, Camera2.CellBounds(cell).Center());
+        Click(machine, EndTurnButton());
+        Run(machine, 3.0);
+    }
 
-        // Escape opens the pause menu in the middle of the HUD: its title, then Forfeit, then Close.
-        // A click outside it closes it, so the clicks go up from its centre to the first entry.
+    /// <summary>Escape opens the pause menu in the middle of the HUD: its title, then Forfeit, then Close.
+    /// A click outside it closes it, so the clicks go up from its centre to the first entry.</summary>
+    static void Forfeit(StateMachine machine)
+    {
         machine.HandleEvent(new KeyDownEvent(Key.Escape));
         Run(machine, 0.2);
         for (float y = GameConfig.HudBounds.Center().Y; y > 0f && machine.Current is MatchScreen; y -= 8f)
@@ -163,6 +171,43 @@ public class BattleTests : OwnHome
         }
         Run(machine, 3.0);
         ClickResultButton(machine);
+    }
+
+    [Fact]
+    public void TheMatchEndedRecordCountsTheTurnsEnded()
+    {
+        StateMachine machine = StartMission(EncounterScripts.Amber, GameMode.Mission);
+        PlaceAndEndTurn(machine, new GridPoint(0, 1));
+        PlaceAndEndTurn(machine, new GridPoint(0, 2));
+        Click(machine, EndTurnButton());
+        Run(machine, 3.0);
+        Forfeit(machine);
+
+        var ended = (MetricsUtil.EventData.MatchEndedData)Analytics.Recorded.Last(record => record.Event == ProfileEvent.MatchEnded).Data;
+        Assert.Equal(3, ended.TurnCount);
+    }
+
+    [Fact]
+    public void AFlagTakenOnTheBoardReachesThePlayersScreen()
+    {
+        // Glade has a flag on (2, 1) and no deck of its own: the player's card marches onto it.
+        var session = new LobbyTests.Watched();
+        StateMachine machine = StartMission(session, EncounterScripts.Glade, GameMode.Mission, FieldRegistry.Entry192);
+        PlaceAndEndTurn(machine, new GridPoint(0, 1));
+        Click(machine, EndTurnButton());
+        Run(machine, 3.0);
+
+        var shown = session.Seen.OfType<GameEvent.MatchEnvelope>().Select(e => e.Payload).ToList();
+        var flag = Assert.Single(shown.OfType<MatchMessage.Draw>(), draw => draw.Cell == new GridPoint(2, 1) && draw.Options.HasValue());
+        Assert.True(flag.Options.Value().Pins.Contains(Team.LeftTeam));
+        Assert.Contains(shown.OfType<MatchMessage.GameEvent>(), e => e.Type == GameEventType.UnitCapturesFlag);
+    }
+
+    [Fact]
+    public void AForfeitedMissionEndsWithoutCompletingIt()
+    {
+        StateMachine machine = StartMission(EncounterScripts.Amber, GameMode.Mission);
+        Forfeit(machine);
 
         Assert.IsType<CampaignFlow>(machine.Current);
         Assert.DoesNotContain(new SaveProfile.SlotTarget(EncounterScripts.Amber, Lane.BeatMission), SaveProfile.Load().GetActiveSlot().Completed);

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Impeller;
 using Xunit;
@@ -19,9 +20,8 @@ public class BoardRulesTests {
         public override void GainMana(int amount, bool notify) => Mana += amount;
     }
 
-    static BattleContext Board() {
-        var script = EncounterScripts.Amber;
-        return new BattleContext(script, script.GetRules(GameMode.Campaign), new HandSet(), new RandomSource(), 9, 4);
+    static BattleContext Board(List<GameEvent> seen = null) {
+        return Match(EncounterScripts.Amber, GameMode.Campaign, seen).World();
     }
 
     [Fact]
@@ -79,7 +79,8 @@ public class BoardRulesTests {
     [Fact]
     public void TheArmoryBuffsOnlyInfantry() {
         FadeOutScreen.InitializeRegistries();
-        var board = Board();
+        var seen = new List<GameEvent>();
+        var board = Board(seen);
         var infantry = new GridPoint(2, 1);
         var ironclad = new GridPoint(3, 1);
         // The registered units carry no class: these two are made of one each.
@@ -92,18 +93,25 @@ public class BoardRulesTests {
         Assert.False(armory.Trigger(board, ironclad, board.GetCell(ironclad).GetValue().GetRefs().GetValue()));
         Assert.Equal(1, soldier.GetState().ahef());
         Assert.Equal(0, tank.GetState().ahef());
-        Assert.Equal(new[] { System.Tuple.Create(soldier, BuffKind.UnitBuffed) }, board.Buffs);
+        // The buff goes to the player's screen.
+        var buff = Assert.Single(seen.OfType<GameEvent.MatchEnvelope>().Select(e => e.Payload).OfType<MatchMessage.BattleUpdate>());
+        Assert.Equal(BuffKind.UnitBuffed, buff.Kind);
+        Assert.Equal(new Either<long, GridPoint>(soldier.GetId()), buff.Subject);
     }
 
-    // A campaign mission as the match opens it: the player's seat and the mission's own deck.
-    static Filter Match(Combatant mission, GameMode mode) {
+    // A campaign mission as the match opens it: the player's seat and the mission's own deck; the
+    // player's client, when given, takes what the match sends.
+    static Filter Match(Combatant mission, GameMode mode, List<GameEvent> seen = null) {
         var player = DeckChoice.CreateFromDeck(0, Flags.afet, false);
         player.Mission = Team.LeftTeam;
         var opponent = DeckChoice.CreateFailure(1, mission.Deck);
         opponent.Mission = mission.Team;
         var config = new MatchSession.SessionConfig { glob = new GlobalSettings { Map = mission, Rules = mode } };
         config.entries.AddRange(new[] { player, opponent });
-        return new Filter(new MatchSession(config), mission, mode, config.entries);
+        var session = new MatchSession(config);
+        if (seen != null)
+            session.RegisterClient(new ClientConnection(Flags.afet, seen.Add), false);
+        return new Filter(session, mission, mode, config.entries);
     }
 
     [Fact]

@@ -76,7 +76,7 @@ public class LobbyTests : OwnHome
     }
 
     /// <summary>The local session, keeping what passes through it for the test to read.</summary>
-    sealed class Watched : ISession
+    internal sealed class Watched : ISession
     {
         readonly bzn session = new bzn(Flags.afet);
         public readonly List<object> Seen = new List<object>();

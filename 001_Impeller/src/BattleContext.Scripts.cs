@@ -15,10 +15,8 @@ internal partial class BattleContext
     }
 
     private readonly TeamScores scores = new TeamScores();
-    public readonly List<Tuple<UnitView, BuffKind>> Buffs = new List<Tuple<UnitView, BuffKind>>();
-    public readonly List<Tuple<GridPoint, BuffKind>> CellEffects = new List<Tuple<GridPoint, BuffKind>>();
+    /// <summary>Units whose state changed since their status last went out.</summary>
     public readonly List<UnitView> Changed = new List<UnitView>();
-    public ItemQueue<GridPoint> Focus = Maybe.Empty;
 
     public TeamScores GetScores() { return scores; }
 
@@ -33,13 +31,13 @@ internal partial class BattleContext
         return view;
     }
 
-    public void ApplyBuff(UnitView unit, BuffKind kind) { Buffs.Add(Tuple.Create(unit, kind)); }
+    public void ApplyBuff(UnitView unit, BuffKind kind) { session.BroadcastUnitEvent(unit, kind); }
 
-    public void ApplyCellEffect(GridPoint point, BuffKind kind) { CellEffects.Add(Tuple.Create(point, kind)); }
+    public void ApplyCellEffect(GridPoint point, BuffKind kind) { session.BroadcastEvent(point, kind); }
 
-    public void FocusCell(GridPoint point) { Focus = point; }
+    public void FocusCell(GridPoint point) { session.BroadcastSelection(point); }
 
-    /// <summary>The unit's state changed (an aura, ammunition, its spawn mode): the view redraws it.</summary>
+    /// <summary>The unit's state changed (an aura, ammunition, its spawn mode): its status goes out again and the view redraws it.</summary>
     public void UpdateUnit(UnitView unit) { if (!Changed.Contains(unit)) Changed.Add(unit); }
 
     public void AddCharges(UnitView unit, int amount) { unit.GetState().ahbj += amount; UpdateUnit(unit); }

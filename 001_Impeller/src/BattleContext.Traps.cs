@@ -17,8 +17,12 @@ partial class BattleContext
     public UnitView CreateUnitView(Unit unit, HandBase hand, bool preview) => CreateUnit(unit, hand, preview);
     public void QueueWave(float delay, WaveConfig wave) => PostAfter(delay, wave);
 
-    /// <summary>A team wins points; where they fly from and the lane are for the show.</summary>
-    public void AwardPoints(Team team, int points, ItemQueue<Vector2> from, ItemQueue<int> lane, float delay) { GetScores().Add(team, points); }
+    /// <summary>A team wins points; where they fly from and the lane are for the players' show.</summary>
+    public void AwardPoints(Team team, int points, ItemQueue<Vector2> from, ItemQueue<int> lane, float delay)
+    {
+        GetScores().Add(team, points);
+        session.BroadcastSpawn(team, points, from, lane, delay);
+    }
 
     /// <summary>Restores hit points, up to the unit's full amount.</summary>
     public void Heal(UnitView unit, int amount)
@@ -33,11 +37,12 @@ partial class BattleContext
 
     public void SlowDown(float factor) { Speed *= factor; }
 
-    /// <summary>An attachment (a plow) goes into its slot on the unit.</summary>
+    /// <summary>An attachment (a plow) goes into its slot on the unit, and the players see it granted.</summary>
     public void AttachUnit(UnitView unit, Unit attachment)
     {
         unit.GetState().ahdm(attachment);
         UpdateUnit(unit);
+        session.BroadcastGrant(attachment, unit);
     }
 
     /// <summary>The boss may enter only while none is on the board.</summary>

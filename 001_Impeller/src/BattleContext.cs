@@ -5,20 +5,20 @@ using Impeller;
 
 /// <summary>
 /// The match as rules change it: placing, moving and removing units, trap states on cells,
-/// commands posted now or after a delay, the events and maneuvers the match reports, the round
-/// and the spawn counter mission scripts count with.
+/// commands posted now or after a delay, the round and the spawn counter mission scripts count
+/// with. What the rules do that the players see (events, maneuvers, buffs, trap states) goes to
+/// the match's session, which sends it to their screens.
 /// </summary>
 internal partial class BattleContext : Grid
 {
+    private readonly MatchSession session;
     private readonly DueActions pending = new DueActions();
     private int spawnCounter;
 
-    public readonly List<Tuple<GameEventType, ItemQueue<UnitView>, ItemQueue<UnitView>, ItemQueue<Team>>> Events = new List<Tuple<GameEventType, ItemQueue<UnitView>, ItemQueue<UnitView>, ItemQueue<Team>>>();
-    public readonly List<ManeuverKind> Maneuvers = new List<ManeuverKind>();
-
-    public BattleContext(Combatant script, Combatant.BattleState rules, HandSet hands, RandomSource random, int width, int height)
+    public BattleContext(MatchSession session, Combatant script, Combatant.BattleState rules, HandSet hands, RandomSource random, int width, int height)
         : base(script, rules, hands, random, width, height)
     {
+        this.session = session;
     }
 
     public int GetRound() { return turn; }
@@ -92,14 +92,20 @@ internal partial class BattleContext : Grid
         return true;
     }
 
+    /// <summary>A cell's trap state changes, and the players' boards follow it.</summary>
     public void SetTrapState(GridPoint point, TextPanel trap, int index, ItemQueue<Team> owner)
     {
         GetCell(point).GetValue().SetRefs((ItemQueue<PlacementOptions>)new PlacementOptions() { Anchor = trap, Index = index, Pins = owner });
+        session.BroadcastTransfer(point, GetCell(point).GetValue().GetRefs(), Maybe.Empty);
     }
 
     public void AddTrap(GridPoint point, TextPanel trap, int index, ItemQueue<Team> owner) { SetTrapState(point, trap, index, owner); }
 
-    public void RemoveTrap(GridPoint point) { GetCell(point).GetValue().SetRefs(Maybe.Empty); }
+    public void RemoveTrap(GridPoint point)
+    {
+        GetCell(point).GetValue().SetRefs(Maybe.Empty);
+        session.BroadcastTransfer(point, Maybe.Empty, Maybe.Empty);
+    }
 
     public void Post(NamedCommand command) { PostAfter(0f, command); }
 
@@ -118,14 +124,15 @@ internal partial class BattleContext : Grid
 
     public void RaiseEvent(GameEventType type, ItemQueue<UnitView> source, ItemQueue<UnitView> target, ItemQueue<Team> team)
     {
-        Events.Add(Tuple.Create(type, source, target, team));
+        session.BroadcastMove(type, source, target, team);
     }
 
-    public void RecordManeuver(ManeuverKind kind) { Maneuvers.Add(kind); }
+    public void RecordManeuver(ManeuverKind kind) { session.SendResult(kind); }
 
     public void SetManeuver(ManeuverKind kind) { RecordManeuver(kind); }
 
-    public void ShowManeuver(ManeuverKind kind, HandBase hand) { RecordManeuver(kind); }
+    /// <summary>A maneuver only the hand's player is shown.</summary>
+    public void ShowManeuver(ManeuverKind kind, HandBase hand) { session.SendResultToClient(kind, hand); }
 
     public bool __n17a9150b3581e72118755f51(UnitView unit, GridPoint offset, bool limited, k mode) => MoveUnit(unit, offset, limited, mode);
     public void __nc9b62867f3b6bdf709d3a054(ManeuverKind kind) => RecordManeuver(kind);

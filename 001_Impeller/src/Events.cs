@@ -76,7 +76,7 @@ internal static class Events
         var goal = context.GetBattleState().Objective;
         if (team.HasValue() && goal.HasValue() && goal.GetValue().Item1 == team.GetValue())
         {
-            context.GetScores().Add(team.GetValue(), 1);
+            context.AwardPoints(team.GetValue(), 1, Maybe.Empty, Maybe.Empty, 0f);
             context.RaiseEvent(GameEventType.TeamScoresVictoryPoint, Maybe.Empty, Maybe.Empty, team);
         }
     }

@@ -7,7 +7,7 @@ using Impeller;
 /// mission script's rules for the mode and the turn clock. Start deals and opens the mulligan (and
 /// the second-deck choice in timed modes); StartRound closes both and begins turn one. A turn lasts
 /// the turn time scaled by the rules' rate, or ends as soon as every seated hand holds; then every
-/// hand gains a mana and draws, and the traps go off. At a turn's end every unit marches a cell toward the far side, and
+/// hand gains a mana and draws, the traps go off and the turn passes to the other team. At a turn's end every unit marches a cell toward the far side, and
 /// one that walks off scores its team a victory point. The match ends when a team's points fill
 /// the rules' coin slots (MaxSlots), the objective is met (its team wins) or the turn limit passes
 /// (the mission's own team wins), and each seat is sent its result.
@@ -65,7 +65,7 @@ internal sealed class Filter
             };
             hands.Add(entry.Slot2(), new PlayerHand(this, entry.Slot2(), rules.Budget.ValueOr(GameConfig.LivesPerRound), definition, entry.Failure));
         }
-        world = new BattleContext(map, rules, hands, Random, GameConfig.BoardSize.X, GameConfig.BoardSize.Y);
+        world = new BattleContext(session, map, rules, hands, Random, GameConfig.BoardSize.X, GameConfig.BoardSize.Y);
         SetUpBoard();
     }
 
@@ -120,8 +120,11 @@ internal sealed class Filter
         world.NextRound();
         rules.OnBegin(world);
         NeedsSync = true;
-        // The seats hear that play has begun (their intros end).
+        // The seats hear that play has begun (their intros end), and in timed modes which decks play.
         session.BroadcastHeartbeat();
+        if (rules.IsTimed)
+            foreach (PlayerHand hand in hands)
+                session.SendOrderHistory(hand);
     }
 
     public void Update(float delta)
@@ -130,6 +133,8 @@ internal sealed class Filter
         HandChanged = false;
         if (!roundStarted || finished)
             return;
+        // A rule that slows the match slows its clock.
+        delta *= world.Speed;
         elapsed += delta;
         world.Advance(delta);
         IEnumerable<PlayerHand> seated = hands.Where(hand => hand.HasNoHero());
@@ -169,9 +174,16 @@ internal sealed class Filter
             hand.View.SetHold(false);
             hand.GainMana(1, true);
             hand.DrawCard();
+            session.SyncClient(hand);
+            session.SendReset(hand);
         }
         NeedsSync = true;
+        // The seats hear whose turn it is now.
+        session.BroadcastHeartbeat();
     }
+
+    /// <summary>The teams take turns, the left team first.</summary>
+    public Team Turn() { return world.GetRound() % 2 == 1 ? Team.LeftTeam : Team.RightTeam; }
 
     /// <summary>
     /// Units step toward the opponent's side (the left team's rightwards), the furthest first, when
@@ -187,7 +199,7 @@ internal sealed class Filter
             if (!world.IsInside(from + step))
             {
                 world.RemoveUnit(unit, Maybe.Empty);
-                world.AwardPoints(team, 1, Maybe.Empty, Maybe.Empty, 0f);
+                world.AwardPoints(team, 1, Camera2.CellBounds(from).Center(), from.Y, 0f);
                 session.BroadcastDestroy(unit);
                 session.BroadcastMove(GameEventType.UnitScoresVictoryPointsByWalkingOff, unit, Maybe.Empty, team);
             }
@@ -254,11 +266,11 @@ internal sealed class Filter
 
     public ItemQueue<GridPoint> GetPosition(UnitView unit) { return world.FindPosition(unit); }
 
-    /// <summary>A unit's status goes out when its level differs from the one last sent.</summary>
+    /// <summary>A unit's status goes out when its level differs from the one last sent, or its state changed.</summary>
     public ItemQueue<SavedLevel> GetSavedLevel(UnitView unit)
     {
         int last;
-        if (sentLevels.TryGetValue(unit.GetId(), out last) && last == unit.GetLevel())
+        if (!world.Changed.Remove(unit) && sentLevels.TryGetValue(unit.GetId(), out last) && last == unit.GetLevel())
             return Maybe.Empty;
         sentLevels[unit.GetId()] = unit.GetLevel();
         return Maybe.Some(unit.CreateSnapshot());

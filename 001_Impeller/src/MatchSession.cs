@@ -461,7 +461,7 @@ internal sealed class MatchSession {
     }
 
     public void BroadcastHeartbeat() {
-        Broadcast(new ServerMessage.HeartbeatMessage());
+        Broadcast(new ServerMessage.HeartbeatMessage(){Team = game.Turn()});
     }
 
     public void SendOrderHistory(PlayerHand hand) {

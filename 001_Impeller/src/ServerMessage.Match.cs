@@ -43,9 +43,11 @@ public abstract partial class ServerMessage
         internal override MatchMessage ToMatchMessage() => new MatchMessage.MatchAborted();
     }
 
+    /// <summary>Play goes on: the team whose turn it is.</summary>
     [ProtoContract] internal sealed class HeartbeatMessage : ServerMessage
     {
-        internal override MatchMessage ToMatchMessage() => new MatchMessage.PlayerAction();
+        [ProtoMember(1)] public ItemQueue<Team> Team;
+        internal override MatchMessage ToMatchMessage() => new MatchMessage.PlayerAction { Data = Team };
     }
 
     [ProtoContract] internal sealed class ResetHandMessage : ServerMessage
