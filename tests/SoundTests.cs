@@ -33,6 +33,18 @@ public class SoundTests : OwnHome {
     }
 
     [Fact]
+    public void TheMenuAsksForItsTrackAtTheSettingsVolume() {
+        Start("MusicVolume=0.25\n");
+        // Nothing plays before the start.
+        GameState.Audio.StopMusic();
+        int before = NativeHaptics.Requests.Count;
+        MenuTests.Boot();
+        var track = NativeHaptics.Requests.Skip(before).Last(request => request.Call == "Music");
+        Assert.Equal(nameof(Music.Menu), track.Name);
+        Assert.Equal(0.25f, track.Volume);
+    }
+
+    [Fact]
     public void ButtonClickReachesTheDeviceAtItsVolume() {
         string declared = NameOf(Sounds.TokenSet24.TokenSet30.Sound1);
         Audio.Play(Sounds.TokenSet24.TokenSet30.Click);

@@ -119,8 +119,11 @@ public class StoryTests : OwnHome
         Assert.Contains(player, SaveProfile.Load().akwg().GetRecords());
     }
 
-    [Fact]
-    public void HistoryRowPlaysTheScriptedBattleWithDraggedCardsAndRestoresTheMusicVolume()
+    /// <summary>
+    /// With MusicVolume=0.25 in the settings, the gallery's History row opens the scripted battle; each
+    /// card is dragged onto a figure, which spends the scene's points and starts its ending.
+    /// </summary>
+    Navigator PlayHistoryCards(out Scene scene)
     {
         File.WriteAllText(Path.Combine(home, "settings.txt"), "MusicVolume=0.25\n");
         Logger.Paths = new DataPaths(home);
@@ -129,7 +132,7 @@ public class StoryTests : OwnHome
         foreach (var mission in CampaignSetup.StageTwo.Members) GameState.Level.GetProfile().Targets.Add(new SaveProfile.SlotTarget(mission, Lane.BeatMission));
         var navigator = new Navigator(Maybe.Empty);
         navigator.Load(options, new PagedSelectionScreen(() => { }, navigator, options).Content());
-        Scene scene = navigator.GetScene();
+        scene = navigator.GetScene();
         for (float y = 767f; y >= 0f && !navigator.IsOverlayOpen(); y -= 16f) {
             for (float x = 1279f; x >= 0f && !navigator.IsOverlayOpen(); x -= 16f) {
                 Send(scene, new MouseDownEvent(MouseButton.Left, new Vector2(x, y)));
@@ -149,6 +152,13 @@ public class StoryTests : OwnHome
             Send(scene, new MouseMotionEvent(figure, Vector2.Zero));
             Send(scene, new MouseDownEvent(MouseButton.Left, figure));
         }
+        return navigator;
+    }
+
+    [Fact]
+    public void HistoryRowPlaysTheScriptedBattleWithDraggedCardsAndRestoresTheMusicVolume()
+    {
+        Navigator navigator = PlayHistoryCards(out Scene scene);
         // The cards spent the 5 points: the finale raises the music to 60 %.
         Assert.Equal(0.6f, GameState.Session.MusicVolume);
 
@@ -156,6 +166,30 @@ public class StoryTests : OwnHome
         for (int i = 0; i < 185; i++) Send(scene, new UniformScaleTransform(1.0));
         Assert.False(navigator.IsOverlayOpen());
         Assert.Equal(0.25f, SessionInfo.Load(Path.Combine(home, "settings.txt")).MusicVolume);
+        Assert.Equal(nameof(Music.Menu), NativeHaptics.Music);
+    }
+
+    [Fact]
+    public void EscapeInTheHistoryEndsItThroughItsOwnDialogAndRestoresTheVolume()
+    {
+        Navigator navigator = PlayHistoryCards(out Scene scene);
+        // The finale's track starts a second into the ending, at the raised volume.
+        for (int i = 0; i < 4; i++) Send(scene, new UniformScaleTransform(0.5));
+        var finale = NativeHaptics.Requests.Last(request => request.Call == "Music");
+        Assert.Equal(nameof(Music.Finale), finale.Name);
+        Assert.Equal(0.6f, finale.Volume);
+
+        // Escape opens the scene's own dialog in the middle of the HUD: its title, then the entry that
+        // ends the scene, then the one that closes the dialog; the clicks go up from its centre.
+        Send(scene, new KeyDownEvent(Key.Escape));
+        Assert.True(navigator.IsOverlayOpen());
+        for (float y = GameConfig.HudBounds.Center().Y; y > 0f && navigator.IsOverlayOpen(); y -= 8f) {
+            Send(scene, new MouseDownEvent(MouseButton.Left, new Vector2(640f, y)));
+            Send(scene, new MouseUpEvent(MouseButton.Left, new Vector2(640f, y)));
+        }
+        Assert.False(navigator.IsOverlayOpen());
+        Assert.Equal(0.25f, SessionInfo.Load(Path.Combine(home, "settings.txt")).MusicVolume);
+        Assert.Equal(0.25f, NativeHaptics.MusicVolume);
         Assert.Equal(nameof(Music.Menu), NativeHaptics.Music);
     }
 }

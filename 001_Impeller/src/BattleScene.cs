@@ -312,6 +312,7 @@ internal sealed partial class BattleScene : IBatchProcessor, ScreenBase
             {
                 GameState.Session.MusicVolume = 0.6f * GameState.Session.MaxMusicVolume;
                 GameState.Session.Save();
+                GameState.Session.ApplyAudioSettings();
             }
         }
     }

@@ -40,6 +40,8 @@ internal sealed class MenuScreen : ISceneFactory
     public Scene LoadScene(SceneDescriptor title, RenderOptions loadOptions)
     {
         options = loadOptions;
+        // The menu's track, which carries on when it is already playing.
+        GameState.Audio.PlayTheme(Music.Menu, true);
         Scene page = Scene.Column(Alignment.Center, 12f, new Scene[]
         {
             message.MapOr(Scene.Empty, text => SceneBuilder2.WrappedText(text, (int)PageWidth)),

@@ -96,6 +96,7 @@ internal sealed class PagedSelectionScreen : ScreenBase
 							GameState.Replay.Start ();
 							navigator.Push (
 								new BattleScene (renderOptions, navigator.Pop).GetCurrentScene (),
+								true,
 								true
 							);
 						},
