@@ -7,8 +7,9 @@ using Impeller;
 /// mission script's rules for the mode and the turn clock. Start deals and opens the mulligan (and
 /// the second-deck choice in timed modes); StartRound closes both and begins turn one. A turn lasts
 /// the turn time scaled by the rules' rate, or ends as soon as every seated hand holds; then every
-/// hand gains a mana and draws, the traps go off and the turn passes to the other team. At a turn's end every unit marches a cell toward the far side, and
-/// one that walks off scores its team a victory point. The match ends when a team's points fill
+/// hand gains a mana and draws, the traps go off and the turn passes to the other team. At a
+/// turn's end every unit marches a cell toward the far side, and one that walks off scores its
+/// team a victory point. The match ends when a team's points fill
 /// the rules' coin slots (MaxSlots), the objective is met (its team wins) or the turn limit passes
 /// (the mission's own team wins), and each seat is sent its result.
 /// </summary>
