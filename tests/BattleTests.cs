@@ -93,7 +93,7 @@ public class BattleTests : OwnHome
         }
     }
 
-    static void Run(StateMachine machine, double seconds)
+    internal static void Run(StateMachine machine, double seconds)
     {
         for (double t = 0; t < seconds && machine.IsRunning(); t += 0.1)
         {
@@ -103,7 +103,7 @@ public class BattleTests : OwnHome
         }
     }
 
-    static void Click(StateMachine machine, Vector2 at)
+    internal static void Click(StateMachine machine, Vector2 at)
     {
         machine.HandleEvent(new MouseDownEvent(MouseButton.Left, at));
         machine.HandleEvent(new MouseUpEvent(MouseButton.Left, at));

@@ -98,7 +98,7 @@ public class LobbyTests : OwnHome
 
     static void Frames(StateMachine machine)
     {
-        for (var i = 0; i < 5; i++) MenuTests.Frame(machine, 0.1);
+        BattleTests.Run(machine, 0.5);
     }
 
     static void Move(StateMachine machine, float x, float y)
@@ -109,8 +109,7 @@ public class LobbyTests : OwnHome
 
     static void Click(StateMachine machine, float x, float y)
     {
-        machine.HandleEvent(new MouseDownEvent(MouseButton.Left, new Vector2(x, y)));
-        machine.HandleEvent(new MouseUpEvent(MouseButton.Left, new Vector2(x, y)));
+        BattleTests.Click(machine, new Vector2(x, y));
         Frames(machine);
     }
 
