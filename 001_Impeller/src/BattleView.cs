@@ -617,6 +617,10 @@ internal sealed partial class BattleView : IBatchProcessor, ScreenBase, IFloatRe
 
     public void PlayRecallEffects(BattleEvents.RecallEvent recall)
     {
+        if (!this.anchors.ContainsKey(recall.Team))
+        {
+            return;
+        }
         // Recalled slots are freed at once, but the landed count drops one coin at a time, every
         // 0.3 s, together with its sound.
         this.reservedCount[recall.Team] = this.reservedCount[recall.Team] - recall.Count;
