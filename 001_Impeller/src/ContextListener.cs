@@ -7,6 +7,7 @@ internal sealed class ContextListener
 {
 	public ContextListener(Action<HttpListenerContext> handler)
 	{
+		this.handler = handler;
 	}
 
 	/// <summary>
