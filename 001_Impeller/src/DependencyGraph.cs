@@ -69,6 +69,7 @@ public sealed class DependencyGraph<T> {
 		}
 
 		nodes.Clear();
+		nodeList.Clear();
 	}
 
 	private Dictionary<T, GraphNode> nodes = new Dictionary<T, GraphNode>();
