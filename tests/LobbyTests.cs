@@ -162,9 +162,13 @@ public class LobbyTests : OwnHome
         Move(machine, 370f, 160f);
         Click(machine, 370f, 160f);
         Assert.Equal(GameMode.GrudgeMatch, Picked(session).bcdp);
-        // The left team's button, then ready.
+        // The left team's button, then ready; a press clicks once.
         Move(machine, 700f, 400f);
+        Sounds.TokenSet24.TokenSet30.Sound1.Play();
+        string click = NativeHaptics.Requests.Last().Name;
+        int before = NativeHaptics.Requests.Count;
         Click(machine, 16f, 488f);
+        Assert.Single(NativeHaptics.Requests.Skip(before), request => request.Name == click);
         Click(machine, 200f, 720f);
         Assert.Equal(GameMode.GrudgeMatch, session.Seen.OfType<GameEvent.gff>().Single().azac.Mode);
     }

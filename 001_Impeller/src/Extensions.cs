@@ -231,20 +231,20 @@ internal static partial class SceneBuilder2
     public static Scene ButtonWithIcon(string text, Vector2 size, Action onClick, bool enabled)
     {
         Scene scene = Scene.Text(text, SpriteSheet.Frame25, TextAlign.Natural, 1024).AddAt(Anchor.Right, 0, Scene.Text(LocalizedStrings.Translate(StringTable.Get(-160698672), null), SpriteSheet.Frame27, TextAlign.Natural, 1024)).WithColor(DarkRed).WithMinimumSize(size, Anchor.TopLeft);
-        return SceneBuilder2.FrameWithAction(enabled ? SelectedFrame : UnselectedFrame, scene, onClick.WithClickFeedback(), enabled);
+        return SceneBuilder2.FrameWithAction(enabled ? SelectedFrame : UnselectedFrame, scene, onClick, enabled);
     }
 
     public static Scene Button(string text, Vector2 size, Action onClick, bool enabled)
     {
         Scene scene = Scene.Text(text, SpriteSheet.Frame25, TextAlign.Natural, 1024).WithColor(DarkRed).WithMinimumSize(size, Anchor.TopLeft);
-        return SceneBuilder2.FrameWithAction(enabled ? SelectedFrame : UnselectedFrame, scene, onClick.WithClickFeedback(), enabled);
+        return SceneBuilder2.FrameWithAction(enabled ? SelectedFrame : UnselectedFrame, scene, onClick, enabled);
     }
 
     public static Scene SizedButton(string text, Vector2 size, Action onClick, bool enabled, bool wrapToSize)
     {
         // The text wraps at the button width only when wrapToSize is set, otherwise at 1024.
         Scene scene = Scene.Text(text, SpriteSheet.Frame27, TextAlign.Natural, wrapToSize ? ((int)size.X) : 1024).WithColor(DarkRed).WithMinimumSize(size, Anchor.TopLeft);
-        return SceneBuilder2.FrameWithAction(enabled ? SelectedFrame : UnselectedFrame, scene, onClick.WithClickFeedback(), enabled);
+        return SceneBuilder2.FrameWithAction(enabled ? SelectedFrame : UnselectedFrame, scene, onClick, enabled);
     }
 
     public static Scene ColorBlendButton(string text, Vector2 size, Action onClick)
@@ -259,13 +259,13 @@ internal static partial class SceneBuilder2
     public static Scene CaptionButton(string text, Vector2 size, Action onClick)
     {
         Scene scene = Scene.Text(text, SpriteSheet.Frame24, TextAlign.Natural, 1024).WithColor(DarkRed).WithMinimumSize(size, Anchor.TopLeft);
-        return SceneBuilder2.FrameWithAction(CaptionFrame, scene, onClick.WithClickFeedback(), true);
+        return SceneBuilder2.FrameWithAction(CaptionFrame, scene, onClick, true);
     }
 
     public static Scene ConfirmCaptionButton(string text, Vector2 size, Action onClick)
     {
         Scene scene = Scene.Text(text, SpriteSheet.Frame23, TextAlign.Natural, 1024).WithColor(DarkRed).WithMinimumSize(size, Anchor.TopLeft);
-        return SceneBuilder2.FrameWithAction(CaptionFrame, scene, onClick.WithClickFeedback(), true);
+        return SceneBuilder2.FrameWithAction(CaptionFrame, scene, onClick, true);
     }
 
     /// <summary>
