@@ -68,10 +68,10 @@ internal sealed class FrameAnimation2 : ScreenBase
 		}
 
 		elapsed += delta;
-		// Wraps once: with duration 1, 0.9 + 0.3 becomes 0.2, which is frame 0 of 4.
+		// Wraps into range: with duration 1, 0.9 + 0.3 becomes 0.2, which is frame 0 of 4.
 		if (elapsed >= duration)
 		{
-			elapsed -= duration;
+			elapsed %= duration;
 			// stopAtEnd is set only by Restart. New animations loop; restarted ones run one cycle
 			// and stop on the wrapped frame.
 			if (stopAtEnd)
