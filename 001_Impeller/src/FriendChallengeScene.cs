@@ -389,20 +389,20 @@ internal sealed class CampaignFlow : ISceneFactory, IEventHandler, LobbyPanel.IL
 
 		if (session.Status == DeckChoiceState.ChosenButHasInvalidFactions)
 		{
-			return LobbyPanel.cna.DeckIsValid;
+			return LobbyPanel.cna.DeckIsInvalid;
 		}
 
 		if (session.Status == DeckChoiceState.SecondDeckRequiredButNotChosen)
 		{
-			return LobbyPanel.cna.DeckIsValid;
+			return LobbyPanel.cna.DeckIsInvalid;
 		}
 
 		if (session.Status == DeckChoiceState.SecondDeckRequiredButMismatched)
 		{
-			return LobbyPanel.cna.DeckIsValid;
+			return LobbyPanel.cna.DeckIsInvalid;
 		}
 
-		return LobbyPanel.cna.DeckIsInvalid;
+		return LobbyPanel.cna.DeckIsValid;
 	}
 
 	void SendFormations()
