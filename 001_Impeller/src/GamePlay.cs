@@ -719,7 +719,7 @@ internal sealed class BoundKey : System.IEquatable<IEntryKey>, IEntryKey {
         return Equals((object)other);
     }
     public override int GetHashCode() {
-        return MathUtil.CombineHashes(new int[]{Owner.GetHashCode(), Scope.GetHashCode()});
+        return Owner.GetHashCode();
     }
 }
 public sealed class LineSegment {
