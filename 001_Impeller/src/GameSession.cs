@@ -84,6 +84,6 @@ internal sealed partial class GameSession
     
     public override int GetHashCode ()
     {
-        return MathUtil.adeh(new int[] {this.Status.GetHashCode(), this.OptionalTarget.GetHashCode(), this.Activity.GetHashCode(), this.IsReady.GetHashCode(), this.IsLocked.GetHashCode(), this.Items.GetHashCode(), this.seed.GetHashCode()});
+        return MathUtil.adeh(new int[] {this.Status.GetHashCode(), this.OptionalTarget.GetHashCode(), this.Activity.GetHashCode(), this.IsReady.GetHashCode(), this.IsLocked.GetHashCode(), MathUtil.adeh(Array.ConvertAll(this.Items, item => item == null ? 0 : item.GetHashCode())), this.seed.GetHashCode()});
     }
 }
