@@ -128,11 +128,11 @@ public sealed class Grid2<T>
             throw new ArgumentException(StringTable.Get(-160774126));
         if (direction == Direction.Up && position.Y - 1 >= 0)
             return GetCellAt(position.X, position.Y - 1);
-        if (direction == Direction.Right && position.X - 1 >= 0)
+        if (direction == Direction.Left && position.X - 1 >= 0)
             return GetCellAt(position.X - 1, position.Y);
         if (direction == Direction.Down && position.Y + 1 < this.GetSize().Y)
             return this.GetCellAt(position.X, position.Y + 1);
-        if (direction == Direction.Left && position.X + 1 < this.GetSize().X)
+        if (direction == Direction.Right && position.X + 1 < this.GetSize().X)
             return this.GetCellAt(position.X + 1, position.Y);
         return (ItemQueue<T>)Maybe.Empty;
     }
@@ -148,11 +148,11 @@ public sealed class Grid2<T>
         if (position.Y - 1 >= 0)
             ret.Up = GetCellAt(position.X, position.Y - 1);
         if (position.X - 1 >= 0)
-            ret.Right = GetCellAt(position.X - 1, position.Y);
+            ret.Left = GetCellAt(position.X - 1, position.Y);
         if (position.Y + 1 < this.GetSize().Y)
             ret.Down = this.GetCellAt(position.X, position.Y + 1);
         if (position.X + 1 < this.GetSize().X)
-            ret.Left = this.GetCellAt(position.X + 1, position.Y);
+            ret.Right = this.GetCellAt(position.X + 1, position.Y);
         return ret;
     }
 
