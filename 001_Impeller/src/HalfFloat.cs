@@ -392,7 +392,7 @@ public struct HalfFloat : IComparable<HalfFloat>, IEquatable<HalfFloat>
             t = (short)(0x8000 - t);
         }
 
-        short result = Math.Abs((short)(v - t));
+        int result = Math.Abs(v - t);
 
         // Patterns one step apart are equal, so equality is not transitive. 0x3C00 equals 0x3C01,
         // and 0x3C01 equals 0x3C02, but 0x3C00 does not equal 0x3C02.
@@ -474,8 +474,16 @@ public struct HalfFloat : IComparable<HalfFloat>, IEquatable<HalfFloat>
 		float outValue;
 		bool ret = float.TryParse(value, out outValue);
 		// The conversion runs even on failure; outValue is then 0, so result is zero. A parsed
-		// value beyond the Half range throws here instead of returning false.
-		result = (HalfFloat)outValue;
+		// value beyond the Half range gives a zero result and returns false.
+		try
+		{
+			result = (HalfFloat)outValue;
+		}
+		catch (ArithmeticException)
+		{
+			result = new HalfFloat();
+			return false;
+		}
 		return ret;
 	}
 
@@ -491,7 +499,15 @@ public struct HalfFloat : IComparable<HalfFloat>, IEquatable<HalfFloat>
 	{
 		float outValue;
 		bool ret = float.TryParse(value, style, formatProvider, out outValue);
-		result = (HalfFloat)outValue;
+		try
+		{
+			result = (HalfFloat)outValue;
+		}
+		catch (ArithmeticException)
+		{
+			result = new HalfFloat();
+			return false;
+		}
 		return ret;
 	}
 
