@@ -478,8 +478,8 @@ internal sealed partial class LobbyPanel : ScreenBase
 
     private Scene BuildTeamButton(LobbySeat[] seats, Team team)
     {
-        // The host's own team always offers leaving, and this is checked before fullness.
-        if (seats.Any(s => s.IsHost && s.Team.Is(team)))
+        // The local player's own team always offers leaving, and this is checked before fullness.
+        if (seats.Any(s => s.IsLocalPlayer && s.Team.Is(team)))
         {
             return SceneBuilder2.SizedButton(LocalizedStrings.Translate(StringTable.Get(-160817824), null), new Vector2(124f, 24f), LeaveTeam, true, false);
         }
