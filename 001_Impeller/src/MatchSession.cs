@@ -47,6 +47,12 @@ internal sealed class MatchSession {
         }
         DeckChoice choice = entry.Value();
         int slot = choice.Slot2();
+        if (reconnecting && clients.ContainsKey(slot)) {
+            clients[slot] = client;
+            SendStatusUpdate(client);
+            game.NeedsSync = true;
+            return;
+        }
         clients.Add(slot, client);
         PlayerHand hand = game.Hands().Get(slot);
         ItemQueue<Formation> formation = choice.Choice2();
