@@ -354,6 +354,7 @@ internal sealed class ArmyEditor : ScreenBase
     {
         // Adds or removes one copy at a time until the reference count matches; a negative count
         // removes every copy.
+        count = Math.Max(0, count);
         while (formation.Units.Count(u => ReferenceEquals(u, unit)) < count)
         {
             formation.Units.Add(unit);
