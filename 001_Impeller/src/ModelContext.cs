@@ -91,7 +91,7 @@ internal sealed class ModelContext
                 float offset = Vector3.Dot(polygon.GetVertices()[0] - Current().Origin, polygon.GetNormal());
                 float distance = offset / facing;
                 Vector3 point = Current().PointAt(distance);
-                if (polygon.Contains(point))
+                if (distance >= 0f && polygon.Contains(point))
                 {
                     AddHit(distance);
                     // Only the first containing polygon, in GetPolygons order, is recorded per
