@@ -30,7 +30,7 @@ public sealed class Packet2
             Array.Copy(payload, 0, tagged, 2, payload.Length);
             tagged[0] = (byte)kind;
             tagged[1] = flags;
-            return new Packet2(kind, payload, tagged, 0);
+            return new Packet2(kind, payload, tagged, flags);
         }
         byte[] raw = new byte[payload.Length + 1];
         Array.Copy(payload, 0, raw, 1, payload.Length);
