@@ -136,7 +136,7 @@ public sealed partial class PixelTexture : IUpdatable, ITextureSource
         return new PixelTexture(size, format, () =>
         {
             // The mask is built from level 0 alone, at full resolution.
-            MipLevel[] mips = ReadMips(path, size, hasAlpha, format, !skipMips);
+            MipLevel[] mips = ReadMips(path, size, hasAlpha, format, skipMips);
             ItemQueue<BitArray> mask = useBitMask
                 ? Maybe.Some<BitArray>(BuildBitMask(size, format, mips[0].Data))
                 : (ItemQueue<BitArray>)Maybe.Empty;
