@@ -428,10 +428,10 @@ internal sealed class GameWindowHost
             {
                 Logger.LogElapsed("Window is hidden");
             }
-            // The negative Y scale flips the offscreen image vertically, and adding windowSize.Y
+            // The negative Y scale flips the offscreen image vertically, and adding viewportSize.Y
             // moves it back into view. With the 1920x1080 letterbox case below, the scale is
             // (1800/1280, -1080/768) and the shift is (60, 1080).
-            Scene scaled = renderTarget.AsScene().Scale((float)viewportSize.X / (float)context.RenderOptions.Size.X, (float)(-viewportSize.Y) / (float)context.RenderOptions.Size.Y, false).Translate(MathUtil.ToVector2(viewportOffset) + new Vector2(0f, (float)windowSize.Y));
+            Scene scaled = renderTarget.AsScene().Scale((float)viewportSize.X / (float)context.RenderOptions.Size.X, (float)(-viewportSize.Y) / (float)context.RenderOptions.Size.Y, false).Translate(MathUtil.ToVector2(viewportOffset) + new Vector2(0f, (float)viewportSize.Y));
             // The filter applies only outside Window mode. Debug builds toggle it with F8.
             bool filtered = filterEnabled && currentWindowMode != WindowMode.Window;
             float strength = filtered ? 0.1f : 0f;
