@@ -84,7 +84,7 @@ public sealed class SceneAnimator : IAnimatable<Scene> {
         // BackThenForth reverses odd passes, ForthThenBack reverses even ones, and Reversed
         // reverses all of them.
         if(this.GetPlayMode() == PlaybackMode.Reversed || (this.GetPlayMode() == PlaybackMode.BackThenForth && (timesVariantHasEnded & 1) == 1) || (this.GetPlayMode() == PlaybackMode.ForthThenBack && (timesVariantHasEnded & 1) == 0))
-            seconds = lengthOfAVariant - seconds;
+            seconds = this.span.Start + this.span.End - seconds;
         return seconds;
     }
     public Scene GetAt(float seconds) {
