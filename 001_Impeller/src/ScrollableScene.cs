@@ -84,7 +84,7 @@ public sealed class ScrollableScene : ScreenBase {
     /// minus the view height.
     /// </summary>
     private void ScrollTo(float offset) {
-        Impeller.Scene[] laidOut = Layout(size.X, items);
+        Impeller.Scene[] laidOut = Layout(size.X - ScrollbarWidth, items);
         float maxOffset = laidOut.Length == 0 ? 0f : System.Math.Max(0f, System.Linq.Enumerable.Max<Impeller.Scene>(laidOut, (Impeller.Scene item) => {
             return item.Bounds.Bottom();
         }) - size.Y);
