@@ -151,6 +151,7 @@ public sealed partial class SelectionPanel<T0> : ViewBase, ScreenBase
             UpdateToggleAllButton();
             onChanged.Invoke();
         }));
+        UpdateToggleAllButton();
         RebuildLayout();
     }
 
