@@ -34,9 +34,9 @@ internal partial class SnapshotList : IEnumerable
     }
     public void Clear()
     {
-        // Trim keeps every item and the same Count. It only drops spare capacity, so the next
-        // Append has to copy into a larger array.
-        Snapshot = Snapshot.Trim();
+        // Swapping in the empty Storage drops every item and sets Count to zero, so the next
+        // Append starts a new array.
+        Snapshot = EmptyStorage;
     }
     public Int32 Count()
     {
