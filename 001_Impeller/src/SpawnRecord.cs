@@ -37,7 +37,6 @@ internal sealed class SpawnRecord : IEquatable<SpawnRecord>, ISceneBuilder
 	{
 		return MathUtil.HashSeq(new int[]
 		{
-			this.Unit.GetHashCode(),
 			this.Id.GetHashCode()
 		});
 	}
