@@ -367,17 +367,18 @@ internal sealed partial class SpriteActor : Impeller.IAnimatable<Impeller.Sprite
 							// The two halves together replay exactly the MoveCurve path. The first
 							// covers curve input 0 to split over split * duration, the second
 							// covers split to 1 over the rest.
-							Impeller.Vector2 midpoint = from + (to - from) * (float)unit.Profile.MoveCurve.Invoke(split);
+							double midFraction = unit.Profile.MoveCurve.Invoke(split);
+							Impeller.Vector2 midpoint = from + (to - from) * (float)midFraction;
 							Curve firstHalf = (double t) =>
 							{
-								return unit.Profile.MoveCurve.Invoke(t * split);
+								return unit.Profile.MoveCurve.Invoke(t * split) / midFraction;
 							};
 							AnimationState start = new AnimationState(from, default(Angle), new Impeller.Vector2(-1f, 1f), 1f);
 							AnimationState turn = new AnimationState(midpoint, default(Angle), new Impeller.Vector2(-1f, 1f), 1f);
 							tweens.Enqueue(SceneBuilder.Between<AnimationState>(start, turn, split * duration, firstHalf));
 							Curve secondHalf = (double t) =>
 							{
-								return unit.Profile.MoveCurve.Invoke(t * (1f - split) + split);
+								return midFraction >= 1.0 ? 1.0 : (unit.Profile.MoveCurve.Invoke(t * (1f - split) + split) - midFraction) / (1.0 - midFraction);
 							};
 							AnimationState resume = new AnimationState(midpoint, default(Angle), default(Impeller.Vector2), 1f);
 							AnimationState end = new AnimationState(to, default(Angle), default(Impeller.Vector2), 1f);
