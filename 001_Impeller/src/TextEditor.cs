@@ -49,6 +49,8 @@ public sealed class TextEditor
 	}
 
 	public void MoveCursorLine(int line) {  //moves the cursor to the given line and keeps its column
+		if (lineStarts.Count == 0)
+			return;
 		int k = MathUtil.adep(0, lineStarts.Count - 1, line);
 		int column = cursor - lineStarts[GetLineIndex()];
 		// Non-last lines end one index before the next entry. Only the last line may reach
@@ -92,7 +94,12 @@ public sealed class TextEditor
 	public TextEditor Insert(IEnumerable<char> text) {
 		// end is computed before the tail is rebuilt, so the cursor lands just after the inserted
 		// text.
-		int end = cursor + text.Count();
+		int end = cursor + text.Count(c => c != '\r' && c != '●');
+		// Layout from the text start begins at the indent.
+		if (cursor == 0) {
+			caret = default(Vector2);
+			ApplyIndent();
+		}
 		// The tail after the cursor is joined to the new text and laid out again. Wrapping and
 		// line starts past the cursor then reflow.
 		var concat = text.Select(e => e).Concat(glyphs.Skip(cursor).Select(u => u.ayva).ToArray());
@@ -100,6 +107,7 @@ public sealed class TextEditor
 		lineStarts.RemoveAll(t => t >= cursor);
 		// Pair adjustment for the first appended char uses the glyph still before the cursor.
 		lastChar = glyphs.LastOrDefault().ayva;
+		ellipsis = false;
 		foreach (char c in concat) {
 			AppendChar(c);
 			// After an ellipsis the remaining chars are dropped.
@@ -115,9 +123,9 @@ public sealed class TextEditor
 	}
 	public TextEditor DeleteWordBackward() {
 		if (cursor > 0) {
-			// FindLastIndex searches backward and includes the start index, which must be below
-			// Count, hence Min. Example: "ab cd" with cursor 5 gives last 4, then the space at 2.
-			var last = glyphs.FindLastIndex(Math.Min(cursor, glyphs.Count - 1), g => !IsBreakChar(g.ayva));	//find last non-separator character
+			// FindLastIndex searches backward and includes the start index, so the search starts
+			// at the glyph before the cursor. Example: "ab cd" with cursor 5 gives last 4, then the space at 2.
+			var last = glyphs.FindLastIndex(cursor - 1, g => !IsBreakChar(g.ayva));	//find last non-separator character
 			var i = last < 0 ? -1 : glyphs.FindLastIndex(last, g => IsBreakChar(g.ayva));		// find the separator before it
 			// With no separator before the word, everything back to index 0 is removed.
 			i = Math.Max(0, i);
