@@ -21,7 +21,7 @@ sealed class TimedEventQueue
     /// </summary>
     public float GetProgress() { if (entries.Count > 0 && time >= entries[0].startTime) { return MathUtil.Interpolate(1f, 0f, (time - entries[0].startTime) / (entries[0].duration), Easings.Linear); } return 0; }
     public Impeller.Vector2 GetCurrentValue() { if (entries.Count == 0) { return Impeller.Vector2.Zero; } return entries[0].vector; }
-    public float GetCurrentDuration() { if (entries.Count == 0) { return 0; } return entries[0].amount; }
+    public float GetCurrentDuration() { if (entries.Count == 0) { return 0; } return entries[0].duration; }
     public void Schedule(float delay, Impeller.Vector2 vector, ShakeIntensity intensity)
     {
         var start = time + delay;
