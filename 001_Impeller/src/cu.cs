@@ -106,11 +106,10 @@ public sealed partial class GameClock {
     }
 
     /// <summary>
-    /// Measured from GameState.Stats.startTime. Switch, SwitchFrom and Restart reset this clock's
-    /// own startTime, which does not move this value.
+    /// Measured from this clock's own startTime, which Switch, SwitchFrom and Restart reset.
     /// </summary>
     public double ElapsedSeconds() {
-        return (DateTime.Now - GameState.Stats.startTime).TotalSeconds;
+        return (DateTime.Now - startTime).TotalSeconds;
     }
 
     /// <summary>
