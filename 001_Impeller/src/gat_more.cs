@@ -225,7 +225,7 @@ public sealed class PlanarPolygon : System.IEquatable<PlanarPolygon>
 
     public override int GetHashCode()
     {
-        int result = base.GetHashCode();
+        int result = MathUtil.CombineHashes(System.Array.ConvertAll(vertices, vertex => vertex.GetHashCode()));
         return result;
     }
 
