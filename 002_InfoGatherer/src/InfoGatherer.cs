@@ -211,11 +211,13 @@ namespace InfoGatherer
 				};
 
 				var process = Process.Start(info);
-				// Output is read only after exit, so a program that fills the redirected pipe
-				// buffers could block here.
+				// Both pipes are drained while the program runs, so it never blocks on a full
+				// redirected pipe buffer.
+				var error_task = process.StandardError.ReadToEndAsync();
+				var output = process.StandardOutput.ReadToEnd();
 				process.WaitForExit();
 
-				var results = process.StandardError.ReadToEnd();
+				var results = error_task.Result;
 
 				if (!string.IsNullOrWhiteSpace(results))
 				{
@@ -228,7 +230,7 @@ namespace InfoGatherer
 					sw.WriteLine(results);
 				}
 
-				results = process.StandardOutput.ReadToEnd();
+				results = output;
 
 				if (!string.IsNullOrWhiteSpace(results))
 				{
