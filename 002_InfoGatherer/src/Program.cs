@@ -18,6 +18,8 @@ namespace InfoGatherer
 				string resourceName = string.Format("{0}.{1}.dll", Assembly.GetExecutingAssembly().GetName().Name, new AssemblyName(args.Name).Name);
 				using (var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName))
 				{
+					if (stream == null)
+						return null;
 					byte[] assemblyData = new byte[stream.Length];
 					// A single Read is assumed to fill the whole buffer.
 					stream.Read(assemblyData, 0, assemblyData.Length);
