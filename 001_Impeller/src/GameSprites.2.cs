@@ -69,7 +69,7 @@ public static partial class GameSprites
 				                                       KeyframeFactory.At( 10f, Motions.CreateBezierKeyframe( Easings.Linear, new Vector3( 1701.683f, -12.79139f, 0 ), default(Vector3), default(Vector3) ) ),
 				                               } ) ),
 				                       RotationAnimation = TrackFactory.Constant( new Vector3( 0, 0, 0 ) ),
-				                       ScaleAnimation = TrackFactory.Lookup<Keyframe<Vector2>, Vector2>( Interpolation.InterpolateInt, new KeyframeTrack2<Keyframe<Vector2>>( new KeyframeNode<Keyframe<Vector2>>[] {
+				                       ScaleAnimation = TrackFactory.Lookup<Keyframe<Vector2>, Vector2>( Interpolation.InterpolateVector2, new KeyframeTrack2<Keyframe<Vector2>>( new KeyframeNode<Keyframe<Vector2>>[] {
 				                                       KeyframeFactory.At( 0f, Interpolation.CreateInterpolant( Easings.Linear, new Vector2( 0.5f, 0.6f ) ) ),
 				                                       KeyframeFactory.At( 0.6666667f, Interpolation.CreateInterpolant( Easings.Linear, new Vector2( 0.5f, 0.6f ) ) ),
 				                                       KeyframeFactory.At( 0.9166667f, Interpolation.CreateInterpolant( Easings.Linear, new Vector2( 0.5f, 0.6f ) ) ),
@@ -262,7 +262,7 @@ public static partial class GameSprites
 				                                       KeyframeFactory.At( 4.5f, Interpolation.CreateInterpolant( Easings.EaseOutCubic, new Vector3( 0, 0, -0.07648265f ) ) ),
 				                                       KeyframeFactory.At( 5.25f, Interpolation.CreateInterpolant( Easings.Linear, new Vector3( 0, 0, -0.1308997f ) ) ),
 				                               } ) ),
-				                       ScaleAnimation = TrackFactory.Lookup<Keyframe<Vector2>, Vector2>( Interpolation.InterpolateInt, new KeyframeTrack2<Keyframe<Vector2>>( new KeyframeNode<Keyframe<Vector2>>[] {
+				                       ScaleAnimation = TrackFactory.Lookup<Keyframe<Vector2>, Vector2>( Interpolation.InterpolateVector2, new KeyframeTrack2<Keyframe<Vector2>>( new KeyframeNode<Keyframe<Vector2>>[] {
 				                                       KeyframeFactory.At( 3.125f, Interpolation.CreateInterpolant( Easings.Linear, new Vector2( 1, 1 ) ) ),
 				                                       KeyframeFactory.At( 3.5f, Interpolation.CreateInterpolant( Easings.Linear, new Vector2( -1, 1 ) ) ),
 				                               } ) ),

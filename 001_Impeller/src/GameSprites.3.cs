@@ -13,7 +13,7 @@ public static partial class GameSprites
 			/// track allocates its own interpolation delegate.
 			/// </summary>
 			static readonly Func<Keyframe<int>, Keyframe<int>, float, int> IntInterpolation = Interpolation.InterpolateInt;
-			static readonly Func<Keyframe<Vector2>, Keyframe<Vector2>, float, Vector2> Vector2Interpolation = Interpolation.InterpolateInt;
+			static readonly Func<Keyframe<Vector2>, Keyframe<Vector2>, float, Vector2> Vector2Interpolation = Interpolation.InterpolateVector2;
 			static readonly Func<Keyframe<float>, Keyframe<float>, float, float> FloatInterpolation = Interpolation.InterpolateFloat;
 			static readonly Func<Keyframe<Vector3>, Keyframe<Vector3>, float, Vector3> Vector3Interpolation = Interpolation.InterpolateVector3;
 			static readonly Func<Keyframe2<Vector3>, Keyframe2<Vector3>, float, Vector3> MotionInterpolation = Motions.Interpolate;

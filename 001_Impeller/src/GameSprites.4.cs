@@ -97,7 +97,7 @@ public static partial class GameSprites
                                     KeyframeFactory.Create<Keyframe2<Vector3>>(1.25f,      Motions.Create<Vector3>(Easings.Linear, new Vector3(35.83027f, -4.971093f, 0f), default(Vector3), default(Vector3))),
                                 })),
                             Rotations = TrackFactory.Constant<Vector3>(new Vector3(0f, 0f, 2.368648f)),
-                            Sizes = TrackFactory.Interpolated<Keyframe<Vector2>, Vector2>(Interpolation.InterpolateInt,
+                            Sizes = TrackFactory.Interpolated<Keyframe<Vector2>, Vector2>(Interpolation.InterpolateVector2,
                                 new KeyframeTrack2<Keyframe<Vector2>>(new[]
                                 {
                                     KeyframeFactory.Create<Keyframe<Vector2>>(1.0833334f, Interpolation.CreateInterpolant<Vector2>(Easings.Linear, new Vector2(1.5f, 1.5f))),
@@ -287,7 +287,7 @@ public static partial class GameSprites
                                     KeyframeFactory.Create<Keyframe2<Vector3>>(1.25f,      Motions.Create<Vector3>(Easings.Linear, new Vector3(35.83027f, -4.971093f, 0f), default(Vector3), default(Vector3))),
                                 })),
                             Rotations = TrackFactory.Constant<Vector3>(new Vector3(0f, 0f, 2.368648f)),
-                            Sizes = TrackFactory.Interpolated<Keyframe<Vector2>, Vector2>(Interpolation.InterpolateInt,
+                            Sizes = TrackFactory.Interpolated<Keyframe<Vector2>, Vector2>(Interpolation.InterpolateVector2,
                                 new KeyframeTrack2<Keyframe<Vector2>>(new[]
                                 {
                                     KeyframeFactory.Create<Keyframe<Vector2>>(1.0833334f, Interpolation.CreateInterpolant<Vector2>(Easings.Linear, new Vector2(1.5f, 1.5f))),

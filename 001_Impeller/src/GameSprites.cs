@@ -158,7 +158,7 @@ public static partial class GameSprites
 				popTrack.ahgg = TrackFactory.adue<Vector3>(new Vector3(0f, 0f, 0f));
 				// The scale keys fall at 2/24 (0.0833) and 5/24 (0.2083). At the first key, x
 				// starts at 0.0001 and y at 0.
-				popTrack.ahgh = TrackFactory.aduf<Keyframe<Vector2>, Vector2>(Interpolation.InterpolateInt, new KeyframeTrack2<Keyframe<Vector2>>(new KeyframeNode<Keyframe<Vector2>>[]
+				popTrack.ahgh = TrackFactory.aduf<Keyframe<Vector2>, Vector2>(Interpolation.InterpolateVector2, new KeyframeTrack2<Keyframe<Vector2>>(new KeyframeNode<Keyframe<Vector2>>[]
 				{
 					KeyframeFactory.bahy<Keyframe<Vector2>>(0.083333336f, Interpolation.CreateInterpolant<Vector2>(Easings.Linear, new Vector2(0.0001f, 0f))),
 					KeyframeFactory.bahy<Keyframe<Vector2>>(0.20833333f, Interpolation.CreateInterpolant<Vector2>(Easings.Linear, new Vector2(1f, 1f)))
@@ -257,7 +257,7 @@ public static partial class GameSprites
 				squarePopTrack.ahgg = TrackFactory.adue<Vector3>(new Vector3(0f, 0f, 0f));
 				// The scale rises from 2/24 (0.0833) to 6/24 (0.25), one step longer than
 				// popTrack's scale ramp.
-				squarePopTrack.ahgh = TrackFactory.aduf<Keyframe<Vector2>, Vector2>(Interpolation.InterpolateInt, new KeyframeTrack2<Keyframe<Vector2>>(new KeyframeNode<Keyframe<Vector2>>[]
+				squarePopTrack.ahgh = TrackFactory.aduf<Keyframe<Vector2>, Vector2>(Interpolation.InterpolateVector2, new KeyframeTrack2<Keyframe<Vector2>>(new KeyframeNode<Keyframe<Vector2>>[]
 				{
 					KeyframeFactory.bahy<Keyframe<Vector2>>(0.083333336f, Interpolation.CreateInterpolant<Vector2>(Easings.Linear, new Vector2(0.0001f, 0f))),
 					KeyframeFactory.bahy<Keyframe<Vector2>>(0.25f, Interpolation.CreateInterpolant<Vector2>(Easings.Linear, new Vector2(1f, 1f)))
@@ -310,7 +310,7 @@ public static partial class GameSprites
 				smallPopTrack.ahge = TrackFactory.adue<int>(1);
 				smallPopTrack.ahgf = TrackFactory.adue<Vector3>(new Vector3(-0.9999843f, 10.191999f, 0f));
 				smallPopTrack.ahgg = TrackFactory.adue<Vector3>(new Vector3(0f, 0f, 0f));
-				smallPopTrack.ahgh = TrackFactory.aduf<Keyframe<Vector2>, Vector2>(Interpolation.InterpolateInt, new KeyframeTrack2<Keyframe<Vector2>>(new KeyframeNode<Keyframe<Vector2>>[]
+				smallPopTrack.ahgh = TrackFactory.aduf<Keyframe<Vector2>, Vector2>(Interpolation.InterpolateVector2, new KeyframeTrack2<Keyframe<Vector2>>(new KeyframeNode<Keyframe<Vector2>>[]
 				{
 					KeyframeFactory.bahy<Keyframe<Vector2>>(0.083333336f, Interpolation.CreateInterpolant<Vector2>(Easings.Linear, new Vector2(0.0001f, 0f))),
 					KeyframeFactory.bahy<Keyframe<Vector2>>(0.25f, Interpolation.CreateInterpolant<Vector2>(Easings.Linear, new Vector2(1f, 1f)))

@@ -21,10 +21,7 @@ public static class Interpolation
         return MathUtil.adfd(from.aipl, to.aipl, t, from.aipk);
     }
     
-    /// <summary>
-    /// This overload is chosen by its Vector2 keyframe type, despite its name.
-    /// </summary>
-    public static Impeller.Vector2 InterpolateInt (Keyframe<Impeller.Vector2> from, Keyframe<Impeller.Vector2> to, float t)
+    public static Impeller.Vector2 InterpolateVector2 (Keyframe<Impeller.Vector2> from, Keyframe<Impeller.Vector2> to, float t)
     {
         return MathUtil.adfe(from.aipl, to.aipl, t, from.aipk);
     }

@@ -260,7 +260,7 @@ public static partial class GameSprites
             {
                 ayqe = TrackFactory.adue<Vector3>(new Vector3(0f, 0f, 0f)),
                 ayqf = TrackFactory.adue<Vector3>(new Vector3(0f, 0f, 0f)),
-                ayqg = TrackFactory.aduf<Keyframe<Vector2>, Vector2>(Interpolation.InterpolateInt, new KeyframeTrack2<Keyframe<Vector2>>(new KeyframeNode<Keyframe<Vector2>>[]
+                ayqg = TrackFactory.aduf<Keyframe<Vector2>, Vector2>(Interpolation.InterpolateVector2, new KeyframeTrack2<Keyframe<Vector2>>(new KeyframeNode<Keyframe<Vector2>>[]
                 {
                     KeyframeFactory.bahy<Keyframe<Vector2>>(1f, Interpolation.CreateInterpolant<Vector2>(Easings.agfy, new Vector2(0.0001f, 0f))),
                     KeyframeFactory.bahy<Keyframe<Vector2>>(1.25f, Interpolation.CreateInterpolant<Vector2>(Easings.Linear, new Vector2(1.06f, 1.06f))),
@@ -295,7 +295,7 @@ public static partial class GameSprites
             {
                 ayqe = TrackFactory.adue<Vector3>(new Vector3(0f, 0f, 0f)),
                 ayqf = TrackFactory.adue<Vector3>(new Vector3(0f, 0f, 0f)),
-                ayqg = TrackFactory.aduf<Keyframe<Vector2>, Vector2>(Interpolation.InterpolateInt, new KeyframeTrack2<Keyframe<Vector2>>(new KeyframeNode<Keyframe<Vector2>>[]
+                ayqg = TrackFactory.aduf<Keyframe<Vector2>, Vector2>(Interpolation.InterpolateVector2, new KeyframeTrack2<Keyframe<Vector2>>(new KeyframeNode<Keyframe<Vector2>>[]
                 {
                     KeyframeFactory.bahy<Keyframe<Vector2>>(1f, Interpolation.CreateInterpolant<Vector2>(Easings.agfy, new Vector2(0.0001f, 0f))),
                     KeyframeFactory.bahy<Keyframe<Vector2>>(1.25f, Interpolation.CreateInterpolant<Vector2>(Easings.Linear, new Vector2(1.03f, 1.03f))),
@@ -681,7 +681,7 @@ public static partial class GameSprites
                     KeyframeFactory.bahy<Keyframe2<Vector3>>(1.2083334f, Motions.ayrd<Vector3>(Easings.Linear, new Vector3(0f, -118f, 0f), default(Vector3), default(Vector3)))
                 })),
                 ahgg = TrackFactory.adue<Vector3>(new Vector3(0f, 0f, 0f)),
-                ahgh = TrackFactory.aduf<Keyframe<Vector2>, Vector2>(Interpolation.InterpolateInt, new KeyframeTrack2<Keyframe<Vector2>>(new KeyframeNode<Keyframe<Vector2>>[]
+                ahgh = TrackFactory.aduf<Keyframe<Vector2>, Vector2>(Interpolation.InterpolateVector2, new KeyframeTrack2<Keyframe<Vector2>>(new KeyframeNode<Keyframe<Vector2>>[]
                 {
                     KeyframeFactory.bahy<Keyframe<Vector2>>(1.0416666f, Interpolation.CreateInterpolant<Vector2>(Easings.agfy, new Vector2(1f, 1f))),
                     KeyframeFactory.bahy<Keyframe<Vector2>>(1.2083334f, Interpolation.CreateInterpolant<Vector2>(Easings.Linear, new Vector2(1f, 1f))),
