@@ -20,15 +20,12 @@ internal sealed class ByteSerializer : IValueSerializer
         ProtoBuf.ProtoWriter.WriteByte((byte)value, writer);
     }
 
-    bool IValueSerializer.IsNullable()
+    bool IValueSerializer.RequiresOldValue()
     {
         return false;
     }
 
-    /// <summary>
-    /// Byte values may use packed repeated encoding.
-    /// </summary>
-    bool IValueSerializer.HasPackedFormat()
+    bool IValueSerializer.ReturnsValue()
     {
         return true;
     }
@@ -39,12 +36,12 @@ internal sealed class ByteSerializer : IValueSerializer
         return reader.ReadByte();
     }
 
-    void IValueSerializer.PreSerialize(SourceObject target, SerializationState state)
+    void IValueSerializer.EmitWrite(SourceObject target, SerializationState state)
     {
         target.Emit(StringTable.Lookup(-160725540), state);
     }
 
-    void IValueSerializer.PostSerialize(SourceObject target, SerializationState state)
+    void IValueSerializer.EmitRead(SourceObject target, SerializationState state)
     {
         target.EmitType(StringTable.Lookup(-160725588), GetTargetType());
     }

@@ -10,10 +10,10 @@ internal sealed class BytesSerializer : IValueSerializer
     /// rather than replacing it.
     /// </summary>
     public object ReadValue(object value, ProtoBuf.ProtoReader reader) { return ProtoBuf.ProtoReader.AppendBytes((byte[])(value), reader); }
-    bool IValueSerializer.IsNullable() { return true; }
-    bool IValueSerializer.HasPackedFormat() { return true; }
-    void IValueSerializer.PreSerialize(SourceObject context, SerializationState valueFrom) { context.EmitBasicWrite(StringTable.Get(-160725500), valueFrom); }
-    void IValueSerializer.PostSerialize(SourceObject context, SerializationState valueFrom)
+    bool IValueSerializer.RequiresOldValue() { return true; }
+    bool IValueSerializer.ReturnsValue() { return true; }
+    void IValueSerializer.EmitWrite(SourceObject context, SerializationState valueFrom) { context.EmitBasicWrite(StringTable.Get(-160725500), valueFrom); }
+    void IValueSerializer.EmitRead(SourceObject context, SerializationState valueFrom)
     {
         // Pushes the value before the reader to match the AppendBytes(value, reader) argument
         // order.

@@ -17,12 +17,12 @@ internal sealed class DateTimeSerializer : IValueSerializer
 		BclHelpers.WriteDateTime((DateTime)value, writer);
 	}
 
-	bool IValueSerializer.IsNullable()
+	bool IValueSerializer.RequiresOldValue()
 	{
 		return false;
 	}
 
-	bool IValueSerializer.HasPackedFormat()
+	bool IValueSerializer.ReturnsValue()
 	{
 		return true;
 	}
@@ -35,12 +35,12 @@ internal sealed class DateTimeSerializer : IValueSerializer
 		return BclHelpers.ReadDateTime(reader);
 	}
 
-	void IValueSerializer.PreSerialize(SourceObject source, SerializationState state)
+	void IValueSerializer.EmitWrite(SourceObject source, SerializationState state)
 	{
 		source.acrm(typeof(BclHelpers), StringTable.jmv(-160725569), state);
 	}
 
-	void IValueSerializer.PostSerialize(SourceObject source, SerializationState state)
+	void IValueSerializer.EmitRead(SourceObject source, SerializationState state)
 	{
 		source.acrj(typeof(BclHelpers), StringTable.jmv(-160725621), this.GetTargetType());
 	}

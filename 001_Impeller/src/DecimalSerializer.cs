@@ -14,12 +14,12 @@ sealed class DecimalSerializer : IValueSerializer
         ProtoBuf.BclHelpers.WriteDecimal((decimal)value, writer);
     }
 
-    bool IValueSerializer.IsNullable()
+    bool IValueSerializer.RequiresOldValue()
     {
         return false;
     }
 
-    bool IValueSerializer.HasPackedFormat()
+    bool IValueSerializer.ReturnsValue()
     {
         return true;
     }
@@ -30,12 +30,12 @@ sealed class DecimalSerializer : IValueSerializer
         return ProtoBuf.BclHelpers.ReadDecimal(reader);
     }
 
-    void IValueSerializer.PreSerialize(SourceObject source, SerializationState state)
+    void IValueSerializer.EmitWrite(SourceObject source, SerializationState state)
     {
         source.EmitHelperWrite(typeof(ProtoBuf.BclHelpers), StringTable.Get(-160725610), state);
     }
 
-    void IValueSerializer.PostSerialize(SourceObject source, SerializationState state)
+    void IValueSerializer.EmitRead(SourceObject source, SerializationState state)
     {
         source.EmitHelperRead(typeof(ProtoBuf.BclHelpers), StringTable.Get(-160725659), GetTargetType());
     }

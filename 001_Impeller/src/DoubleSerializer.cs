@@ -20,14 +20,13 @@ internal sealed class DoubleSerializer : IValueSerializer
         ProtoBuf.ProtoWriter.WriteDouble((double)value, writer);
     }
 
-    bool IValueSerializer.IsNullable()
+    bool IValueSerializer.RequiresOldValue()
     {
         return false;
     }
 
-    bool IValueSerializer.HasPackedFormat()
+    bool IValueSerializer.ReturnsValue()
     {
-        // Double values may use packed repeated encoding.
         return true;
     }
 
@@ -37,12 +36,12 @@ internal sealed class DoubleSerializer : IValueSerializer
         return reader.ReadDouble();
     }
 
-    void IValueSerializer.PreSerialize(SourceObject target, SerializationState state)
+    void IValueSerializer.EmitWrite(SourceObject target, SerializationState state)
     {
         target.Emit(StringTable.Lookup(-160725913), state);
     }
 
-    void IValueSerializer.PostSerialize(SourceObject target, SerializationState state)
+    void IValueSerializer.EmitRead(SourceObject target, SerializationState state)
     {
         target.EmitType(StringTable.Lookup(-160725899), GetTargetType());
     }

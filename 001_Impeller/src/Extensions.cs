@@ -46,14 +46,14 @@ internal sealed class SerializerWrapper : IValueSerializer, ITypedSerializer
         return wrapper;
     }
 
-    bool IValueSerializer.IsNullable()
+    bool IValueSerializer.RequiresOldValue()
     {
-        return this.inner.IsNullable();
+        return this.inner.RequiresOldValue();
     }
 
-    bool IValueSerializer.HasPackedFormat()
+    bool IValueSerializer.ReturnsValue()
     {
-        return this.inner.HasPackedFormat();
+        return this.inner.ReturnsValue();
     }
 
     Type IValueSerializer.GetTargetType()
@@ -71,14 +71,14 @@ internal sealed class SerializerWrapper : IValueSerializer, ITypedSerializer
         return this.reader(value, protoReader);
     }
 
-    void IValueSerializer.PreSerialize(SourceObject source, SerializationState state)
+    void IValueSerializer.EmitWrite(SourceObject source, SerializationState state)
     {
-        this.inner.PreSerialize(source, state);
+        this.inner.EmitWrite(source, state);
     }
 
-    void IValueSerializer.PostSerialize(SourceObject source, SerializationState state)
+    void IValueSerializer.EmitRead(SourceObject source, SerializationState state)
     {
-        this.inner.PostDeserialize(source, state);
+        this.inner.EmitRead(source, state);
     }
 
     void ITypedSerializer.ReadWithContext(SourceObject source, SerializationState state, SerializerFlags flags)

@@ -605,13 +605,10 @@ internal sealed class GuidSurrogate : IValueSerializer {
     public void WriteValue(object value, ProtoBuf.ProtoWriter writer) {
         ProtoBuf.BclHelpers.WriteGuid((System.Guid)value, writer);
     }
-    /// <summary>
-    /// Guid is a value type, so null is never written.
-    /// </summary>
-    bool IValueSerializer.IsNullable() {
+    bool IValueSerializer.RequiresOldValue() {
         return false;
     }
-    bool IValueSerializer.HasPackedFormat() {
+    bool IValueSerializer.ReturnsValue() {
         return true;
     }
     /// <summary>
@@ -623,10 +620,10 @@ internal sealed class GuidSurrogate : IValueSerializer {
     /// <summary>
     /// Generated code calls into BclHelpers, as WriteValue and ReadValue do at run time.
     /// </summary>
-    void IValueSerializer.PreSerialize(SourceObject source, SerializationState state) {
+    void IValueSerializer.EmitWrite(SourceObject source, SerializationState state) {
         source.EmitWriteCall(typeof(ProtoBuf.BclHelpers), StringTable.Get(-160726105), state);
     }
-    void IValueSerializer.PostSerialize(SourceObject source, SerializationState state) {
+    void IValueSerializer.EmitRead(SourceObject source, SerializationState state) {
         source.EmitReadCall(typeof(ProtoBuf.BclHelpers), StringTable.Get(-160726089), GetTargetType());
     }
 }

@@ -1,8 +1,7 @@
 using System;
 
 /// <summary>
-/// Maps short values to protobuf Int16 fields. Packed format is allowed for repeated fields, and
-/// the value is never null.
+/// Maps short values to protobuf Int16 fields.
 /// </summary>
 internal sealed class Int16Serializer : IValueSerializer
 {
@@ -16,12 +15,12 @@ internal sealed class Int16Serializer : IValueSerializer
         ProtoBuf.ProtoWriter.WriteInt16((short)p, dest);
     }
 
-    bool IValueSerializer.IsNullable()
+    bool IValueSerializer.RequiresOldValue()
     {
         return false;
     }
 
-    bool IValueSerializer.HasPackedFormat()
+    bool IValueSerializer.ReturnsValue()
     {
         return true;
     }
@@ -31,12 +30,12 @@ internal sealed class Int16Serializer : IValueSerializer
         return (short)source.ReadInt16();
     }
 
-    void IValueSerializer.PreSerialize(SourceObject mario, SerializationState luigi)
+    void IValueSerializer.EmitWrite(SourceObject mario, SerializationState luigi)
     {
         mario.acrk("Int16", luigi);
     }
 
-    void IValueSerializer.PostSerialize(SourceObject mario, SerializationState luigi)
+    void IValueSerializer.EmitRead(SourceObject mario, SerializationState luigi)
     {
         mario.acri("Int32", GetTargetType());
     }

@@ -8,15 +8,9 @@ internal sealed class Int64Serializer : IValueSerializer
     /// This unboxes directly; a boxed value of any other type throws InvalidCastException.
     /// </summary>
     public void WriteValue(Object value, ProtoWriter dest) { ProtoWriter.WriteInt64(((Int64)(value)), dest); }
-    /// <summary>
-    /// Int64 is a value type, so null never reaches WriteValue.
-    /// </summary>
-    bool IValueSerializer.IsNullable() { return false; }
-    /// <summary>
-    /// Int64 is a varint scalar, so protobuf permits packed encoding for repeated fields.
-    /// </summary>
-    bool IValueSerializer.HasPackedFormat() { return true; }
+    bool IValueSerializer.RequiresOldValue() { return false; }
+    bool IValueSerializer.ReturnsValue() { return true; }
     public Object ReadValue(Object existingValue, ProtoReader source) { return source.ReadInt64(); }
-    void IValueSerializer.PreSerialize(SourceObject schema, SerializationState context) { schema.acrk(StringTable.jmv(-160726169), context); }
-    void IValueSerializer.PostSerialize(SourceObject schema, SerializationState context) { schema.acri(StringTable.jmv(-160726156), GetTargetType()); }
+    void IValueSerializer.EmitWrite(SourceObject schema, SerializationState context) { schema.acrk(StringTable.jmv(-160726169), context); }
+    void IValueSerializer.EmitRead(SourceObject schema, SerializationState context) { schema.acri(StringTable.jmv(-160726156), GetTargetType()); }
 }

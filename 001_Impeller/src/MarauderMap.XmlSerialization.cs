@@ -444,7 +444,7 @@ internal sealed class CharSerializer : cfo
 		ProtoBuf.ProtoWriter.WriteUInt16((char)value, writer);
 	}
 
-	public override object __nbac2af2509171d06baf82b73(object value, ProtoReader reader)
+	public override object ReadValue(object value, ProtoReader reader)
 	{
 		// This must mirror the UInt16 in WriteValue. Reading any other width would misalign the
 		// stream.

@@ -24,17 +24,14 @@ internal interface IValueSerializer
     Type GetTargetType();
     void WriteValue(object value, ProtoWriter dest);
     object ReadValue(object value, ProtoReader source);
-    object __nbac2af2509171d06baf82b73(object value, ProtoReader source) => ReadValue(value, source);
-    bool IsNullable();
-    bool HasPackedFormat();
+    bool RequiresOldValue();
+    bool ReturnsValue();
     /// <summary>
-    /// PreSerialize and PostSerialize bracket a write, sharing one state object for the same
-    /// source.
+    /// EmitWrite emits the code that writes the value held in state, EmitRead the code that reads
+    /// it back.
     /// </summary>
-    void PreSerialize(SourceObject source, SerializationState state);
-    void PostSerialize(SourceObject source, SerializationState state);
-    void __n90b8e44eaead5b4b6c71cc00(SourceObject source, SerializationState state) => PostSerialize(source, state);
-    void PostDeserialize(SourceObject source, SerializationState state) => PostSerialize(source, state);
+    void EmitWrite(SourceObject source, SerializationState state);
+    void EmitRead(SourceObject source, SerializationState state);
 }
 
 internal interface ITypedSerializer : IValueSerializer

@@ -2,7 +2,7 @@ using System;
 using ProtoBuf;
 
 /// <summary>
-/// protobuf-net serializer for non-nullable float values that allows packed encoding.
+/// protobuf-net serializer for float values.
 /// </summary>
 internal sealed class SingleSerializer : IValueSerializer
 {
@@ -18,11 +18,11 @@ internal sealed class SingleSerializer : IValueSerializer
         // a must be a boxed float, or the unboxing cast throws InvalidCastException.
         ProtoWriter.WriteSingle((float)a, b);
     }
-    bool IValueSerializer.IsNullable()
+    bool IValueSerializer.RequiresOldValue()
     {
         return false;
     }
-    bool IValueSerializer.HasPackedFormat()
+    bool IValueSerializer.ReturnsValue()
     {
         return true;
     }
@@ -33,11 +33,11 @@ internal sealed class SingleSerializer : IValueSerializer
     {
         return b.ReadSingle();
     }
-    void IValueSerializer.PreSerialize(SourceObject a, SerializationState b)
+    void IValueSerializer.EmitWrite(SourceObject a, SerializationState b)
     {
         a.EmitWrite(StringTable.Get(-160726943), b);
     }
-    void IValueSerializer.PostSerialize(SourceObject a, SerializationState b)
+    void IValueSerializer.EmitRead(SourceObject a, SerializationState b)
     {
         a.EmitRead(StringTable.Get(-160726961), this.GetTargetType());
     }

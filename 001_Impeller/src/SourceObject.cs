@@ -34,7 +34,7 @@ internal sealed class SourceObject
             ctx.il.Emit(OpCodes.Ldarg_0);
             ctx.CastFromObject(type);
             ctx.acrf(value);
-            serializer.PreSerialize(ctx, value);
+            serializer.EmitWrite(ctx, value);
         }
 
         ctx.il.Emit(OpCodes.Ret);
@@ -53,16 +53,16 @@ internal sealed class SourceObject
 
         using (SerializationState value = new SerializationState(ctx, type))
         {
-            if (serializer.IsNullable())
+            if (serializer.RequiresOldValue())
             {
                 ctx.il.Emit(OpCodes.Ldarg_0);
                 ctx.CastFromObject(type);
                 ctx.acrf(value);
             }
 
-            serializer.PostSerialize(ctx, serializer.IsNullable() ? value : null);
+            serializer.EmitRead(ctx, serializer.RequiresOldValue() ? value : null);
 
-            if (!serializer.HasPackedFormat())
+            if (!serializer.ReturnsValue())
             {
                 ctx.acrg(value);
             }
@@ -381,7 +381,7 @@ internal sealed class SourceObject
 
         if (type.IsValueType && underlying == null)
         {
-            tail.PreSerialize(this, valueFrom);
+            tail.EmitWrite(this, valueFrom);
             return;
         }
 
@@ -396,13 +396,13 @@ internal sealed class SourceObject
                 acsd(skip, false);
                 acsb(value, type);
                 EmitCall(type.GetMethod(nameof(Nullable<int>.GetValueOrDefault), Type.EmptyTypes));
-                tail.PreSerialize(this, null);
+                tail.EmitWrite(this, null);
             }
             else
             {
                 acrg(value);
                 acsd(skip, false);
-                tail.PreSerialize(this, value);
+                tail.EmitWrite(this, value);
             }
 
             acqo(skip);

@@ -247,13 +247,13 @@ internal sealed class SubTypeSerializer : IValueSerializer, ITypedSerializer
 					value = this.CreateInstance(source);
 				}
 				// For these serializers, the returned object replaces the current value.
-				if (serializer.HasPackedFormat())
+				if (serializer.ReturnsValue())
 				{
-					value = serializer.__nbac2af2509171d06baf82b73(value, source);
+					value = serializer.ReadValue(value, source);
 				}
 				else
 				{
-					serializer.__nbac2af2509171d06baf82b73(value, source);
+					serializer.ReadValue(value, source);
 				}
 				lastFieldIndex = i;
 				lastFieldNumber = fieldNumber;
@@ -373,17 +373,17 @@ internal sealed class SubTypeSerializer : IValueSerializer, ITypedSerializer
 		return obj;
 	}
 
-	bool IValueSerializer.IsNullable()
+	bool IValueSerializer.RequiresOldValue()
 	{
 		return true;
 	}
 
-	bool IValueSerializer.HasPackedFormat()
+	bool IValueSerializer.ReturnsValue()
 	{
 		return false;
 	}
 
-	void IValueSerializer.PreSerialize(SourceObject context, SerializationState valueFrom)
+	void IValueSerializer.EmitWrite(SourceObject context, SerializationState valueFrom)
 	{
 		Type type = this.GetTargetType();
 		using (SerializationState loc = context.acrh(type, valueFrom))
@@ -408,7 +408,7 @@ internal sealed class SubTypeSerializer : IValueSerializer, ITypedSerializer
 						context.acsk();
 						context.acsc(nextTest, true);
 						context.acqo(ifMatch);
-						serializer.PreSerialize(context, null);
+						serializer.EmitWrite(context, null);
 						context.acsc(endLabel, false);
 						context.acqo(nextTest);
 					}
@@ -449,7 +449,7 @@ internal sealed class SubTypeSerializer : IValueSerializer, ITypedSerializer
 				IValueSerializer serializer = this.serializers[j];
 				if (serializer.GetTargetType() == this.forType)
 				{
-					serializer.PreSerialize(context, loc);
+					serializer.EmitWrite(context, loc);
 				}
 			}
 			if (this.isExtensible)
@@ -567,7 +567,7 @@ internal sealed class SubTypeSerializer : IValueSerializer, ITypedSerializer
 		}
 	}
 
-	void IValueSerializer.PostSerialize(SourceObject context, SerializationState valueFrom)
+	void IValueSerializer.EmitRead(SourceObject context, SerializationState valueFrom)
 	{
 		Type type = this.GetTargetType();
 		using (SerializationState loc = context.acrh(type, valueFrom))
@@ -661,7 +661,7 @@ internal sealed class SubTypeSerializer : IValueSerializer, ITypedSerializer
 		if (serializer.GetTargetType() == this.forType)
 		{
 			this.EmitCreateIfNull(context, type, loc);
-			serializer.__n90b8e44eaead5b4b6c71cc00(context, loc);
+			serializer.EmitRead(context, loc);
 		}
 		else
 		{
@@ -669,11 +669,11 @@ internal sealed class SubTypeSerializer : IValueSerializer, ITypedSerializer
 			// storage of its own.
 			context.acrg(loc);
 			context.acst(serializer.GetTargetType());
-			serializer.__n90b8e44eaead5b4b6c71cc00(context, null);
+			serializer.EmitRead(context, null);
 		}
-		// For packed-format serializers, the result is stored back into loc, as in the runtime
-		// read path.
-		if (serializer.HasPackedFormat())
+		// For serializers that return the value read, the result is stored back into loc, as in
+		// the runtime read path.
+		if (serializer.ReturnsValue())
 		{
 			context.acrf(loc);
 		}

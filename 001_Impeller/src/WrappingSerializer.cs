@@ -10,17 +10,17 @@ internal abstract class WrappingSerializer : IValueSerializer {
 	public abstract System.Type GetTargetType();
 
 	[global::System.Runtime.CompilerServices.SpecialName]
-	public abstract bool HasPackedFormat();
+	public abstract bool ReturnsValue();
 
 	[global::System.Runtime.CompilerServices.SpecialName]
-	public abstract bool IsNullable();
+	public abstract bool RequiresOldValue();
 
-	void IValueSerializer.PreSerialize(SourceObject source, SerializationState state) {
-		PreSerialize(source, state);
+	void IValueSerializer.EmitWrite(SourceObject source, SerializationState state) {
+		EmitWrite(source, state);
 	}
 
-	void IValueSerializer.PostSerialize(SourceObject source, SerializationState state) {
-		__n90b8e44eaead5b4b6c71cc00(source, state);
+	void IValueSerializer.EmitRead(SourceObject source, SerializationState state) {
+		EmitRead(source, state);
 	}
 
 	/// <summary>
@@ -31,9 +31,9 @@ internal abstract class WrappingSerializer : IValueSerializer {
 	}
 
 	public abstract void WriteValue(object value, ProtoBuf.ProtoWriter writer);
-	public abstract object __nbac2af2509171d06baf82b73(object value, ProtoBuf.ProtoReader reader);
-	object IValueSerializer.ReadValue(object value, ProtoBuf.ProtoReader reader) { return __nbac2af2509171d06baf82b73(value, reader); }
-	protected abstract void PreSerialize(SourceObject source, SerializationState state);
-	protected abstract void __n90b8e44eaead5b4b6c71cc00(SourceObject source, SerializationState state);
+	public abstract object ReadValue(object value, ProtoBuf.ProtoReader reader);
+	object IValueSerializer.ReadValue(object value, ProtoBuf.ProtoReader reader) { return ReadValue(value, reader); }
+	protected abstract void EmitWrite(SourceObject source, SerializationState state);
+	protected abstract void EmitRead(SourceObject source, SerializationState state);
 	protected readonly IValueSerializer inner;
 }

@@ -11,7 +11,5 @@ internal abstract class cfo
 
     public abstract void WriteValue(object value, ProtoWriter writer);
 
-    public abstract object __nbac2af2509171d06baf82b73(object value, ProtoReader reader);
-
-    public object ReadValue(object value, ProtoReader reader) => __nbac2af2509171d06baf82b73(value, reader);
+    public abstract object ReadValue(object value, ProtoReader reader);
 }

@@ -747,17 +747,17 @@ internal sealed class ProtoArraySerializer : WrappingSerializer
         return arrayType;
     }
 
-    public override bool IsNullable()
+    public override bool RequiresOldValue()
     {
         return AppendToCollection();
     }
 
-    public override bool HasPackedFormat()
+    public override bool ReturnsValue()
     {
         return true;
     }
 
-    protected override void PreSerialize(SourceObject ctx, SerializationState valueFrom)
+    protected override void EmitWrite(SourceObject ctx, SerializationState valueFrom)
     {
         using (SerializationState arrayValue = ctx.acrh(arrayType, valueFrom))
         {
@@ -809,7 +809,7 @@ internal sealed class ProtoArraySerializer : WrappingSerializer
 
         if (SupportsNull())
         {
-            inner.PreSerialize(ctx, null);
+            inner.EmitWrite(ctx, null);
         }
         else
         {
@@ -881,7 +881,7 @@ internal sealed class ProtoArraySerializer : WrappingSerializer
     /// Packed data is accepted whenever a packable wire type is set and the field arrives
     /// length-delimited, whatever writePacked says, so both encodings read back.
     /// </summary>
-    public override object __nbac2af2509171d06baf82b73(object value, ProtoReader source)
+    public override object ReadValue(object value, ProtoReader source)
     {
         int field = source.FieldNumber;
         SnapshotList items = new SnapshotList();
@@ -892,7 +892,7 @@ internal sealed class ProtoArraySerializer : WrappingSerializer
 
             while (ProtoReader.HasSubValue(packedWireType, source))
             {
-                items.Add(inner.__nbac2af2509171d06baf82b73(null, source));
+                items.Add(inner.ReadValue(null, source));
             }
 
             ProtoReader.EndSubItem(token, source);
@@ -904,7 +904,7 @@ internal sealed class ProtoArraySerializer : WrappingSerializer
             // this field number.
             do
             {
-                items.Add(inner.__nbac2af2509171d06baf82b73(null, source));
+                items.Add(inner.ReadValue(null, source));
             }
             while (source.TryReadFieldHeader(field));
         }
@@ -924,7 +924,7 @@ internal sealed class ProtoArraySerializer : WrappingSerializer
         return result;
     }
 
-    protected override void __n90b8e44eaead5b4b6c71cc00(SourceObject ctx, SerializationState valueFrom)
+    protected override void EmitRead(SourceObject ctx, SerializationState valueFrom)
     {
         Type listType = typeof(List<>).MakeGenericType(new Type[] { itemType });
         SerializationState oldArray = AppendToCollection() ? ctx.acrh(GetTargetType(), valueFrom) : null;

@@ -82,14 +82,14 @@ internal static class gsp
         Type itemType = tail.GetTargetType();
         ctx.acsb(list, list.Type);
 
-        if (!tail.IsNullable())
+        if (!tail.RequiresOldValue())
         {
-            if (!tail.HasPackedFormat())
+            if (!tail.ReturnsValue())
             {
                 throw new InvalidOperationException(itemType + " is read neither into an old value nor as a result");
             }
 
-            tail.PostSerialize(ctx, null);
+            tail.EmitRead(ctx, null);
         }
         else
         {
@@ -105,9 +105,9 @@ internal static class gsp
                 }
 
                 ctx.acrf(item);
-                tail.PostSerialize(ctx, item);
+                tail.EmitRead(ctx, item);
 
-                if (!tail.HasPackedFormat())
+                if (!tail.ReturnsValue())
                 {
                     ctx.acrg(item);
                 }
