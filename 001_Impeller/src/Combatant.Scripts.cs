@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Impeller;
 
-// The spellings the mission scripts (EncounterScripts.2.cs) use for the combatant's settings.
+// The spellings the mission scripts (EncounterScripts.Missions.cs) use for the combatant's settings.
 internal sealed partial class Combatant {
 	public bool IsOptional;
 	public Scene Backdrop { get => Picture; set => Picture = value; }

@@ -2,7 +2,7 @@ using System.Linq;
 using Impeller;
 
 /// <summary>
-/// The missions' shared hooks (EncounterScripts.2.cs names them Events.X): round and finish hooks on
+/// The missions' shared hooks (EncounterScripts.Missions.cs names them Events.X): round and finish hooks on
 /// the battle state, and the reach functions on the combatant. Each works only from the match's own
 /// state: the battle state's seats, traps and objective, the round, the hands.
 /// </summary>

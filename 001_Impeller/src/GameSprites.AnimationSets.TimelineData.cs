@@ -6,7 +6,7 @@ public static partial class GameSprites
     {
         public static partial class TimelineData
         {
-            // Assigned by the static constructor in GameSprites.2.cs.
+            // Assigned by the static constructor in GameSprites.AnimationSets.TimelineData.Clip.cs.
             public static readonly AnimationClip Clip;
 
             // The parade's airship: Clip is the one clip here, with the layer the rider hangs on.

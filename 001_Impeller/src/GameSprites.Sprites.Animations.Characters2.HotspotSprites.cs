@@ -11,7 +11,7 @@ public static partial class GameSprites
                 public static partial class HotspotSprites
                 {
                     // The 72 frames, their playback array and animation; the static constructor in
-                    // GameSprites.12.cs assigns them.
+                    // GameSprites.Sprites.Animations.Characters2.HotspotSprites.Frames.cs assigns them.
                     public static readonly Sprite
                         Frame01, Frame02, Frame03, Frame04, Frame05, Frame06, Frame07, Frame08, Frame09, Frame10,
                         Frame11, Frame12, Frame13, Frame14, Frame15, Frame16, Frame17, Frame18, Frame19, Frame20,

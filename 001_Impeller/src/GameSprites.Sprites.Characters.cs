@@ -6,7 +6,7 @@ public static partial class GameSprites
     {
         public static partial class Characters
         {
-            // Assigned by the static constructor in GameSprites.3.cs.
+            // Assigned by the static constructor in GameSprites.Sprites.Characters.BackgroundAndFinale.cs.
             public static readonly AnimationClip Background, Finale;
         }
     }
