@@ -94,7 +94,7 @@ public sealed class TextEditor
 	public TextEditor Insert(IEnumerable<char> text) {
 		// end is computed before the tail is rebuilt, so the cursor lands just after the inserted
 		// text.
-		int end = cursor + text.Count(c => c != '\r' && c != '●');
+		int end = cursor + text.Count(c => c != '\r' && c != '\n' && c != '●');
 		// Layout from the text start begins at the indent.
 		if (cursor == 0) {
 			caret = default(Vector2);
