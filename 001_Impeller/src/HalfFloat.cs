@@ -471,20 +471,8 @@ public struct HalfFloat : IComparable<HalfFloat>, IEquatable<HalfFloat>
 	/// <returns>Returns <code>true</code> if the <paramref name="value"/> has been parsed successfully, otherwise <code>false</code>.</returns>
 	public static bool TryParse(string value, out HalfFloat result)
 	{
-		float outValue;
-		bool ret = float.TryParse(value, out outValue);
-		// The conversion runs even on failure; outValue is then 0, so result is zero. A parsed
-		// value beyond the Half range gives a zero result and returns false.
-		try
-		{
-			result = (HalfFloat)outValue;
-		}
-		catch (ArithmeticException)
-		{
-			result = new HalfFloat();
-			return false;
-		}
-		return ret;
+		// The styles and culture float.TryParse(string) reads with.
+		return TryParse(value, NumberStyles.Float | NumberStyles.AllowThousands, NumberFormatInfo.CurrentInfo, out result);
 	}
 
 	/// <summary>
@@ -499,6 +487,8 @@ public struct HalfFloat : IComparable<HalfFloat>, IEquatable<HalfFloat>
 	{
 		float outValue;
 		bool ret = float.TryParse(value, style, formatProvider, out outValue);
+		// The conversion runs even on failure; outValue is then 0, so result is zero. A parsed
+		// value beyond the Half range gives a zero result and returns false.
 		try
 		{
 			result = (HalfFloat)outValue;
