@@ -37,6 +37,6 @@ internal sealed class Int16Serializer : IValueSerializer
 
     void IValueSerializer.EmitRead(SourceObject mario, SerializationState luigi)
     {
-        mario.acri("Int32", GetTargetType());
+        mario.acri("Int16", GetTargetType());
     }
 }
