@@ -460,8 +460,8 @@ internal sealed partial class SpriteActor : Impeller.IAnimatable<Impeller.Sprite
 		if (current.HasValue())
 		{
 			PlayVariant(slot, AnimationVariants.Variant12, -1f);
-			float length = Labels.Duration<Impeller.Sprite>(current.Value());
-			battlefield.Schedule(length - lastTime, () =>
+			float length = Labels.Duration<Impeller.Sprite>(Labels.Delay(current.Value(), 0f, lastTime));
+			battlefield.Schedule(length, () =>
 			{
 				controller.ClearSlot(slot);
 				// Once the weapon is cleared, the default weapon is restored if the slot still
