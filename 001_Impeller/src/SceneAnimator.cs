@@ -81,9 +81,9 @@ public sealed class SceneAnimator : IAnimatable<Scene> {
         seconds = (this.IsCompleted() ?
             relativeSeconds % lengthOfAVariant + this.span.Start :
             MathUtil.adeq(this.span.Start, this.span.End, relativeSeconds));
-        // BackThenForth reverses odd passes, ForthThenBack reverses even ones, and Reversed
+        // BackThenForth reverses even passes, ForthThenBack reverses odd ones, and Reversed
         // reverses all of them.
-        if(this.GetPlayMode() == PlaybackMode.Reversed || (this.GetPlayMode() == PlaybackMode.BackThenForth && (timesVariantHasEnded & 1) == 1) || (this.GetPlayMode() == PlaybackMode.ForthThenBack && (timesVariantHasEnded & 1) == 0))
+        if(this.GetPlayMode() == PlaybackMode.Reversed || (this.GetPlayMode() == PlaybackMode.BackThenForth && (timesVariantHasEnded & 1) == 0) || (this.GetPlayMode() == PlaybackMode.ForthThenBack && (timesVariantHasEnded & 1) == 1))
             seconds = this.span.Start + this.span.End - seconds;
         return seconds;
     }
