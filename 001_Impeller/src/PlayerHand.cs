@@ -39,14 +39,14 @@ internal sealed partial class PlayerHand : HandBase, IActor
         this.slots = System.Linq.Enumerable.ToList<ItemQueue<SpawnRecord>>(System.Linq.Enumerable.Repeat<ItemQueue<SpawnRecord>>(ItemQueue<SpawnRecord>.None(), GameConfig.RoundLimit));
         this.SetDirty(true);
         this.definition = h;
+        this.baseMana = c;
+        this.Reset();
         if (r.HasValue()) {
             DeckFailure s = r.GetValue();
             this.SetHero(Maybe.Some<Hero>(s.HeroFactory.Invoke()));
             this.SetMana(this.Mana() + s.BonusMana);
             this.SetDeck(s.Cards);
         }
-        this.baseMana = c;
-        this.Reset();
     }
     [System.Runtime.CompilerServices.SpecialName]
     public override int Energy()
