@@ -95,6 +95,13 @@ public sealed class TextEditor
 		// end is computed before the tail is rebuilt, so the cursor lands just after the inserted
 		// text.
 		int end = cursor + text.Count(c => c != '\r' && c != '\n' && c != '●');
+		// Centred or right-aligned glyphs already carry their line's shift, so such text is laid
+		// out again from its start.
+		if (cursor > 0 && (options & (TextAlign.Center | TextAlign.Right)) != 0) {
+			text = glyphs.Take(cursor).Select(g => g.ayva).Concat(text).ToArray();
+			glyphs.RemoveRange(0, cursor);
+			cursor = 0;
+		}
 		// Layout from the text start begins at the indent.
 		if (cursor == 0) {
 			caret = default(Vector2);
